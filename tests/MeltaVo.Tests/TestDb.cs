@@ -1,0 +1,29 @@
+using System.Collections.Specialized;
+using System.IO;
+
+namespace MeltaVo.Tests
+{
+    /// <summary>The test database that .ci/run creates (db/create.sh meltavo_test), and settings for a Tools on it.</summary>
+    public static class TestDb
+    {
+        public const string ConnectionString = "Host=127.0.0.1;Port=5432;Database=meltavo_test;Username=meltavo;Password=meltavo";
+
+        /// <summary>Settings as src/App.config names them, with the stand-ins' folders under a fresh temporary folder.</summary>
+        public static NameValueCollection Settings(string loginName)
+        {
+            string sRoot = Path.Combine(Path.GetTempPath(), "meltavo-tests", Path.GetRandomFileName());
+            Directory.CreateDirectory(sRoot);
+            return new NameValueCollection
+            {
+                { "ConnectionString", ConnectionString },
+                { "LoginName", loginName },
+                { "ApplicationName", "MeltaVo" },
+                { "LogFile", Path.Combine(sRoot, "error.log") },
+                { "MailOutbox", Path.Combine(sRoot, "outbox") },
+                { "FileStore", Path.Combine(sRoot, "files") },
+            };
+        }
+
+        public static Shared.Tools Tools(string loginName) { return new Shared.Tools(Settings(loginName)); }
+    }
+}
