@@ -708,14 +708,14 @@ namespace MeltaVo
             // 
             this.txtSearch.Location = new System.Drawing.Point(6, 10);
             this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Size = new System.Drawing.Size(160, 20);
+            this.txtSearch.Size = new System.Drawing.Size(150, 20);
             this.txtSearch.TabIndex = 0;
             this.txtSearch.TextChanged += new System.EventHandler(this.txtSearch_TextChanged);
             // 
             // llblSearch
             // 
             this.llblSearch.AutoSize = true;
-            this.llblSearch.Location = new System.Drawing.Point(174, 13);
+            this.llblSearch.Location = new System.Drawing.Point(162, 13);
             this.llblSearch.Name = "llblSearch";
             this.llblSearch.Size = new System.Drawing.Size(41, 13);
             this.llblSearch.TabIndex = 1;
@@ -744,7 +744,7 @@ namespace MeltaVo
                 "Comments"});
             this.cboSortBy.Location = new System.Drawing.Point(60, 43);
             this.cboSortBy.Name = "cboSortBy";
-            this.cboSortBy.Size = new System.Drawing.Size(155, 21);
+            this.cboSortBy.Size = new System.Drawing.Size(145, 21);
             this.cboSortBy.TabIndex = 3;
             this.cboSortBy.SelectedIndexChanged += new System.EventHandler(this.cboSortBy_SelectedIndexChanged);
             // 

@@ -54,7 +54,6 @@ namespace MeltaVo
             this.lstCriteria.IntegralHeight = false;
             this.lstCriteria.Location = new System.Drawing.Point(12, 62);
             this.lstCriteria.Name = "lstCriteria";
-            this.lstCriteria.SelectionMode = System.Windows.Forms.SelectionMode.None;
             this.lstCriteria.Size = new System.Drawing.Size(360, 160);
             this.lstCriteria.TabIndex = 1;
             // 

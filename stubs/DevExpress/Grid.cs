@@ -57,6 +57,8 @@ namespace DevExpress.XtraGrid
             Controls.Add(oGrid);
         }
 
+        protected override Size DefaultSize { get { return new Size(400, 200); } }
+
         public BaseView MainView
         {
             get { return oMainView; }
@@ -127,6 +129,7 @@ namespace DevExpress.XtraGrid
                     : oView.DisplayColumns().Select(c => new KeyValuePair<GridColumn, CellKind>(c, KindOf(c))).ToList();
                 if (!oWanted.SequenceEqual(oShown))
                 {
+                    oGrid.CurrentCell = null;
                     oGrid.Rows.Clear();
                     oGrid.Columns.Clear();
                     oShown.Clear();
@@ -152,10 +155,10 @@ namespace DevExpress.XtraGrid
                 if (bRows || oView == null || oGrid.Rows.Count != oView.Lines.Count)
                 {
                     HideSpin();
+                    oGrid.CurrentCell = null;
                     oGrid.Rows.Clear();
                     if (oView != null && oShown.Count > 0)
-                        foreach (var oLine in oView.Lines)
-                            FillLine(oGrid.Rows[oGrid.Rows.Add()], oLine, oView);
+                        oGrid.Rows.AddRange(oView.Lines.Select(l => { var r = new DataGridViewRow(); r.CreateCells(oGrid); FillLine(r, l, oView); return r; }).ToArray());
                 }
                 else
                     for (int i = 0; i < oView.Lines.Count; i++) FillLine(oGrid.Rows[i], oView.Lines[i], oView);
@@ -250,7 +253,8 @@ namespace DevExpress.XtraGrid
         {
             if (line < 0 || line >= oGrid.Rows.Count || oShown.Count == 0) { oGrid.CurrentCell = null; return; }
             int iCol = Math.Max(0, oShown.FindIndex(k => k.Key == (oMainView as ColumnView)?.FocusedColumn));
-            oGrid.CurrentCell = oGrid.Rows[line].Cells[iCol];
+            try { oGrid.CurrentCell = oGrid.Rows[line].Cells[iCol]; }
+            catch (ArgumentOutOfRangeException) { } // Mono's scroll-into-view, when the grid is too small to show a row
         }
 
         internal void FocusLine(int line)

@@ -73,7 +73,7 @@ namespace DevExpress.XtraTreeList
     /// <summary>A tree over a bound DataView: rows keyed by KeyFieldName hang under the row their ParentFieldName names.</summary>
     public class TreeList : Control, ISupportInitialize
     {
-        private readonly DataGridView grid = new DataGridView();
+        private readonly DataGridView grid;
         private object dataSource;
         private DataView view;
         private string keyFieldName = "KeyID", parentFieldName = "ParentID";
@@ -84,8 +84,25 @@ namespace DevExpress.XtraTreeList
         private int updateCount;
         private TreeListNode pendingNode; private TreeListColumn pendingColumn; private object pendingValue;
 
+        /// <summary>The inner grid; it moves its current cell to the first row when it (re)binds, so the tree puts its own focus back.</summary>
+        private sealed class TreeGrid : DataGridView
+        {
+            private readonly TreeList owner;
+            internal TreeGrid(TreeList owner) { this.owner = owner; }
+            protected override void OnHandleCreated(EventArgs e) { owner.Quiet(() => base.OnHandleCreated(e)); }
+            protected override void OnBindingContextChanged(EventArgs e) { owner.Quiet(() => base.OnBindingContextChanged(e)); }
+        }
+
+        private void Quiet(Action action)
+        {
+            syncing = true;
+            try { action(); } finally { syncing = false; }
+            ShowState();
+        }
+
         public TreeList()
         {
+            grid = new TreeGrid(this);
             grid.Dock = DockStyle.Fill;
             grid.ReadOnly = true;
             grid.AllowUserToAddRows = false;
@@ -364,7 +381,7 @@ namespace DevExpress.XtraTreeList
 
         private void GridSelectionChanged(object sender, EventArgs e)
         {
-            if (syncing) return;
+            if (syncing || Disposing || grid.Disposing) return;
             TreeListNode node = grid.CurrentCellAddress.Y >= 0 && grid.CurrentCellAddress.Y < rows.Count ? rows[grid.CurrentCellAddress.Y] : null;
             List<TreeListNode> sel = OptionsSelection.MultiSelect
                 ? grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).Select(i => rows[i]).ToList()
