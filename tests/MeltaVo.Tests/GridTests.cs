@@ -21,17 +21,6 @@ namespace MeltaVo.Tests
     /// <summary>The grid stand-in's rules that the module's grid handlers rest on, on grids built as the designer code builds them.</summary>
     public class GridTests
     {
-        /// <summary>Runs the body on an STA thread (WinForms) and rethrows what it threw.</summary>
-        internal static void Sta(Action body)
-        {
-            ExceptionDispatchInfo oError = null;
-            Thread t = new Thread(() => { try { body(); } catch (Exception e) { oError = ExceptionDispatchInfo.Capture(e); } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            oError?.Throw();
-        }
-
         private static DataTable Posts()
         {
             DataTable t = new DataTable();
@@ -83,7 +72,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void HyperlinkClickReachesHandlerAfterFocusingTheClickedRowAndOnlyWhenEditable()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 using (Form f = new Form())
                 {
@@ -112,7 +101,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void CheckCellWritesValueCheckedThenValueUncheckedIntoTheRowBeforeCheckStateChanged()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 using (Form f = new Form())
                 {
@@ -134,7 +123,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void SortAndFilterSetOnTheDataViewChangeTheGridsRowOrder()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 using (Form f = new Form())
                 {
@@ -156,7 +145,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void GroupRowsHaveNegativeHandlesWithNoDataRowAndClearGroupingRemovesThem()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 using (Form f = new Form())
                 {
@@ -182,7 +171,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void GroupCountGroupsByTheFirstSortColumnAsTheRatingGridsDo()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 using (Form f = new Form())
                 {
@@ -213,7 +202,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void LocateByValueFindsTheRowHandleOrReturnsInt32MinValue()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 using (Form f = new Form())
                 {

@@ -19,17 +19,6 @@ namespace MeltaVo.Tests
     /// <summary>The DevExpress stand-in's tree, tabs and nav bar, as the module's handlers use them.</summary>
     public class TreeListTests
     {
-        /// <summary>Runs WinForms code on an STA thread, rethrowing what it throws.</summary>
-        private static void Sta(Action action)
-        {
-            Exception error = null;
-            Thread t = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
         private static TreeList ShownTree(Form form, params TreeListColumn[] columns)
         {
             TreeList tree = new TreeList { Dock = DockStyle.Fill };
@@ -53,7 +42,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void TreeHangsRowsUnderParentGroupAndFollowsTheView()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 DataTable t = new DataTable();
                 t.Columns.Add("GROUP_ID", typeof(int));
@@ -83,7 +72,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void CheckCellWritesValueCheckedIntoTheRow()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 DataTable t = new DataTable();
                 t.Columns.Add("POST_ID", typeof(int));
@@ -113,7 +102,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void FocusAndMultiSelectionRaiseTheirEvents()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 DataTable t = new DataTable();
                 t.Columns.Add("LOGIN_NAME");
@@ -137,7 +126,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void SettingSelectedTabPageRaisesSelectedPageChangedInNestedOrder()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 XtraTabControl main = new XtraTabControl(), sub = new XtraTabControl();
                 XtraTabPage home = new XtraTabPage { Name = "xtpHome" }, dash = new XtraTabPage { Name = "xtpDashBoard" };
@@ -165,7 +154,7 @@ namespace MeltaVo.Tests
         [Fact]
         public void NavGroupRaisesExpandedAndCollapsedOnRealChangesOnly()
         {
-            Sta(() =>
+            Ui.Sta(() =>
             {
                 NavBarControl bar = new NavBarControl();
                 NavBarGroup fav = new NavBarGroup { Name = "nbgFavorites" }, dg = new NavBarGroup { Name = "nbgDiscussionGroups" };
