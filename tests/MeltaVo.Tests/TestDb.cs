@@ -1,12 +1,14 @@
+using System;
 using System.Collections.Specialized;
 using System.IO;
 
 namespace MeltaVo.Tests
 {
-    /// <summary>The test database that .ci/run creates (db/create.sh meltavo_test), and settings for a Tools on it.</summary>
+    /// <summary>The test database that .ci/run creates (db/create.sh meltavo_test, or the one MELTAVO_TEST_DB names), and settings for a Tools on it.</summary>
     public static class TestDb
     {
-        public const string ConnectionString = "Host=127.0.0.1;Port=5432;Database=meltavo_test;Username=meltavo;Password=meltavo";
+        public static readonly string ConnectionString = "Host=127.0.0.1;Port=5432;Database="
+            + (Environment.GetEnvironmentVariable("MELTAVO_TEST_DB") ?? "meltavo_test") + ";Username=meltavo;Password=meltavo";
 
         /// <summary>Settings as src/App.config names them, with the stand-ins' folders under a fresh temporary folder.</summary>
         public static NameValueCollection Settings(string loginName)
