@@ -245,7 +245,7 @@ namespace MeltaVo
                 if ((sCreatedBy != string.Empty) && (iReqID > 0))
                 {
                     sSQLSs[0] = " IF NOT EXISTS (SELECT OBJECT_ID FROM BLOG_REQUEST_DETAILS WHERE REQUESTED_BY ='" + oTools.CompileSQL(oTools.LoginName) + 
-                        "' AND OBJECT_ID =" + iPostID + " AND REQUEST_TYPE=1 AND REQUEST_STATUS<>2) INSERT INTO BLOG_REQUEST_DETAILS (REQUEST_ID,OBJECT_ID,OBJECT_TYPE,"
+                        "' AND OBJECT_ID =" + iPostID + " AND REQUEST_TYPE=0 AND REQUEST_STATUS<>2) INSERT INTO BLOG_REQUEST_DETAILS (REQUEST_ID,OBJECT_ID,OBJECT_TYPE,"
                         + "REQUESTED_BY,REQUESTED_ON,REQUESTED_TO,REQUEST_TYPE,REQUEST_STATUS) VALUES (" + iReqID + "," + iPostID 
                         + ",1,'" + oTools.CompileSQL(oTools.LoginName) + "','" + sDate + "','" + oTools.CompileSQL(sCreatedBy) + "',0,0)";
                     // The array still holds the SELECTs used for the check. They are blanked so

@@ -244,18 +244,18 @@ namespace MeltaVo
             DataRow[] oDataRows = null;
             try
             {
-                DevExpress.XtraGrid.Views.Base.ColumnView GridView = (DevExpress.XtraGrid.Views.Base.ColumnView)gdcArchive.FocusedView;
+                DevExpress.XtraGrid.Views.Base.ColumnView GridView = (DevExpress.XtraGrid.Views.Base.ColumnView)gdcFavorites.FocusedView;
                 DevExpress.XtraGrid.Columns.GridColumn Column = GridView.Columns["POST_CONTENT"];
 
                 if (GridView.FocusedColumn == Column)
                 {
-                    int[] selectedRowHandles = (gdcArchive.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetSelectedRows();
+                    int[] selectedRowHandles = (gdcFavorites.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetSelectedRows();
                     if (selectedRowHandles == null) return;
 
                     if (selectedRowHandles.Length > 0)
                     {
                         oDataRows = new DataRow[selectedRowHandles.Length];
-                        oDataRows[0] = (gdcArchive.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetDataRow(selectedRowHandles[0]);
+                        oDataRows[0] = (gdcFavorites.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetDataRow(selectedRowHandles[0]);
                         if (oDataRows[0]["POST_ID"].ToString() != string.Empty)
                         {
                             ShowPostDetails(Convert.ToInt32(oDataRows[0]["POST_ID"].ToString()));

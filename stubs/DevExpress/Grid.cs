@@ -297,9 +297,10 @@ namespace DevExpress.XtraGrid
             if (oView == null || bPendingRows || row < 0 || col < 0 || row >= oView.Lines.Count || col >= oShown.Count) return;
             GridRowInfo oLine = oView.Lines[row];
             GridColumn oColumn = oShown[col].Key;
-            if (oLine.Row == null || !oView.OptionsBehavior.Editable || !oColumn.OptionsColumn.AllowEdit) return;
+            if (oLine.Row == null) return;
+            oView.FocusedColumn = oColumn; // a click focuses its cell's column, in a read-only view too
+            if (!oView.OptionsBehavior.Editable || !oColumn.OptionsColumn.AllowEdit) return;
             if (oView.FocusedRowHandle != oLine.Handle) oView.SetFocusedRow(oLine.Handle, false);
-            oView.FocusedColumn = oColumn;
             switch (oColumn.ColumnEdit)
             {
                 case RepositoryItemHyperLinkEdit h:
