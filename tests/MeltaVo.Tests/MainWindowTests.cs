@@ -121,6 +121,12 @@ namespace MeltaVo.Tests
                 Assert.Equal(new[] { 1, 3 }, Sorted(m, "gdcFavorites"));
                 Assert.Empty(d.Seen);
             });
+            // Without the blog rights, My Posts offers no new, edit or delete.
+            Open("carol", (m, d) =>
+            {
+                Ui.Click(m, "llblMyPosts_LinkClicked");
+                Assert.Equal(new[] { false, false, false }, new[] { "nbiNewPost", "nbiEditPost", "nbiDeletePost" }.Select(n => F<NavBarItem>(m, n).Enabled));
+            });
         }
 
         [Fact]
