@@ -852,6 +852,7 @@ namespace MeltaVo
                 this.tlcGroupCountDG});
             this.xtlDiscussionGroupCount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtlDiscussionGroupCount.KeyFieldName = "GROUP_ID";
+            this.xtlDiscussionGroupCount.ParentFieldName = "PARENT_GROUP_ID";
             this.xtlDiscussionGroupCount.Location = new System.Drawing.Point(0, 0);
             this.xtlDiscussionGroupCount.Name = "xtlDiscussionGroupCount";
             this.xtlDiscussionGroupCount.OptionsBehavior.Editable = false;
