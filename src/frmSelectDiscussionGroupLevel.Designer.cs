@@ -61,7 +61,7 @@ namespace MeltaVo
                     int i = 1;
                     foreach(System.Data.DataRow dr in oDsGroups.Tables[0].Rows)
                     {
-                        dr["GROUP"] = i.ToString();
+                        dr["GROUP"] = dr["GROUP_ID"];
                         dr["PARENT"] =dr["PARENT_GROUP_ID"];
                         i = i + 1;
                     }
