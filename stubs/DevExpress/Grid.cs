@@ -334,7 +334,7 @@ namespace DevExpress.XtraGrid
                 oGrid.Controls.Add(oSpin);
             }
             bool bLimits = item.MinValue != 0 || item.MaxValue != 0;
-            oSpin.Tag = null;
+            HideSpin();
             oSpin.Minimum = bLimits ? item.MinValue : -1000000000m;
             oSpin.Maximum = bLimits ? item.MaxValue : 1000000000m;
             decimal.TryParse(Convert.ToString((oMainView as ColumnView).CellValue(row, column)), out decimal d);
@@ -348,8 +348,12 @@ namespace DevExpress.XtraGrid
         private void HideSpin()
         {
             if (oSpin == null || !oSpin.Visible) return;
+            // A typed number that the spin has not taken yet (the user moved on with Tab or a click) is kept.
+            object oCell = oSpin.Tag;
             oSpin.Tag = null;
             oSpin.Visible = false;
+            if (oCell is KeyValuePair<DataRowView, GridColumn> t && decimal.TryParse(oSpin.Text, out decimal d) && d != oSpin.Value)
+                WriteCell(t.Key, t.Value, Math.Min(oSpin.Maximum, Math.Max(oSpin.Minimum, d)));
         }
 
         /// <summary>Commits the cell being edited: the spin value is already in the row, so this closes its editor.</summary>
