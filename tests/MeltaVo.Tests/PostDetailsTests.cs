@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -78,6 +79,11 @@ namespace MeltaVo.Tests
                 oTimer.Start();
                 handler();
             }
+        }
+
+        private static IEnumerable<Control> Controls(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
         }
 
         private static string[] Mails(Shared.Tools t)
@@ -319,7 +325,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
 
                     // The save dialog: the file name typed, then Save.
                     Type tSave = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-                    Ui.Field<System.Collections.Generic.Dictionary<Type, Action<Form>>>(d, "oActions")[tSave] = s =>
+                    Ui.Field<Dictionary<Type, Action<Form>>>(d, "oActions")[tSave] = s =>
                     {
                         Control[] all = Controls(s).ToArray();
                         all.OfType<ComboBox>().First(c => c.Text == "notes.txt").Text = Path.Combine(sDir, "copy.txt");
@@ -334,11 +340,6 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
             {
                 Environment.SetEnvironmentVariable("PATH", sPath);
             }
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Controls(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
         }
 
         [Fact]
