@@ -20,17 +20,7 @@ namespace MeltaVo.Tests
     {
         private static void Open(string login, Action<frmBLOGMain, Dialogs> body)
         {
-            Ui.Sta(() =>
-            {
-                Shared.Tools t = TestDb.Tools(login);
-                using (Dialogs d = new Dialogs())
-                using (frmBLOGMain m = new frmBLOGMain(ref t))
-                {
-                    m.Show();
-                    Application.DoEvents();
-                    body(m, d);
-                }
-            });
+            Ui.Main(login, new string[0], (m, d, t) => body(m, d));
         }
 
         private static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }

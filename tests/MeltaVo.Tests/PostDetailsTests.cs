@@ -20,21 +20,11 @@ namespace MeltaVo.Tests
         /// ShowPostDetails does, then runs the body on the page.</summary>
         private static void Open(string login, int post, Action<frmPostDetails, Dialogs, Shared.Tools> body)
         {
-            Ui.Sta(() =>
+            Ui.Main(login, new[] { "xtbcMain/xtpDashBoard" }, (m, d, t) =>
             {
-                Shared.Tools t = TestDb.Tools(login);
-                using (Dialogs d = new Dialogs())
-                using (frmBLOGMain m = new frmBLOGMain(ref t))
-                {
-                    m.Show();
-                    Application.DoEvents();
-                    DevExpress.XtraTab.XtraTabControl tabs = Ui.Field<DevExpress.XtraTab.XtraTabControl>(m, "xtbcMain");
-                    tabs.SelectedTabPage = Ui.Field<DevExpress.XtraTab.XtraTabPage>(m, "xtpDashBoard");
-                    Ui.Call(m, "ShowPostDetails", post);
-                    frmPostDetails f = Ui.Field<frmPostDetails>(m, "oFPD");
-                    Application.DoEvents();
-                    body(f, d, t);
-                }
+                Ui.Call(m, "ShowPostDetails", post);
+                Application.DoEvents();
+                body(Ui.Field<frmPostDetails>(m, "oFPD"), d, t);
             });
         }
 

@@ -20,26 +20,6 @@ namespace MeltaVo.Tests
     [Collection("db")]
     public class PostTests
     {
-        /// <summary>Opens the main window as login, selects each "tabControl/tabPage" in turn as the user clicks
-        /// them, then runs the body.</summary>
-        private static void Main(string login, string[] tabs, Action<frmBLOGMain, Dialogs, Shared.Tools> body)
-        {
-            Ui.Sta(() =>
-            {
-                Shared.Tools t = TestDb.Tools(login);
-                using (Dialogs d = new Dialogs())
-                using (frmBLOGMain m = new frmBLOGMain(ref t))
-                {
-                    m.Show();
-                    Application.DoEvents();
-                    foreach (string[] s in tabs.Select(x => x.Split('/')))
-                        F<XtraTabControl>(m, s[0]).SelectedTabPage = F<XtraTabPage>(m, s[1]);
-                    Application.DoEvents();
-                    body(m, d, t);
-                }
-            });
-        }
-
         private static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }
 
         /// <summary>Runs the steps on a modal form with a second Dialogs answering the dialogs they open (under Mono
@@ -125,7 +105,7 @@ INSERT INTO BLOG_DISCUSSION_GROUP_USERS VALUES (7,'carol');
 INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50,'spec.pdf');");
             string sFile = Path.Combine(Path.GetTempPath(), "t2-note.txt");
             File.WriteAllText(sFile, "note");
-            Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
+            Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
                 List<string> seen = null;
                 d.On<frmPostCreation>(f => seen = Steps(f, d2 =>
@@ -162,7 +142,7 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
         public void J15_PublishWithoutTitleOrCategory()
         {
             World.Reset();
-            Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
+            Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
                 List<string> seen = null;
                 d.On<frmPostCreation>(f => seen = Steps(f, d2 =>
@@ -184,7 +164,7 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
             World.Reset();
             World.Execute(@"INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50,'spec.pdf');
 INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET HAS_ATTACHMENT=1 WHERE POST_ID=3;");
-            Main("admin", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
+            Ui.Main("admin", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
                 List<string> seen = null;
                 d.On<frmPostCreation>(f => seen = Steps(f, d2 =>
@@ -209,7 +189,7 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
         public void J17_AskToDeleteOwnPost()
         {
             World.Reset();
-            Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
+            Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
                 Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 1);
                 d.On<frmPostDeletionComments>(f =>
@@ -227,7 +207,7 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
         public void J17_AskWithoutReason()
         {
             World.Reset();
-            Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
+            Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
                 Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 1);
                 List<string> seen = null;
@@ -250,7 +230,7 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
         {
             World.Reset();
             World.Execute("UPDATE BLOG_POST_DETAILS SET POST_STATUS=0, SEND_MAIL=1 WHERE POST_ID=3;");
-            Main("admin", new[] { "xtbcMain/xtpModerator" }, (m, d, t) =>
+            Ui.Main("admin", new[] { "xtbcMain/xtpModerator" }, (m, d, t) =>
             {
                 GridControl g = F<GridControl>(m, "gdcManagePosts");
                 Assert.Equal(new[] { 2 }, Listed(g, "POST_ID"));
@@ -278,7 +258,7 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
             World.Reset();
             World.Execute(@"INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,2,1,'carol','2026-11-05 11:00','admin',1,0,''),
   (21,2,1,'bob','2026-11-05 12:00','admin',1,0,''), (22,1,0,'bob','2026-11-05 12:00','admin',2,0,'Old');");
-            Main("admin", new[] { "xtbcMain/xtpModerator", "xtbcModeratorSub/xtpHandleRequests" }, (m, d, t) =>
+            Ui.Main("admin", new[] { "xtbcMain/xtpModerator", "xtbcModeratorSub/xtpHandleRequests" }, (m, d, t) =>
             {
                 AcceptAndReject(m, d);
                 Assert.Equal("2,carol", Table("SELECT GROUP_ID,LOGIN_NAME FROM BLOG_DISCUSSION_GROUP_USERS WHERE GROUP_ID=2"));
@@ -301,7 +281,7 @@ INSERT INTO BLOG_POST_REFERENCE VALUES (1,3,0,'bob');
 INSERT INTO BLOG_POST_RATING VALUES (1,1,1,4,'carol');
 INSERT INTO BLOG_POST_RECEIPIENTS VALUES (1,'carol',1,0);
 INSERT INTO BLOG_POST_ATTACHMENTS VALUES (1,8,1,1);");
-            Main("admin", new[] { "xtbcMain/xtpModerator", "xtbcModeratorSub/xtpHandleRequests", "xtbcHandeReqSub/xtpDeletionReq" }, (m, d, t) =>
+            Ui.Main("admin", new[] { "xtbcMain/xtpModerator", "xtbcModeratorSub/xtpHandleRequests", "xtbcHandeReqSub/xtpDeletionReq" }, (m, d, t) =>
             {
                 AcceptAndReject(m, d);
                 foreach (string s in new[] { "POST_DETAILS", "POST_RECEIPIENTS", "POST_ATTACHMENTS", "USER_POST_SETTINGS", "POST_COMMENTS", "POST_RATING", "POST_REFERENCE" })
