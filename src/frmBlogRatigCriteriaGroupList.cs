@@ -293,7 +293,7 @@ namespace MeltaVo
                 if (Convert.ToInt32(xtlGroups.Selection[0]["PARENT_ID"].ToString()) == -1)
                     intSelectedRow = Convert.ToInt32(xtlGroups.Selection[0]["OBJECT_ID"].ToString());
                 else
-                    intSelectedRow = Convert.ToInt32(xtlGroups.Selection[0]["PARENT_ID"].ToString());
+                    intSelectedRow = Convert.ToInt32(xtlGroups.Selection[0].ParentNode["OBJECT_ID"].ToString());
                 frmBlogRatingCriteriaGroupEntry oNewCriteriaGroup;
                 oNewCriteriaGroup = new frmBlogRatingCriteriaGroupEntry(ref oTools, intSelectedRow);
                 oNewCriteriaGroup.ShowDialog();
@@ -373,7 +373,7 @@ namespace MeltaVo
                 if (Convert.ToInt32(xtlGroups.Selection[0]["PARENT_ID"].ToString()) == -1)
                     intSelectedRow = Convert.ToInt32(xtlGroups.Selection[0]["OBJECT_ID"].ToString());
                 else
-                    intSelectedRow = Convert.ToInt32(xtlGroups.Selection[0]["PARENT_ID"].ToString());
+                    intSelectedRow = Convert.ToInt32(xtlGroups.Selection[0].ParentNode["OBJECT_ID"].ToString());
                 // A resolved id of zero or less skips the deletion without any message.
                 if (intSelectedRow > 0)
                 {

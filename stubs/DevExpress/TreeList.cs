@@ -422,11 +422,11 @@ namespace DevExpress.XtraTreeList.Columns
         public bool ShowInCustomizationForm { get; set; } = true;
     }
 
-    /// <summary>A column of a TreeList. Shown unless Visible is false or VisibleIndex is set below 0; ordered by VisibleIndex.</summary>
+    /// <summary>A column of a TreeList. Hidden until Visible is set true or VisibleIndex 0 or more (as a new DevExpress column); ordered by VisibleIndex.</summary>
     public class TreeListColumn : Component
     {
         private string fieldName = string.Empty, caption = string.Empty;
-        private bool visible = true;
+        private bool visible;
         private int visibleIndex = -1, width = 75;
         private RepositoryItem columnEdit;
         internal TreeList TreeList;

@@ -82,8 +82,8 @@ namespace MeltaVo.Tests
                 RepositoryItemCheckEdit check = new RepositoryItemCheckEdit { ValueChecked = 1, ValueUnchecked = 0 };
                 using (Form form = new Form())
                 {
-                    TreeList tree = ShownTree(form, new TreeListColumn { FieldName = "ICHK", ColumnEdit = check },
-                        new TreeListColumn { FieldName = "POST_ID" });
+                    TreeList tree = ShownTree(form, new TreeListColumn { FieldName = "ICHK", ColumnEdit = check, VisibleIndex = 0 },
+                        new TreeListColumn { FieldName = "POST_ID", VisibleIndex = 1 });
                     List<object> seen = new List<object>();
                     check.CheckStateChanged += (s, e) => { tree.PostEditor(); seen.Add(t.Rows[1]["ICHK"]); t.AcceptChanges(); };
                     tree.KeyFieldName = "POST_Id";
