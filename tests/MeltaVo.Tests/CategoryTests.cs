@@ -1,0 +1,437 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+
+namespace MeltaVo.Tests
+{
+    /// <summary>J26-J29 and J44-J55: categories, rating criteria, criteria groups and blog rights.</summary>
+    [Collection("db")]
+    public class CategoryTests
+    {
+        private static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }
+
+        /// <summary>Opens the main window as login on Moderator > Manage DG, then runs the body.</summary>
+        private static void ManageDG(string login, Action<frmBLOGMain, TreeList, Dialogs> body)
+        {
+            Screen(login, t => new frmBLOGMain(ref t), (m, d) =>
+            {
+                F<DevExpress.XtraTab.XtraTabControl>(m, "xtbcMain").SelectedTabPage = F<DevExpress.XtraTab.XtraTabPage>(m, "xtpModerator");
+                F<DevExpress.XtraTab.XtraTabControl>(m, "xtbcModeratorSub").SelectedTabPage = F<DevExpress.XtraTab.XtraTabPage>(m, "xtpManageDG");
+                body(m, F<TreeList>(m, "xtlDiscussionGroup"), d);
+            });
+        }
+
+        /// <summary>Opens a screen as Program.cs opens it (shown, so its Load runs), then runs the body.</summary>
+        private static void Screen<TForm>(string login, Func<Shared.Tools, TForm> make, Action<TForm, Dialogs> body) where TForm : Form
+        {
+            Ui.Sta(() =>
+            {
+                Shared.Tools t = TestDb.Tools(login);
+                using (Dialogs d = new Dialogs())
+                using (TForm f = make(t))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    body(f, d);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Acts on a modal form that d hands over: d's timer is busy while its action runs, so the message boxes and
+        /// dialogs the action opens are answered by a second Dialogs (its Seen joins d's).
+        /// </summary>
+        private static void On<T>(Dialogs d, Action<T, Dialogs> act) where T : Form
+        {
+            d.On<T>(f =>
+            {
+                using (Dialogs inner = new Dialogs { Answer = d.Answer })
+                {
+                    Ui.Field<System.Collections.Generic.HashSet<Form>>(inner, "oHandled").Add(f);
+                    act(f, inner);
+                    d.Seen.AddRange(inner.Seen);
+                }
+            });
+        }
+
+        /// <summary>The tree's nodes, depth first, as the field's values.</summary>
+        private static string[] Shown(TreeList tl, string field)
+        {
+            return Walk(Kids(tl.Nodes)).Select(n => Convert.ToString(n[field])).ToArray();
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeListNode> Walk(System.Collections.Generic.IEnumerable<TreeListNode> nodes)
+        {
+            foreach (TreeListNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeListNode c in Walk(Kids(n.Nodes))) yield return c;
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeListNode> Kids(TreeListNodes ns)
+        {
+            return Enumerable.Range(0, ns.Count).Select(i => ns[i]);
+        }
+
+        private static void Focus(TreeList tl, string field, string value)
+        {
+            tl.FocusedNode = Walk(Kids(tl.Nodes)).First(n => Convert.ToString(n[field]) == value);
+        }
+
+        private static string Rows(string sql)
+        {
+            return string.Join(";", World.Rows(sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        /// <summary>Types the text in the screen's look-for box and clicks its search button.</summary>
+        private static void Search(Form f, string combo, string button, string text)
+        {
+            F<ToolStripComboBox>(f, combo).Text = text;
+            Ui.Click(f, button + "_Click", button);
+        }
+
+        /// <summary>Ticks the picker's rows with these criterion names, as its check cells do.</summary>
+        private static void Tick(DataTable dt, params string[] names)
+        {
+            foreach (DataRow r in dt.Rows) if (names.Contains(r["CRITERIA_NAME"].ToString())) r["ICHK"] = 1;
+        }
+
+        [Fact]
+        public void J26_ListMyCategories()
+        {
+            World.Reset();
+            World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP VALUES (3,'Other','bob',-1,'Other');");
+            ManageDG("admin", (m, tl, d) =>
+            {
+                Assert.Equal(new[] { "General (3)", "Tech (0)" }, Shown(tl, "GROUP_NAME"));
+                Assert.Equal(1, tl.Nodes.Count);
+            });
+        }
+
+        [Fact]
+        public void J27_CreateCategoryUnderTheSelectedOne()
+        {
+            World.Reset();
+            ManageDG("admin", (m, tl, d) =>
+            {
+                Focus(tl, "GROUP_ID", "2");
+                On<frmBlogDiscussionGroupEntry>(d, (f, i) => Ui.Click(f, "btnOK_Click"));
+                Ui.Click(m, "nbiCreateDG_LinkClicked", "nbiCreateDG");
+                Assert.True(d.Showed("M_2502"));
+                Assert.Equal(2L, World.Value("SELECT COUNT(*) FROM BLOG_DISCUSSION_GROUP"));
+                Focus(tl, "GROUP_ID", "2");
+
+                On<frmBlogDiscussionGroupEntry>(d, (f, i) =>
+                {
+                    i.On<frmSelectRatingCriteriaAndGroup>(p =>
+                    {
+                        Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Depth");
+                        Ui.Click(p, "tsmbtnSelect_Click");
+                    });
+                    F<TextBox>(f, "txtGroupName").Text = "Linux";
+                    Ui.Click(f, "btnAddCriteria_Click");
+                    Ui.Click(f, "btnOK_Click");
+                });
+                Ui.Click(m, "nbiCreateDG_LinkClicked", "nbiCreateDG");
+                Assert.True(d.Showed("M_516"));
+                Assert.Equal("101,Linux,admin,2,General-->Tech-->Linux", Rows("SELECT * FROM BLOG_DISCUSSION_GROUP WHERE GROUP_ID=101"));
+                Assert.Equal("101,1,2", Rows("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS WHERE GROUP_ID=101"));
+                Assert.Contains("Linux (0)", Shown(tl, "GROUP_NAME"));
+            });
+        }
+
+        [Fact]
+        public void J28_EditCategoryFromTheList()
+        {
+            World.Reset();
+            World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP VALUES (3,'News','admin',-1,'News');");
+            Screen("admin", t => new frmBlogDiscussionGroupList(ref t), (l, d) =>
+            {
+                TreeList tl = F<TreeList>(l, "xtlBlogDG");
+                Focus(tl, "GROUP_ID", "1");
+                On<frmBlogDiscussionGroupEntry>(d, (f, i) =>
+                {
+                    F<TextBox>(f, "txtGroupName").Text = "News";
+                    Ui.Click(f, "btnOK_Click");
+                    F<TextBox>(f, "txtGroupName").Text = "World";
+                    Ui.Click(f, "btnOK_Click");
+                });
+                Ui.Click(l, "btnProperties_Click", "btnProperties");
+                Assert.True(d.Showed("M_1809"));
+                Assert.True(d.Showed("M_517"));
+                Assert.Equal("1,World,admin,-1,World;2,Tech,admin,1,World-->Tech;3,News,admin,-1,News",
+                    Rows("SELECT * FROM BLOG_DISCUSSION_GROUP ORDER BY GROUP_ID"));
+                Assert.Equal("1,bob;1,carol", Rows("SELECT * FROM BLOG_DISCUSSION_GROUP_USERS ORDER BY LOGIN_NAME"));
+                Assert.Equal("1,1,1;1,1,2", Rows("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS ORDER BY 3"));
+                Assert.Contains("World", Shown(tl, "GROUP_NAME"));
+            });
+        }
+
+        [Fact]
+        public void J29_DeleteCategoryWithoutChildren()
+        {
+            World.Reset();
+            ManageDG("admin", (m, tl, d) =>
+            {
+                Focus(tl, "GROUP_ID", "1");
+                Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
+                Assert.True(d.Showed("M_3363"));
+                Focus(tl, "GROUP_ID", "2");
+                Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
+                Assert.True(d.Showed("M_356"));
+                Assert.True(d.Showed("M_3210"));
+                Assert.Equal("1", Rows("SELECT GROUP_ID FROM BLOG_DISCUSSION_GROUP"));
+                Assert.Equal(new[] { "General (3)" }, Shown(tl, "GROUP_NAME"));
+            });
+        }
+
+        [Fact]
+        public void J44_BrowseAndSearchCategories()
+        {
+            World.Reset();
+            Screen("admin", t => new frmBlogDiscussionGroupList(ref t), (l, d) =>
+            {
+                TreeList tl = F<TreeList>(l, "xtlBlogDG");
+                Assert.Equal(new[] { "General", "Tech" }, Shown(tl, "GROUP_NAME"));
+                Search(l, "tsbCmbLookFor", "btnSearch", "te");
+                Assert.Equal(new[] { "Tech" }, Shown(tl, "GROUP_NAME"));
+                Assert.Equal("te", World.Value("SELECT SEARCH_TEXT FROM SEARCH_HISTORY WHERE MODULE_NAME='BLOG_DISCUSSION_GROUP'"));
+                Ui.Click(l, "tsbClear_Click", "tsbClear");
+                Assert.Equal(new[] { "General", "Tech" }, Shown(tl, "GROUP_NAME"));
+                Assert.Empty(d.Seen);
+            });
+        }
+
+        [Fact]
+        public void J45_BrowseAndSearchCriteria()
+        {
+            World.Reset();
+            Screen("admin", t => new frmBlogRatingCriteriaList(ref t), (l, d) =>
+            {
+                TreeList tl = F<TreeList>(l, "xtlBlogDG");
+                Assert.Equal(new[] { "Clarity", "Depth" }, Shown(tl, "CRITERIA_NAME"));
+                Search(l, "tsbCmbLookFor", "btnSearch", "de");
+                Assert.Equal(new[] { "Depth" }, Shown(tl, "CRITERIA_NAME"));
+                Assert.Empty(d.Seen);
+            });
+        }
+
+        [Fact]
+        public void J46_AddCriterion()
+        {
+            World.Reset();
+            Screen("admin", t => new frmBlogRatingCriteriaList(ref t), (l, d) =>
+            {
+                On<frmBlogRatingCriteriaEntry>(d, (f, i) =>
+                {
+                    Ui.Click(f, "btnOK_Click");
+                    F<TextBox>(f, "txtCriteriaName").Text = "Style";
+                    Ui.Click(f, "btnOK_Click");
+                });
+                Ui.Click(l, "btnAdd_Click", "btnAdd");
+                Assert.Equal(new[] { "frmBlogRatingCriteriaEntry", "M_2405", "M_638" }, d.Seen);
+                Assert.Equal("101,Style,admin", Rows("SELECT CRITERIA_ID,CRITERIA_NAME,LAST_EDITED_BY FROM BLOG_RATING_CRITERIAS WHERE CRITERIA_ID>2"));
+                Assert.Equal(new[] { "Clarity", "Depth", "Style" }, Shown(F<TreeList>(l, "xtlBlogDG"), "CRITERIA_NAME"));
+            });
+        }
+
+        [Fact]
+        public void J47_RenameCriterion()
+        {
+            World.Reset();
+            Screen("admin", t => new frmBlogRatingCriteriaList(ref t), (l, d) =>
+            {
+                Focus(F<TreeList>(l, "xtlBlogDG"), "CRITERIA_NAME", "Depth");
+                string sShown = null;
+                On<frmBlogRatingCriteriaEntry>(d, (f, i) =>
+                {
+                    sShown = F<TextBox>(f, "txtCriteriaName").Text;
+                    F<TextBox>(f, "txtCriteriaName").Text = "Insight";
+                    Ui.Click(f, "btnOK_Click");
+                });
+                Ui.Click(l, "btnProperties_Click", "btnProperties");
+                Assert.Equal("Depth", sShown);
+                Assert.True(d.Showed("M_639"));
+                Assert.Equal("1,Clarity,;2,Insight,admin", Rows("SELECT CRITERIA_ID,CRITERIA_NAME,LAST_EDITED_BY FROM BLOG_RATING_CRITERIAS ORDER BY 1"));
+            });
+        }
+
+        [Fact]
+        public void J48_DeleteCriterion()
+        {
+            World.Reset();
+            World.Execute("INSERT INTO BLOG_RATING_CRITERIAS (CRITERIA_ID, CRITERIA_NAME) VALUES (3,'Style');");
+            Screen("admin", t => new frmBlogRatingCriteriaList(ref t), (l, d) =>
+            {
+                TreeList tl = F<TreeList>(l, "xtlBlogDG");
+                Focus(tl, "CRITERIA_NAME", "Style");
+                Ui.Click(l, "btnRemove_Click", "btnRemove");
+                Assert.Equal(new[] { "M_316" }, d.Seen);
+                Assert.Equal("1;2", Rows("SELECT CRITERIA_ID FROM BLOG_RATING_CRITERIAS ORDER BY 1"));
+                Assert.Equal(new[] { "Clarity", "Depth" }, Shown(tl, "CRITERIA_NAME"));
+            });
+        }
+
+        /// <summary>Criteria group 7 Form (criterion Depth) besides 1 Quality, so tree keys differ from group ids.</summary>
+        private const string FormGroup = "INSERT INTO BLOG_RATING_CRITERIA_GROUPS VALUES (7,'Form'); INSERT INTO BLOG_CRITERIA_GROUP_LINKING VALUES (7,2);";
+
+        [Fact]
+        public void J49_BrowseAndSearchCriteriaGroups()
+        {
+            World.Reset();
+            World.Execute(FormGroup);
+            Screen("admin", t => new frmBlogRatigCriteriaGroupList(ref t), (l, d) =>
+            {
+                TreeList tl = F<TreeList>(l, "xtlGroups");
+                Assert.Equal(2, tl.Nodes.Count);
+                Assert.Equal(new[] { "Clarity", "Depth" }, Walk(new[] { Kids(tl.Nodes).Single(n => (string)n["OBJECT_NAME"] == "Quality") })
+                    .Skip(1).Select(n => (string)n["OBJECT_NAME"]).OrderBy(s => s));
+                Assert.Equal(new[] { "Criteria group / Criterion" },
+                    tl.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                Search(l, "tsbCmbLookFor", "btnSearch", "fo");
+                Assert.Equal(new[] { "Form", "Depth" }, Shown(tl, "OBJECT_NAME"));
+                Assert.Empty(d.Seen);
+            });
+        }
+
+        [Fact]
+        public void J50_AddCriteriaGroup()
+        {
+            World.Reset();
+            Screen("admin", t => new frmBlogRatigCriteriaGroupList(ref t), (l, d) =>
+            {
+                On<frmBlogRatingCriteriaGroupEntry>(d, (f, i) =>
+                {
+                    i.On<frmSelectRatingCriteria>(p =>
+                    {
+                        Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Clarity");
+                        Ui.Click(p, "tsmbtnSelect_Click");
+                    });
+                    Ui.Click(f, "btnOK_Click");
+                    F<TextBox>(f, "txtGroupName").Text = "Tone";
+                    Ui.Click(f, "btnSelectCriteria_Click");
+                    Ui.Click(f, "btnOK_Click");
+                });
+                Ui.Click(l, "btnAdd_Click", "btnAdd");
+                Assert.Equal(new[] { "frmBlogRatingCriteriaGroupEntry", "M_2405", "frmSelectRatingCriteria", "M_638" }, d.Seen);
+                Assert.Equal("1,Quality;101,Tone", Rows("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS ORDER BY 1"));
+                Assert.Equal("101,1", Rows("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING WHERE GROUP_ID=101"));
+                Assert.Contains("Tone", Shown(F<TreeList>(l, "xtlGroups"), "OBJECT_NAME"));
+            });
+        }
+
+        [Fact]
+        public void J51_EditCriteriaGroupFromItsCriterion()
+        {
+            World.Reset();
+            World.Execute(FormGroup);
+            Screen("admin", t => new frmBlogRatigCriteriaGroupList(ref t), (l, d) =>
+            {
+                TreeList tl = F<TreeList>(l, "xtlGroups");
+                tl.FocusedNode = Kids(tl.Nodes).Single(n => (string)n["OBJECT_NAME"] == "Form").Nodes[0];
+                string sShown = null;
+                On<frmBlogRatingCriteriaGroupEntry>(d, (f, i) =>
+                {
+                    sShown = F<TextBox>(f, "txtGroupName").Text;
+                    F<TextBox>(f, "txtGroupName").Text = "Shape";
+                    Ui.Click(f, "btnOK_Click");
+                });
+                Ui.Click(l, "btnProperties_Click", "btnProperties");
+                Assert.Equal("Form", sShown);
+                Assert.True(d.Showed("M_639"));
+                Assert.Equal("1,Quality;7,Shape", Rows("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS ORDER BY 1"));
+                Assert.Equal("1,1;1,2;7,2", Rows("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING ORDER BY 1,2"));
+            });
+        }
+
+        [Fact]
+        public void J52_DeleteCriteriaGroupFromItsCriterion()
+        {
+            World.Reset();
+            World.Execute(FormGroup);
+            Screen("admin", t => new frmBlogRatigCriteriaGroupList(ref t), (l, d) =>
+            {
+                TreeList tl = F<TreeList>(l, "xtlGroups");
+                tl.FocusedNode = Kids(tl.Nodes).Single(n => (string)n["OBJECT_NAME"] == "Form").Nodes[0];
+                Ui.Click(l, "btnRemove_Click", "btnRemove");
+                Assert.Equal(new[] { "M_316" }, d.Seen);
+                Assert.Equal("1,Quality", Rows("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS"));
+                Assert.Equal("1,1;1,2", Rows("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING ORDER BY 1,2"));
+                Assert.Equal(new[] { "Quality" }, Kids(tl.Nodes).Select(n => (string)n["OBJECT_NAME"]));
+            });
+        }
+
+        [Fact]
+        public void J53_PickRatingCriteria()
+        {
+            World.Reset();
+            Screen("admin", t => new frmSelectRatingCriteria(ref t, null), (p, d) =>
+            {
+                TreeList tl = F<TreeList>(p, "xtlCriteria");
+                Assert.Equal(new[] { "Clarity", "Depth" }, Shown(tl, "CRITERIA_NAME"));
+                Search(p, "tsmcbLookFor", "tsmbtnSearch", "de");
+                Assert.Equal(new[] { "Depth" }, Shown(tl, "CRITERIA_NAME"));
+                Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Depth");
+                Ui.Click(p, "tsmbtnSelect_Click", "tsmbtnSelect");
+                Assert.Equal("1,2,Depth", string.Join(";", p.oDtSelectedCr.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))));
+                Assert.Equal("de", World.Value("SELECT SEARCH_TEXT FROM SEARCH_HISTORY WHERE MODULE_NAME='WHEELOFLIFE_CRITERIA'"));
+            });
+        }
+
+        private const string UserGroups = @"INSERT INTO USER_GROUP_MSTR VALUES (10,'Editors'), (11,'Readers');
+INSERT INTO USERS_IN_GROUP VALUES (10,'bob'), (11,'carol');
+INSERT INTO SEC_MODULE_USER_GRP (USER_GROUP_ID, MODULE_ID, CAN_ADD, CAN_MODERATOR, CAN_DELETE) VALUES (10,18,1,0,2);";
+
+        private static CheckState[] Boxes(Form f, string create, string moderator, string remove)
+        {
+            return new[] { create, moderator, remove }.Select(n => F<CheckBox>(f, n).CheckState).ToArray();
+        }
+
+        [Fact]
+        public void J54_ViewBlogRights()
+        {
+            World.Reset();
+            World.Execute(UserGroups);
+            Screen("admin", t => new frmBLOGFunctionalSecurity(ref t), (s, d) =>
+            {
+                TreeList groups = F<TreeList>(s, "xtlBlogUserGroups");
+                Assert.Equal(new[] { "Editors", "Readers" }, Shown(groups, "GROUP_DESC"));
+                Focus(groups, "GROUP_CODE", "10");
+                Assert.Equal(new[] { CheckState.Checked, CheckState.Unchecked, CheckState.Indeterminate },
+                    Boxes(s, "chkBlogCreate", "chkBlogModerator", "chkBlogRemove"));
+
+                F<TabControl>(s, "tcBlogFunctionalSecurity").SelectedIndex = 1;
+                TreeList users = F<TreeList>(s, "xtlBlogUser");
+                Assert.Equal(new[] { "admin", "bob", "carol" }, Shown(users, "LOGIN_NAME"));
+                Focus(users, "LOGIN_NAME", "bob");
+                Assert.Equal(new[] { CheckState.Checked, CheckState.Unchecked, CheckState.Checked },
+                    Boxes(s, "chkBlogUCreate", "chkBlogUModerator", "chkBlogURemove"));
+                F<ComboBox>(s, "cboBlogUserGroup").SelectedValue = 11;
+                Ui.Click(s, "btnCBSFilter_Click", "btnBlogFilter");
+                Assert.Equal(new[] { "carol" }, Shown(users, "LOGIN_NAME"));
+                Assert.Empty(d.Seen);
+            });
+        }
+
+        [Fact]
+        public void J55_SetAndSaveGroupRights()
+        {
+            World.Reset();
+            World.Execute(UserGroups);
+            Screen("admin", t => new frmBLOGFunctionalSecurity(ref t), (s, d) =>
+            {
+                Focus(F<TreeList>(s, "xtlBlogUserGroups"), "GROUP_CODE", "11");
+                Ui.Click(s, "btnCBSSelect_Click", "btnBlogSelect");
+                F<CheckBox>(s, "chkBlogRemove").CheckState = CheckState.Unchecked;
+                Ui.Click(s, "btnCBSSaveGrp_Click", "btnBlogSaveGrp");
+                Assert.Equal("10,1,0,2,;11,1,1,0,admin", Rows("SELECT USER_GROUP_ID,CAN_ADD,CAN_MODERATOR,CAN_DELETE,LAST_EDITED_BY FROM SEC_MODULE_USER_GRP ORDER BY 1"));
+                Assert.Empty(d.Seen);
+            });
+        }
+    }
+}
