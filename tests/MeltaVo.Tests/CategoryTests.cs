@@ -41,23 +41,6 @@ namespace MeltaVo.Tests
             });
         }
 
-        /// <summary>
-        /// Acts on a modal form that d hands over: d's timer is busy while its action runs, so the message boxes and
-        /// dialogs the action opens are answered by a second Dialogs (its Seen joins d's).
-        /// </summary>
-        private static void On<T>(Dialogs d, Action<T, Dialogs> act) where T : Form
-        {
-            d.On<T>(f =>
-            {
-                using (Dialogs inner = new Dialogs { Answer = d.Answer })
-                {
-                    Ui.Field<System.Collections.Generic.HashSet<Form>>(inner, "oHandled").Add(f);
-                    act(f, inner);
-                    d.Seen.AddRange(inner.Seen);
-                }
-            });
-        }
-
         /// <summary>The tree's nodes, depth first, as the field's values.</summary>
         private static string[] Shown(TreeList tl, string field)
         {
@@ -120,15 +103,15 @@ namespace MeltaVo.Tests
             ManageDG("admin", (m, tl, d) =>
             {
                 Focus(tl, "GROUP_ID", "2");
-                On<frmBlogDiscussionGroupEntry>(d, (f, i) => Ui.Click(f, "btnOK_Click"));
+                d.On<frmBlogDiscussionGroupEntry>(f => Ui.Click(f, "btnOK_Click"));
                 Ui.Click(m, "nbiCreateDG_LinkClicked", "nbiCreateDG");
                 Assert.True(d.Showed("M_2502"));
                 Assert.Equal(2L, World.Value("SELECT COUNT(*) FROM BLOG_DISCUSSION_GROUP"));
                 Focus(tl, "GROUP_ID", "2");
 
-                On<frmBlogDiscussionGroupEntry>(d, (f, i) =>
+                d.On<frmBlogDiscussionGroupEntry>(f =>
                 {
-                    i.On<frmSelectRatingCriteriaAndGroup>(p =>
+                    d.On<frmSelectRatingCriteriaAndGroup>(p =>
                     {
                         Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Depth");
                         Ui.Click(p, "tsmbtnSelect_Click");
@@ -154,7 +137,7 @@ namespace MeltaVo.Tests
             {
                 TreeList tl = F<TreeList>(l, "xtlBlogDG");
                 Focus(tl, "GROUP_ID", "1");
-                On<frmBlogDiscussionGroupEntry>(d, (f, i) =>
+                d.On<frmBlogDiscussionGroupEntry>(f =>
                 {
                     F<TextBox>(f, "txtGroupName").Text = "News";
                     Ui.Click(f, "btnOK_Click");
@@ -227,7 +210,7 @@ namespace MeltaVo.Tests
             World.Reset();
             Screen("admin", t => new frmBlogRatingCriteriaList(ref t), (l, d) =>
             {
-                On<frmBlogRatingCriteriaEntry>(d, (f, i) =>
+                d.On<frmBlogRatingCriteriaEntry>(f =>
                 {
                     Ui.Click(f, "btnOK_Click");
                     F<TextBox>(f, "txtCriteriaName").Text = "Style";
@@ -248,7 +231,7 @@ namespace MeltaVo.Tests
             {
                 Focus(F<TreeList>(l, "xtlBlogDG"), "CRITERIA_NAME", "Depth");
                 string sShown = null;
-                On<frmBlogRatingCriteriaEntry>(d, (f, i) =>
+                d.On<frmBlogRatingCriteriaEntry>(f =>
                 {
                     sShown = F<TextBox>(f, "txtCriteriaName").Text;
                     F<TextBox>(f, "txtCriteriaName").Text = "Insight";
@@ -305,9 +288,9 @@ namespace MeltaVo.Tests
             World.Reset();
             Screen("admin", t => new frmBlogRatigCriteriaGroupList(ref t), (l, d) =>
             {
-                On<frmBlogRatingCriteriaGroupEntry>(d, (f, i) =>
+                d.On<frmBlogRatingCriteriaGroupEntry>(f =>
                 {
-                    i.On<frmSelectRatingCriteria>(p =>
+                    d.On<frmSelectRatingCriteria>(p =>
                     {
                         Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Clarity");
                         Ui.Click(p, "tsmbtnSelect_Click");
@@ -335,7 +318,7 @@ namespace MeltaVo.Tests
                 TreeList tl = F<TreeList>(l, "xtlGroups");
                 tl.FocusedNode = Kids(tl.Nodes).Single(n => (string)n["OBJECT_NAME"] == "Form").Nodes[0];
                 string sShown = null;
-                On<frmBlogRatingCriteriaGroupEntry>(d, (f, i) =>
+                d.On<frmBlogRatingCriteriaGroupEntry>(f =>
                 {
                     sShown = F<TextBox>(f, "txtGroupName").Text;
                     F<TextBox>(f, "txtGroupName").Text = "Shape";

@@ -50,27 +50,6 @@ namespace MeltaVo.Tests
             return v.LocateByValue(0, v.Columns[field], value);
         }
 
-        /// <summary>Runs a dialog's handler from within a Dialogs action. Dialogs cannot answer the message boxes the handler
-        /// shows meanwhile (Mono does not fire a timer again while its Tick runs), so this answers them, adding their texts to Seen.</summary>
-        private static void Within(Dialogs d, Action handler)
-        {
-            using (Timer oTimer = new Timer { Interval = 20 })
-            {
-                oTimer.Tick += (s, e) =>
-                {
-                    foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        FieldInfo fi = m.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (fi == null || !m.Visible || m.DialogResult != DialogResult.None) continue;
-                        d.Seen.Add((string)fi.GetValue(m));
-                        m.DialogResult = d.Answer;
-                    }
-                };
-                oTimer.Start();
-                handler();
-            }
-        }
-
         private static IEnumerable<Control> Controls(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
@@ -157,7 +136,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
                     Assert.Equal("Mine", F<TextBox>(c, "txtCommentTitle").Text);
                     F<TextBox>(c, "txtCommentTitle").Text = "Mine, edited";
                     F<TextBox>(c, "txtCommentContent").Text = "Second words";
-                    Within(d, () => Ui.Click(c, "btnSave_Click", "btnSave"));
+                    Ui.Click(c, "btnSave_Click", "btnSave");
                 });
                 Focus(g, "COMMENT_TITLE", "Mine");
                 Ui.Click(f, "bgvComments_DoubleClick", "bgvComments");
@@ -184,7 +163,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
                 d.On<frmCommentDetails>(c =>
                 {
                     F<TextBox>(c, "txtCommentTitle").Text = "";
-                    Within(d, () => Ui.Click(c, "btnSave_Click", "btnSave"));
+                    Ui.Click(c, "btnSave_Click", "btnSave");
                 });
                 Focus(F<GridControl>(f, "gdcComments"), "COMMENT_TITLE", "Mine");
                 Ui.Click(f, "bgvComments_DoubleClick", "bgvComments");
@@ -255,7 +234,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
                 {
                     foreach (DataRowView x in (DataView)F<GridControl>(r, "gdcRating").DataSource)
                         x["RATING_VALUE"] = Convert.ToInt32(x["RATING_CRITERIA_ID"]) == 1 ? 6 : 4;
-                    Within(d, () => Ui.Click(r, "btnApply_Click", "btnApply"));
+                    Ui.Click(r, "btnApply_Click", "btnApply");
                 });
                 Ui.Click(f, "llblRatePost_LinkClicked", "llblRatePost");
                 Assert.Equal(new[] { "frmPostRating", "M_3103" }, d.Seen);

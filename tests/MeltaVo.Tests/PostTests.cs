@@ -22,20 +22,6 @@ namespace MeltaVo.Tests
     {
         private static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }
 
-        /// <summary>Runs the steps on a modal form with a second Dialogs answering the dialogs they open (under Mono
-        /// the first one's timer does not tick again while its action runs) and returns what that one saw; a step
-        /// that throws closes the form and is listed there.</summary>
-        private static List<string> Steps(Form f, Action<Dialogs> steps)
-        {
-            using (Dialogs d = new Dialogs())
-            {
-                F<HashSet<Form>>(d, "oHandled").Add(f);
-                try { steps(d); }
-                catch (Exception e) { d.Seen.Add(e.ToString()); f.Close(); }
-                return d.Seen;
-            }
-        }
-
         /// <summary>Focuses the grid row whose column holds value, as a click on the row does.</summary>
         private static void Focus(GridControl g, string column, object value)
         {
@@ -107,12 +93,11 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
             File.WriteAllText(sFile, "note");
             Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
-                List<string> seen = null;
-                d.On<frmPostCreation>(f => seen = Steps(f, d2 =>
+                d.On<frmPostCreation>(f =>
                 {
                     F<TextBox>(f, "txtPostTitle").Text = "Match";
                     F<TextBox>(f, "txtPostContent").Text = "Tonight";
-                    d2.On<frmSelectDiscussionGroupLevel>(p =>
+                    d.On<frmSelectDiscussionGroupLevel>(p =>
                     {
                         TreeList tl = F<TreeList>(p, "xtlGroupLevel");
                         TreeListNode sports = Enumerable.Range(0, tl.Nodes.Count).Select(i => tl.Nodes[i]).First(n => n["GROUP_NAME"].ToString() == "Sports");
@@ -120,20 +105,20 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
                         Ui.Click(p, "btnOK_Click");
                     });
                     Ui.Click(f, "btnSelectLevel_Click");
-                    d2.On<CheckedPicker>(p => Pick(p, "(admin)", "(carol)"));
+                    d.On<CheckedPicker>(p => Pick(p, "(admin)", "(carol)"));
                     Ui.Click(f, "lbllShowUsers_LinkClicked");
-                    OnFileDialog(d2, F<OpenFileDialog>(f, "ofdAddAttachment"), sFile);
+                    OnFileDialog(d, F<OpenFileDialog>(f, "ofdAddAttachment"), sFile);
                     Ui.Click(f, "lbllAttachments_LinkClicked");
                     F<RadioButton>(f, "rbtWrenchDoc").Checked = true;
-                    d2.On<CheckedPicker>(p => Pick(p, "spec.pdf"));
+                    d.On<CheckedPicker>(p => Pick(p, "spec.pdf"));
                     Ui.Click(f, "lbllAttachments_LinkClicked");
                     Ui.Click(f, "btnPublish_Click");
-                }));
+                });
                 Ui.Click(m, "nbiNewPost_LinkClicked");
                 Assert.Equal("101,bob,1,Match,Tonight,7,1,1,0", Table("SELECT POST_ID,CREATED_BY,POST_TYPE,POST_TITLE,POST_CONTENT,DISCUSSION_GROUP_ID,ALLOW_COMMENTS,HAS_ATTACHMENT,POST_STATUS FROM BLOG_POST_DETAILS WHERE POST_ID>3"));
                 Assert.Equal("admin,0,1;carol,1,0", Table("SELECT LOGIN_NAME,POST_RCVD_STATUS,USER_TYPE FROM BLOG_POST_RECEIPIENTS WHERE POST_ID=101 ORDER BY 1"));
                 Assert.Equal("t2-note.txt,1,0;spec.pdf,2,1", Table("SELECT COALESCE(F.ORIGINAL_F_NAME,D.ORIGINAL_F_NAME),SL_NO,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A LEFT JOIN FILE_INDEX F ON A.ATTACH_TYPE=0 AND F.FILE_ID=A.FILE_ID LEFT JOIN DOC_INFO D ON A.ATTACH_TYPE=1 AND D.IDOC_ID=A.FILE_ID ORDER BY SL_NO"));
-                Assert.Contains("M_3063", seen);
+                Assert.Contains("M_3063", d.Seen);
                 Assert.Contains(101, Listed(F<GridControl>(m, "gdcDashboard"), "POST_ID"));
             });
         }
@@ -144,16 +129,15 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
             World.Reset();
             Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
-                List<string> seen = null;
-                d.On<frmPostCreation>(f => seen = Steps(f, d2 =>
+                d.On<frmPostCreation>(f =>
                 {
                     F<TextBox>(f, "txtPostContent").Text = "Tonight";
                     Ui.Click(f, "btnPublish_Click");
                     F<TextBox>(f, "txtPostTitle").Text = "Match";
                     Ui.Click(f, "btnPublish_Click");
-                }));
+                });
                 Ui.Click(m, "nbiNewPost_LinkClicked");
-                Assert.Equal(new[] { "M_2511", "M_2885" }, seen);
+                Assert.Equal(new[] { "frmPostCreation", "M_2511", "M_2885" }, d.Seen);
                 Assert.Equal(3L, World.Value("SELECT COUNT(*) FROM BLOG_POST_DETAILS"));
             });
         }
@@ -166,8 +150,7 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
 INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET HAS_ATTACHMENT=1 WHERE POST_ID=3;");
             Ui.Main("admin", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
-                List<string> seen = null;
-                d.On<frmPostCreation>(f => seen = Steps(f, d2 =>
+                d.On<frmPostCreation>(f =>
                 {
                     F<TextBox>(f, "txtPostTitle").Text += "!";
                     F<RadioButton>(f, "rbtPublic").Checked = true;
@@ -175,13 +158,13 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
                     tl.FocusedNode = tl.Nodes[0];
                     Ui.Click(f, "rihlDelete_Click", "rihlDelete");
                     Ui.Click(f, "btnPublish_Click");
-                }));
+                });
                 Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 3);
                 Ui.Click(m, "nbiEditPost_LinkClicked");
                 Assert.Equal("Private note!,0,0,1", Table("SELECT POST_TITLE,POST_TYPE,HAS_ATTACHMENT,POST_STATUS FROM BLOG_POST_DETAILS WHERE POST_ID=3"));
                 Assert.Equal(0L, World.Value("SELECT COUNT(*) FROM BLOG_POST_ATTACHMENTS"));
                 Assert.Equal(0L, World.Value("SELECT COUNT(*) FROM BLOG_POST_RECEIPIENTS"));
-                Assert.Equal(new[] { "M_3063" }, seen);
+                Assert.Equal(new[] { "frmPostCreation", "M_3063" }, d.Seen);
             });
         }
 
@@ -210,14 +193,13 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
             Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
                 Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 1);
-                List<string> seen = null;
-                d.On<frmPostDeletionComments>(f => seen = Steps(f, d2 =>
+                d.On<frmPostDeletionComments>(f =>
                 {
                     Ui.Click(f, "btnOK_Click");
                     Ui.Click(f, "btnCancel_Click");
-                }));
+                });
                 Ui.Click(m, "nbiDeletePost_LinkClicked");
-                Assert.Equal(new[] { "M_2495" }, seen);
+                Assert.Equal(new[] { "frmPostDeletionComments", "M_2495" }, d.Seen.Take(2));
                 Assert.True(d.Showed("Comment not entered."));
                 Assert.Equal(0L, World.Value("SELECT COUNT(*) FROM BLOG_REQUEST_DETAILS"));
             });
