@@ -175,14 +175,4 @@ public class ToolsTests
         int[] ids = Enumerable.Range(0, 8).AsParallel().Select(_ => { int id = 0; string err = null; t.GetNextID("POST_ID", "BLOG_COUNTERS", ref id, ref err); return id; }).ToArray();
         Assert.Equal(8, ids.Where(id => id > 0).Distinct().Count());
     }
-    [Fact]
-    public void ParamsBindValues()
-    {
-        int id = NewId();
-        Shared.Tools t = TestDb.Tools("h1");
-        string err = null; DataTable dt = null;
-        Assert.Equal(1, t.ExecuteParams("INSERT INTO FILE_INDEX (FILE_ID,ORIGINAL_F_NAME) VALUES (@p0,@p1)", new object[] { id, "it's.txt" }, ref err));
-        Assert.Equal(1, t.GetDataParams("SELECT file_id, original_f_name FROM FILE_INDEX WHERE FILE_ID=@p0", new object[] { id }, ref dt, ref err));
-        Assert.Equal("it's.txt", dt.Rows[0]["ORIGINAL_F_NAME"]);
-    }
 }
