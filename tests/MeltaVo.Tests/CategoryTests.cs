@@ -66,11 +66,6 @@ namespace MeltaVo.Tests
             tl.FocusedNode = Walk(Kids(tl.Nodes)).First(n => Convert.ToString(n[field]) == value);
         }
 
-        private static string Rows(string sql)
-        {
-            return string.Join(";", World.Rows(sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
-        }
-
         /// <summary>Types the text in the screen's look-for box and clicks its search button.</summary>
         private static void Search(Form f, string combo, string button, string text)
         {
@@ -122,8 +117,8 @@ namespace MeltaVo.Tests
                 });
                 Ui.Click(m, "nbiCreateDG_LinkClicked", "nbiCreateDG");
                 Assert.True(d.Showed("M_516"));
-                Assert.Equal("101,Linux,admin,2,General-->Tech-->Linux", Rows("SELECT * FROM BLOG_DISCUSSION_GROUP WHERE GROUP_ID=101"));
-                Assert.Equal("101,1,2", Rows("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS WHERE GROUP_ID=101"));
+                Assert.Equal("101,Linux,admin,2,General-->Tech-->Linux", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP WHERE GROUP_ID=101"));
+                Assert.Equal("101,1,2", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS WHERE GROUP_ID=101"));
                 Assert.Contains("Linux (0)", Shown(tl, "GROUP_NAME"));
             });
         }
@@ -148,9 +143,9 @@ namespace MeltaVo.Tests
                 Assert.True(d.Showed("M_1809"));
                 Assert.True(d.Showed("M_517"));
                 Assert.Equal("1,World,admin,-1,World;2,Tech,admin,1,World-->Tech;3,News,admin,-1,News",
-                    Rows("SELECT * FROM BLOG_DISCUSSION_GROUP ORDER BY GROUP_ID"));
-                Assert.Equal("1,bob;1,carol", Rows("SELECT * FROM BLOG_DISCUSSION_GROUP_USERS ORDER BY LOGIN_NAME"));
-                Assert.Equal("1,1,1;1,1,2", Rows("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS ORDER BY 3"));
+                    World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP ORDER BY GROUP_ID"));
+                Assert.Equal("1,bob;1,carol", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_USERS ORDER BY LOGIN_NAME"));
+                Assert.Equal("1,1,1;1,1,2", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS ORDER BY 3"));
                 Assert.Contains("World", Shown(tl, "GROUP_NAME"));
             });
         }
@@ -168,7 +163,7 @@ namespace MeltaVo.Tests
                 Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
                 Assert.True(d.Showed("M_356"));
                 Assert.True(d.Showed("M_3210"));
-                Assert.Equal("1", Rows("SELECT GROUP_ID FROM BLOG_DISCUSSION_GROUP"));
+                Assert.Equal("1", World.RowsText("SELECT GROUP_ID FROM BLOG_DISCUSSION_GROUP"));
                 Assert.Equal(new[] { "General (3)" }, Shown(tl, "GROUP_NAME"));
             });
         }
@@ -218,7 +213,7 @@ namespace MeltaVo.Tests
                 });
                 Ui.Click(l, "btnAdd_Click", "btnAdd");
                 Assert.Equal(new[] { "frmBlogRatingCriteriaEntry", "M_2405", "M_638" }, d.Seen);
-                Assert.Equal("101,Style,admin", Rows("SELECT CRITERIA_ID,CRITERIA_NAME,LAST_EDITED_BY FROM BLOG_RATING_CRITERIAS WHERE CRITERIA_ID>2"));
+                Assert.Equal("101,Style,admin", World.RowsText("SELECT CRITERIA_ID,CRITERIA_NAME,LAST_EDITED_BY FROM BLOG_RATING_CRITERIAS WHERE CRITERIA_ID>2"));
                 Assert.Equal(new[] { "Clarity", "Depth", "Style" }, Shown(F<TreeList>(l, "xtlBlogDG"), "CRITERIA_NAME"));
             });
         }
@@ -240,7 +235,7 @@ namespace MeltaVo.Tests
                 Ui.Click(l, "btnProperties_Click", "btnProperties");
                 Assert.Equal("Depth", sShown);
                 Assert.True(d.Showed("M_639"));
-                Assert.Equal("1,Clarity,;2,Insight,admin", Rows("SELECT CRITERIA_ID,CRITERIA_NAME,LAST_EDITED_BY FROM BLOG_RATING_CRITERIAS ORDER BY 1"));
+                Assert.Equal("1,Clarity,;2,Insight,admin", World.RowsText("SELECT CRITERIA_ID,CRITERIA_NAME,LAST_EDITED_BY FROM BLOG_RATING_CRITERIAS ORDER BY 1"));
             });
         }
 
@@ -255,7 +250,7 @@ namespace MeltaVo.Tests
                 Focus(tl, "CRITERIA_NAME", "Style");
                 Ui.Click(l, "btnRemove_Click", "btnRemove");
                 Assert.Equal(new[] { "M_316" }, d.Seen);
-                Assert.Equal("1;2", Rows("SELECT CRITERIA_ID FROM BLOG_RATING_CRITERIAS ORDER BY 1"));
+                Assert.Equal("1;2", World.RowsText("SELECT CRITERIA_ID FROM BLOG_RATING_CRITERIAS ORDER BY 1"));
                 Assert.Equal(new[] { "Clarity", "Depth" }, Shown(tl, "CRITERIA_NAME"));
             });
         }
@@ -302,8 +297,8 @@ namespace MeltaVo.Tests
                 });
                 Ui.Click(l, "btnAdd_Click", "btnAdd");
                 Assert.Equal(new[] { "frmBlogRatingCriteriaGroupEntry", "M_2405", "frmSelectRatingCriteria", "M_638" }, d.Seen);
-                Assert.Equal("1,Quality;101,Tone", Rows("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS ORDER BY 1"));
-                Assert.Equal("101,1", Rows("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING WHERE GROUP_ID=101"));
+                Assert.Equal("1,Quality;101,Tone", World.RowsText("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS ORDER BY 1"));
+                Assert.Equal("101,1", World.RowsText("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING WHERE GROUP_ID=101"));
                 Assert.Contains("Tone", Shown(F<TreeList>(l, "xtlGroups"), "OBJECT_NAME"));
             });
         }
@@ -327,8 +322,8 @@ namespace MeltaVo.Tests
                 Ui.Click(l, "btnProperties_Click", "btnProperties");
                 Assert.Equal("Form", sShown);
                 Assert.True(d.Showed("M_639"));
-                Assert.Equal("1,Quality;7,Shape", Rows("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS ORDER BY 1"));
-                Assert.Equal("1,1;1,2;7,2", Rows("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING ORDER BY 1,2"));
+                Assert.Equal("1,Quality;7,Shape", World.RowsText("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS ORDER BY 1"));
+                Assert.Equal("1,1;1,2;7,2", World.RowsText("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING ORDER BY 1,2"));
             });
         }
 
@@ -343,8 +338,8 @@ namespace MeltaVo.Tests
                 tl.FocusedNode = Kids(tl.Nodes).Single(n => (string)n["OBJECT_NAME"] == "Form").Nodes[0];
                 Ui.Click(l, "btnRemove_Click", "btnRemove");
                 Assert.Equal(new[] { "M_316" }, d.Seen);
-                Assert.Equal("1,Quality", Rows("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS"));
-                Assert.Equal("1,1;1,2", Rows("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING ORDER BY 1,2"));
+                Assert.Equal("1,Quality", World.RowsText("SELECT * FROM BLOG_RATING_CRITERIA_GROUPS"));
+                Assert.Equal("1,1;1,2", World.RowsText("SELECT * FROM BLOG_CRITERIA_GROUP_LINKING ORDER BY 1,2"));
                 Assert.Equal(new[] { "Quality" }, Kids(tl.Nodes).Select(n => (string)n["OBJECT_NAME"]));
             });
         }
@@ -412,7 +407,7 @@ INSERT INTO SEC_MODULE_USER_GRP (USER_GROUP_ID, MODULE_ID, CAN_ADD, CAN_MODERATO
                 Ui.Click(s, "btnCBSSelect_Click", "btnBlogSelect");
                 F<CheckBox>(s, "chkBlogRemove").CheckState = CheckState.Unchecked;
                 Ui.Click(s, "btnCBSSaveGrp_Click", "btnBlogSaveGrp");
-                Assert.Equal("10,1,0,2,;11,1,1,0,admin", Rows("SELECT USER_GROUP_ID,CAN_ADD,CAN_MODERATOR,CAN_DELETE,LAST_EDITED_BY FROM SEC_MODULE_USER_GRP ORDER BY 1"));
+                Assert.Equal("10,1,0,2,;11,1,1,0,admin", World.RowsText("SELECT USER_GROUP_ID,CAN_ADD,CAN_MODERATOR,CAN_DELETE,LAST_EDITED_BY FROM SEC_MODULE_USER_GRP ORDER BY 1"));
                 Assert.Empty(d.Seen);
             });
         }

@@ -35,30 +35,9 @@ namespace MeltaVo.Tests
 
         private static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }
 
-        /// <summary>Focuses the grid row whose field has the value, on that field's column, as a click on the cell does.</summary>
-        private static void Focus(GridControl g, string field, object value)
-        {
-            ColumnView v = (ColumnView)g.FocusedView;
-            v.FocusedRowHandle = Row(g, field, value);
-            v.FocusedColumn = v.Columns[field];
-        }
-
-        /// <summary>The handle of the grid row shown with the value in the field, or a negative one.</summary>
-        private static int Row(GridControl g, string field, object value)
-        {
-            ColumnView v = (ColumnView)g.FocusedView;
-            return v.LocateByValue(0, v.Columns[field], value);
-        }
-
         private static IEnumerable<Control> Controls(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
-        }
-
-        private static string[] Mails(Shared.Tools t)
-        {
-            string sOutbox = t.Setting("MailOutbox");
-            return Directory.Exists(sOutbox) ? Directory.GetFiles(sOutbox).Select(File.ReadAllText).ToArray() : new string[0];
         }
 
         [Fact]
@@ -101,7 +80,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
                 Assert.Equal(new[] { "M_593" }, d.Seen);
                 Assert.Equal("Comments: 1", F<ToolStripLabel>(f, "tslComments").Text);
                 Assert.Equal("", F<TextBox>(f, "txtCommentTitle").Text);
-                string sMail = Mails(t).Single();
+                string sMail = TestDb.Mails(t).Single();
                 Assert.Contains("To: Bob <bob>", sMail);
                 Assert.Contains("User Carol has made a new comment to the post Hello", sMail);
             });
@@ -138,15 +117,15 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
                     F<TextBox>(c, "txtCommentContent").Text = "Second words";
                     Ui.Click(c, "btnSave_Click", "btnSave");
                 });
-                Focus(g, "COMMENT_TITLE", "Mine");
+                Ui.Focus(g, "COMMENT_TITLE", "Mine");
                 Ui.Click(f, "bgvComments_DoubleClick", "bgvComments");
                 Assert.Equal(new[] { "frmCommentDetails", "M_593" }, d.Seen);
                 Assert.Equal("Mine, edited|Second words", World.Value("SELECT COMMENT_TITLE || '|' || COMMENT_DESCR FROM BLOG_POST_COMMENTS WHERE COMMENT_ID=10"));
-                Assert.True(Row(g, "COMMENT_TITLE", "Mine, edited") >= 0);
+                Assert.True(Ui.Row(g, "COMMENT_TITLE", "Mine, edited") >= 0);
 
                 bool bReadOnly = false, bSave = true;
                 d.On<frmCommentDetails>(c => { bReadOnly = F<TextBox>(c, "txtCommentTitle").ReadOnly && F<TextBox>(c, "txtCommentContent").ReadOnly; bSave = F<Button>(c, "btnSave").Visible; });
-                Focus(g, "COMMENT_TITLE", "Hers");
+                Ui.Focus(g, "COMMENT_TITLE", "Hers");
                 Ui.Click(f, "bgvComments_DoubleClick", "bgvComments");
                 Assert.True(bReadOnly);
                 Assert.False(bSave);
@@ -165,7 +144,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
                     F<TextBox>(c, "txtCommentTitle").Text = "";
                     Ui.Click(c, "btnSave_Click", "btnSave");
                 });
-                Focus(F<GridControl>(f, "gdcComments"), "COMMENT_TITLE", "Mine");
+                Ui.Focus(F<GridControl>(f, "gdcComments"), "COMMENT_TITLE", "Mine");
                 Ui.Click(f, "bgvComments_DoubleClick", "bgvComments");
                 Assert.Equal(new[] { "frmCommentDetails", "M_2494" }, d.Seen);
                 Assert.Equal("Mine", World.Value("SELECT COMMENT_TITLE FROM BLOG_POST_COMMENTS WHERE COMMENT_ID=10"));
@@ -252,15 +231,15 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
             Open("bob", 1, (f, d, t) =>
             {
                 GridControl g = F<GridControl>(f, "gdcRequests");
-                Focus(g, "REQ_BY_USER", "Carol");
+                Ui.Focus(g, "REQ_BY_USER", "Carol");
                 Ui.Click(f, "rihlAcceptRequest_Click", "rihlAcceptRequest");
                 Assert.Equal("1 Subscription(s) for this post", F<DevExpress.XtraTab.XtraTabPage>(f, "xtpSubscribeReq").Text);
-                Focus(g, "REQ_BY_USER", "Administrator");
+                Ui.Focus(g, "REQ_BY_USER", "Administrator");
                 Ui.Click(f, "rihlRejectRequest_Click", "rihlRejectRequest");
                 Assert.Equal(new[] { "M_3456", "M_3458" }, d.Seen);
                 Assert.Equal("20:1 21:2", World.Value("SELECT string_agg(REQUEST_ID || ':' || REQUEST_STATUS, ' ' ORDER BY REQUEST_ID) FROM BLOG_REQUEST_DETAILS"));
                 Assert.Equal("carol|1|1", World.Value("SELECT LOGIN_NAME || '|' || POST_RCVD_STATUS || '|' || USER_TYPE FROM BLOG_POST_RECEIPIENTS WHERE POST_ID=1"));
-                string[] sMails = Mails(t);
+                string[] sMails = TestDb.Mails(t);
                 Assert.Contains(sMails, m => m.Contains("To: Carol <carol>") && m.Contains("Subject: Subscription request for the post Hello accepted."));
                 Assert.Contains(sMails, m => m.Contains("To: Administrator <admin>") && m.Contains("Subject: Subscription request for the post Hello rejected."));
             });
@@ -293,13 +272,12 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
                     Assert.Equal("attached words", File.ReadAllText(Path.Combine(sDir, "opened")));
 
                     // The save dialog: the file name typed, then Save.
-                    Type tSave = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-                    Ui.Field<Dictionary<Type, Action<Form>>>(d, "oActions")[tSave] = s =>
+                    d.OnFileDialog(s =>
                     {
                         Control[] all = Controls(s).ToArray();
                         all.OfType<ComboBox>().First(c => c.Text == "notes.txt").Text = Path.Combine(sDir, "copy.txt");
                         all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-                    };
+                    });
                     Ui.Click(f, "tsmCopy_Click", "tsmCopy");
                     Assert.Equal("attached words", File.ReadAllText(Path.Combine(sDir, "copy.txt")));
                     Assert.Equal(new[] { "DialogForm" }, d.Seen);

@@ -22,30 +22,12 @@ namespace MeltaVo.Tests
     {
         private static T F<T>(object o, string name) { return Ui.Field<T>(o, name); }
 
-        /// <summary>Focuses the grid row whose column holds value, as a click on the row does.</summary>
-        private static void Focus(GridControl g, string column, object value)
-        {
-            ColumnView v = (ColumnView)g.FocusedView;
-            for (int h = 0; v.GetDataRow(h) != null; h++)
-                if (v.GetDataRow(h)[column].ToString() == value.ToString()) { v.FocusedRowHandle = h; return; }
-            throw new Exception(column + "=" + value + " not listed");
-        }
-
         /// <summary>Ticks the picker's entries that contain one of the texts and presses OK.</summary>
         private static void Pick(CheckedPicker p, params string[] texts)
         {
             CheckedListBox clb = F<CheckedListBox>(p, "clbItems");
             for (int i = 0; i < clb.Items.Count; i++) clb.SetItemChecked(i, texts.Any(x => clb.Items[i].ToString().Contains(x)));
             ((Button)p.AcceptButton).PerformClick();
-        }
-
-        /// <summary>Answers the next file dialog with this path, typed in and opened (Mono's dialog form is internal).</summary>
-        private static void OnFileDialog(Dialogs d, FileDialog fd, string path)
-        {
-            Action<Form> act = f => { F<ComboBox>(fd, "fileNameComboBox").Text = path; F<Button>(fd, "openSaveButton").PerformClick(); };
-            Type t = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-            typeof(Dialogs).GetMethod("On").MakeGenericMethod(t)
-                .Invoke(d, new object[] { Delegate.CreateDelegate(typeof(Action<>).MakeGenericType(t), act.Target, act.Method) });
         }
 
         private static int[] Listed(GridControl g, string column)
@@ -59,9 +41,9 @@ namespace MeltaVo.Tests
         {
             GridControl g = F<GridControl>(m, "gdcRequests");
             Assert.Equal(new[] { 20, 21 }, Listed(g, "REQUEST_ID"));
-            Focus(g, "REQUEST_ID", 20);
+            Ui.Focus(g, "REQUEST_ID", 20);
             Ui.Click(m, "rihlAcceptRequest_Click", "rihlAcceptRequest");
-            Focus(g, "REQUEST_ID", 21);
+            Ui.Focus(g, "REQUEST_ID", 21);
             Ui.Click(m, "rihlRejectRequest_Click", "rihlRejectRequest");
             Assert.Empty(Listed(g, "REQUEST_ID"));
             Assert.True(d.Showed("M_3457") && d.Showed("M_3458"));
@@ -70,16 +52,10 @@ namespace MeltaVo.Tests
         /// <summary>The mails in the outbox, after checking there is one for each "recipient|subject".</summary>
         private static string[] Mailed(Shared.Tools t, params string[] mails)
         {
-            string s = t.Setting("MailOutbox");
-            string[] sent = Directory.Exists(s) ? Directory.GetFiles(s).Select(File.ReadAllText).ToArray() : new string[0];
+            string[] sent = TestDb.Mails(t);
             foreach (string[] p in mails.Select(x => x.Split('|')))
                 Assert.Contains(sent, x => x.Contains("To: " + p[0]) && x.Contains("Subject: " + p[1] + "\r\n"));
             return sent;
-        }
-
-        private static string Table(string sql)
-        {
-            return string.Join(";", World.Rows(sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
         }
 
         [Fact]
@@ -107,7 +83,8 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
                     Ui.Click(f, "btnSelectLevel_Click");
                     d.On<CheckedPicker>(p => Pick(p, "(admin)", "(carol)"));
                     Ui.Click(f, "lbllShowUsers_LinkClicked");
-                    OnFileDialog(d, F<OpenFileDialog>(f, "ofdAddAttachment"), sFile);
+                    OpenFileDialog ofd = F<OpenFileDialog>(f, "ofdAddAttachment");
+                    d.OnFileDialog(x => { F<ComboBox>(ofd, "fileNameComboBox").Text = sFile; F<Button>(ofd, "openSaveButton").PerformClick(); });
                     Ui.Click(f, "lbllAttachments_LinkClicked");
                     F<RadioButton>(f, "rbtWrenchDoc").Checked = true;
                     d.On<CheckedPicker>(p => Pick(p, "spec.pdf"));
@@ -115,9 +92,9 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
                     Ui.Click(f, "btnPublish_Click");
                 });
                 Ui.Click(m, "nbiNewPost_LinkClicked");
-                Assert.Equal("101,bob,1,Match,Tonight,7,1,1,0", Table("SELECT POST_ID,CREATED_BY,POST_TYPE,POST_TITLE,POST_CONTENT,DISCUSSION_GROUP_ID,ALLOW_COMMENTS,HAS_ATTACHMENT,POST_STATUS FROM BLOG_POST_DETAILS WHERE POST_ID>3"));
-                Assert.Equal("admin,0,1;carol,1,0", Table("SELECT LOGIN_NAME,POST_RCVD_STATUS,USER_TYPE FROM BLOG_POST_RECEIPIENTS WHERE POST_ID=101 ORDER BY 1"));
-                Assert.Equal("t2-note.txt,1,0;spec.pdf,2,1", Table("SELECT COALESCE(F.ORIGINAL_F_NAME,D.ORIGINAL_F_NAME),SL_NO,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A LEFT JOIN FILE_INDEX F ON A.ATTACH_TYPE=0 AND F.FILE_ID=A.FILE_ID LEFT JOIN DOC_INFO D ON A.ATTACH_TYPE=1 AND D.IDOC_ID=A.FILE_ID ORDER BY SL_NO"));
+                Assert.Equal("101,bob,1,Match,Tonight,7,1,1,0", World.RowsText("SELECT POST_ID,CREATED_BY,POST_TYPE,POST_TITLE,POST_CONTENT,DISCUSSION_GROUP_ID,ALLOW_COMMENTS,HAS_ATTACHMENT,POST_STATUS FROM BLOG_POST_DETAILS WHERE POST_ID>3"));
+                Assert.Equal("admin,0,1;carol,1,0", World.RowsText("SELECT LOGIN_NAME,POST_RCVD_STATUS,USER_TYPE FROM BLOG_POST_RECEIPIENTS WHERE POST_ID=101 ORDER BY 1"));
+                Assert.Equal("t2-note.txt,1,0;spec.pdf,2,1", World.RowsText("SELECT COALESCE(F.ORIGINAL_F_NAME,D.ORIGINAL_F_NAME),SL_NO,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A LEFT JOIN FILE_INDEX F ON A.ATTACH_TYPE=0 AND F.FILE_ID=A.FILE_ID LEFT JOIN DOC_INFO D ON A.ATTACH_TYPE=1 AND D.IDOC_ID=A.FILE_ID ORDER BY SL_NO"));
                 Assert.Contains("M_3063", d.Seen);
                 Assert.Contains(101, Listed(F<GridControl>(m, "gdcDashboard"), "POST_ID"));
             });
@@ -159,9 +136,9 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
                     Ui.Click(f, "rihlDelete_Click", "rihlDelete");
                     Ui.Click(f, "btnPublish_Click");
                 });
-                Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 3);
+                Ui.Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 3);
                 Ui.Click(m, "nbiEditPost_LinkClicked");
-                Assert.Equal("Private note!,0,0,1", Table("SELECT POST_TITLE,POST_TYPE,HAS_ATTACHMENT,POST_STATUS FROM BLOG_POST_DETAILS WHERE POST_ID=3"));
+                Assert.Equal("Private note!,0,0,1", World.RowsText("SELECT POST_TITLE,POST_TYPE,HAS_ATTACHMENT,POST_STATUS FROM BLOG_POST_DETAILS WHERE POST_ID=3"));
                 Assert.Equal(0L, World.Value("SELECT COUNT(*) FROM BLOG_POST_ATTACHMENTS"));
                 Assert.Equal(0L, World.Value("SELECT COUNT(*) FROM BLOG_POST_RECEIPIENTS"));
                 Assert.Equal(new[] { "frmPostCreation", "M_3063" }, d.Seen);
@@ -174,14 +151,14 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
             World.Reset();
             Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
-                Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 1);
+                Ui.Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 1);
                 d.On<frmPostDeletionComments>(f =>
                 {
                     F<TextBox>(f, "txtComments").Text = "Outdated";
                     Ui.Click(f, "btnOK_Click");
                 });
                 Ui.Click(m, "nbiDeletePost_LinkClicked");
-                Assert.Equal("101,1,0,bob,admin,2,0,Outdated", Table("SELECT REQUEST_ID,OBJECT_ID,OBJECT_TYPE,REQUESTED_BY,REQUESTED_TO,REQUEST_TYPE,REQUEST_STATUS,REQUEST_COMMENTS FROM BLOG_REQUEST_DETAILS"));
+                Assert.Equal("101,1,0,bob,admin,2,0,Outdated", World.RowsText("SELECT REQUEST_ID,OBJECT_ID,OBJECT_TYPE,REQUESTED_BY,REQUESTED_TO,REQUEST_TYPE,REQUEST_STATUS,REQUEST_COMMENTS FROM BLOG_REQUEST_DETAILS"));
                 Assert.True(d.Showed("M_702"));
             });
         }
@@ -192,7 +169,7 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
             World.Reset();
             Ui.Main("bob", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
-                Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 1);
+                Ui.Focus(F<GridControl>(m, "gdcDashboard"), "POST_ID", 1);
                 d.On<frmPostDeletionComments>(f =>
                 {
                     Ui.Click(f, "btnOK_Click");
@@ -216,17 +193,17 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
             {
                 GridControl g = F<GridControl>(m, "gdcManagePosts");
                 Assert.Equal(new[] { 2 }, Listed(g, "POST_ID"));
-                Focus(g, "POST_ID", 2);
+                Ui.Focus(g, "POST_ID", 2);
                 Ui.Click(m, "rihlReject_Click", "rihlReject");
                 Assert.True(d.Showed("M_3452"));
                 Assert.Empty(Listed(g, "POST_ID"));
                 F<XtraTabControl>(m, "xtbcManagePostSub").SelectedTabPage = F<XtraTabPage>(m, "xtpModeratorGroupPost");
                 Assert.Equal(new[] { 3 }, Listed(g, "POST_ID"));
-                Focus(g, "POST_ID", 3);
+                Ui.Focus(g, "POST_ID", 3);
                 Ui.Click(m, "rihlAccept_Click", "rihlAccept");
                 Assert.True(d.Showed("M_3450"));
                 Assert.Empty(Listed(g, "POST_ID"));
-                Assert.Equal("1,2,1", Table("SELECT POST_STATUS FROM BLOG_POST_DETAILS ORDER BY POST_ID").Replace(";", ","));
+                Assert.Equal("1,2,1", World.RowsText("SELECT POST_STATUS FROM BLOG_POST_DETAILS ORDER BY POST_ID").Replace(";", ","));
                 Assert.Equal(4, Mailed(t, "Bob <bob>|Post Pending post Rejected.", "Administrator <admin>|Post Private note Accepted.",
                     "Bob <bob>|A new post Private note has been created.", "Carol <carol>|You have received an invitation for the post Private note.").Length);
             });
@@ -243,8 +220,8 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
             Ui.Main("admin", new[] { "xtbcMain/xtpModerator", "xtbcModeratorSub/xtpHandleRequests" }, (m, d, t) =>
             {
                 AcceptAndReject(m, d);
-                Assert.Equal("2,carol", Table("SELECT GROUP_ID,LOGIN_NAME FROM BLOG_DISCUSSION_GROUP_USERS WHERE GROUP_ID=2"));
-                Assert.Equal("20,1;21,2;22,0", Table("SELECT REQUEST_ID,REQUEST_STATUS FROM BLOG_REQUEST_DETAILS ORDER BY 1"));
+                Assert.Equal("2,carol", World.RowsText("SELECT GROUP_ID,LOGIN_NAME FROM BLOG_DISCUSSION_GROUP_USERS WHERE GROUP_ID=2"));
+                Assert.Equal("20,1;21,2;22,0", World.RowsText("SELECT REQUEST_ID,REQUEST_STATUS FROM BLOG_REQUEST_DETAILS ORDER BY 1"));
                 Mailed(t, "Carol <carol>|Membership request accepted", "Bob <bob>|Membership request rejected");
             });
         }
@@ -269,7 +246,7 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (1,8,1,1);");
                 foreach (string s in new[] { "POST_DETAILS", "POST_RECEIPIENTS", "POST_ATTACHMENTS", "USER_POST_SETTINGS", "POST_COMMENTS", "POST_RATING", "POST_REFERENCE" })
                     Assert.Equal(0L, World.Value("SELECT COUNT(*) FROM BLOG_" + s + " WHERE POST_ID=1"));
                 Assert.Equal(2L, World.Value("SELECT COUNT(*) FROM BLOG_POST_DETAILS"));
-                Assert.Equal("20,1;21,2;22,3", Table("SELECT REQUEST_ID,REQUEST_STATUS FROM BLOG_REQUEST_DETAILS ORDER BY 1"));
+                Assert.Equal("20,1;21,2;22,3", World.RowsText("SELECT REQUEST_ID,REQUEST_STATUS FROM BLOG_REQUEST_DETAILS ORDER BY 1"));
                 Mailed(t, "Bob <bob>|Post deletion request accepted.", "Bob <bob>|Post deletion request rejected.");
             });
         }

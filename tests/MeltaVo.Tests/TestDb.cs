@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 
 namespace MeltaVo.Tests
 {
@@ -24,6 +25,13 @@ namespace MeltaVo.Tests
                 { "MailOutbox", Path.Combine(sRoot, "outbox") },
                 { "FileStore", Path.Combine(sRoot, "files") },
             };
+        }
+
+        /// <summary>The mails in the outbox of the Tools' settings, one text each.</summary>
+        public static string[] Mails(Shared.Tools t)
+        {
+            string sOutbox = t.Setting("MailOutbox");
+            return Directory.Exists(sOutbox) ? Directory.GetFiles(sOutbox).Select(File.ReadAllText).ToArray() : new string[0];
         }
 
         public static Shared.Tools Tools(string loginName) { return new Shared.Tools(Settings(loginName)); }

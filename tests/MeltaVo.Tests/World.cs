@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Npgsql;
 
 namespace MeltaVo.Tests
@@ -52,6 +53,12 @@ INSERT INTO BLOG_POST_RECEIPIENTS VALUES (3,'bob',1,0), (3,'carol',0,1);";
             DataTable t = new DataTable();
             using (NpgsqlDataAdapter a = new NpgsqlDataAdapter(sql, TestDb.ConnectionString)) a.Fill(t);
             return t;
+        }
+
+        /// <summary>The rows of a query as text: values joined by ',', rows by ';'.</summary>
+        public static string RowsText(string sql)
+        {
+            return string.Join(";", Rows(sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
         }
 
         public static object Value(string sql)
