@@ -125,10 +125,8 @@ namespace Nucleus_GateWay
                     sCols += "," + saRights[iId - 1];
                     sVals += "," + sParam;
                 }
-                string sWhere = " WHERE " + sKey + "=@p0 AND MODULE_ID=@p1";
-                if (!Db.Execute(oTools, "UPDATE " + sTable + " SET " + sSet + sWhere, ref sErr, oValues.ToArray()) ||
-                    !Db.Execute(oTools, "INSERT INTO " + sTable + " (" + sKey + ",MODULE_ID,LAST_EDITED_BY,LAST_EDITED_ON,IS_MODIFIED" + sCols + ")" +
-                        " SELECT @p0,@p1,@p2,CURRENT_TIMESTAMP,0" + sVals + " WHERE NOT EXISTS (SELECT 1 FROM " + sTable + sWhere + ")",
+                if (!Db.Execute(oTools, "INSERT INTO " + sTable + " (" + sKey + ",MODULE_ID,LAST_EDITED_BY,LAST_EDITED_ON,IS_MODIFIED" + sCols + ")" +
+                        " VALUES (@p0,@p1,@p2,CURRENT_TIMESTAMP,0" + sVals + ") ON CONFLICT (" + sKey + ",MODULE_ID) DO UPDATE SET " + sSet,
                         ref sErr, oValues.ToArray()))
                     return ReturnCode.n_ERROR;
             }

@@ -93,11 +93,9 @@ namespace Search
         {
             string sText = tscCombo.Text.Trim(), sErr = string.Empty;
             if (sText.Length == 0) return;
-            object[] oKey = { oTools.LoginName, eModule.ToString(), sText };
-            const string sWhere = " WHERE LOGIN_NAME=@p0 AND MODULE_NAME=@p1 AND SEARCH_TEXT=@p2";
-            if (Db.Execute(oTools, "UPDATE SEARCH_HISTORY SET LAST_USED=CURRENT_TIMESTAMP" + sWhere, ref sErr, oKey))
-                Db.Execute(oTools, "INSERT INTO SEARCH_HISTORY (LOGIN_NAME,MODULE_NAME,SEARCH_TEXT,LAST_USED) SELECT @p0,@p1,@p2,CURRENT_TIMESTAMP" +
-                    " WHERE NOT EXISTS (SELECT 1 FROM SEARCH_HISTORY" + sWhere + ")", ref sErr, oKey);
+            Db.Execute(oTools, "INSERT INTO SEARCH_HISTORY (LOGIN_NAME,MODULE_NAME,SEARCH_TEXT,LAST_USED) VALUES (@p0,@p1,@p2,CURRENT_TIMESTAMP)" +
+                " ON CONFLICT (LOGIN_NAME,MODULE_NAME,SEARCH_TEXT) DO UPDATE SET LAST_USED=CURRENT_TIMESTAMP", ref sErr,
+                oTools.LoginName, eModule.ToString(), sText);
             if (!tscCombo.Items.Contains(sText)) tscCombo.Items.Insert(0, sText);
         }
     }
