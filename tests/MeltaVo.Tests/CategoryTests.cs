@@ -159,7 +159,13 @@ namespace MeltaVo.Tests
                 Focus(tl, "GROUP_ID", "1");
                 Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
                 Assert.True(d.Showed("M_3363"));
+                // A category with a post stays, members and all.
+                World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP_USERS VALUES (2,'carol'); INSERT INTO BLOG_POST_DETAILS (POST_ID, DISCUSSION_GROUP_ID) VALUES (4,2);");
                 Focus(tl, "GROUP_ID", "2");
+                Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
+                Assert.True(d.Showed("M_3364"));
+                Assert.Equal("carol", World.RowsText("SELECT LOGIN_NAME FROM BLOG_DISCUSSION_GROUP_USERS WHERE GROUP_ID=2"));
+                World.Execute("DELETE FROM BLOG_POST_DETAILS WHERE POST_ID=4;");
                 Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
                 Assert.True(d.Showed("M_356"));
                 Assert.True(d.Showed("M_3210"));

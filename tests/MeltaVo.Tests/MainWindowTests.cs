@@ -66,6 +66,8 @@ namespace MeltaVo.Tests
         public void J1_OpenWorkspace_WithoutModeratorRight()
         {
             World.Reset();
+            // bob's own "no moderator" wins over his group's grant.
+            World.Execute("INSERT INTO USERS_IN_GROUP VALUES (10,'bob'); INSERT INTO SEC_MODULE_USER_GRP (USER_GROUP_ID, MODULE_ID, CAN_MODERATOR) VALUES (10,18,1);");
             Open("bob", (m, d) =>
             {
                 Assert.StartsWith("bob - ", F<ToolStripLabel>(m, "tslLoginInfo").Text);
@@ -259,6 +261,10 @@ namespace MeltaVo.Tests
                 Ui.Click(m, "rihlSubscibe_Click");
                 Assert.True(d.Showed("You have already subscribed to the post 'Hello'. But the concerned user have not responded yet."));
                 Assert.Equal(new[] { "1/0/bob" }, Requests());
+                // Once accepted, asking again adds no second request.
+                World.Execute("UPDATE BLOG_REQUEST_DETAILS SET REQUEST_STATUS=1;");
+                Ui.Click(m, "rihlSubscibe_Click");
+                Assert.Equal(1L, World.Value("SELECT COUNT(*) FROM BLOG_REQUEST_DETAILS"));
             });
         }
 

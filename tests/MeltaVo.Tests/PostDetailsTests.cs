@@ -206,7 +206,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
         public void J38_RatePost()
         {
             World.Reset();
-            World.Execute("INSERT INTO BLOG_POST_RATING VALUES (1,1,1,4,'bob'),(1,1,2,2,'bob');");
+            World.Execute("INSERT INTO BLOG_POST_RATING VALUES (1,1,1,4,'bob'),(1,1,2,2,'bob'),(1,1,1,1,'carol'),(1,1,2,1,'carol');");
             Open("carol", 1, (f, d, t) =>
             {
                 d.On<frmPostRating>(r =>
