@@ -478,12 +478,9 @@ namespace MeltaVo
 					arrSQLUpd.Add(sSQL);  
 					if(oDsCriteria!=null && oDsCriteria.Tables.Count>0)
 					{
-						int iCriteriaGrpId = -1;
 						foreach(System.Data.DataRow oDRow in oDsCriteria.Tables[0].Rows)
 						{
-							// A row with an empty GROUP_ID reuses the id from the previous row, or
-							// -1 if it is the first row, because iCriteriaGrpId is declared
-							// outside the loop.
+							int iCriteriaGrpId = -1;
 							if(oDRow["GROUP_ID"].ToString()!=string.Empty)
 								iCriteriaGrpId = Convert.ToInt32(oDRow["GROUP_ID"].ToString());
 							sSQL = "INSERT INTO BLOG_DISCUSSION_GROUP_RATING_DTLS(GROUP_ID,RATING_CRITERIA_GROUP_ID,RATING_CRITERIA_ID)VALUES(";
@@ -565,9 +562,9 @@ namespace MeltaVo
 							}
 							if(oDsCriteria!=null && oDsCriteria.Tables.Count>0)
 							{
-								int iCriteriaGrpId = -1;
 								foreach(System.Data.DataRow oDRow in oDsCriteria.Tables[0].Rows)
 								{
+									int iCriteriaGrpId = -1;
 									if(oDRow["GROUP_ID"].ToString()!=string.Empty)
 										iCriteriaGrpId = Convert.ToInt32(oDRow["GROUP_ID"].ToString());
 									sSQL = "INSERT INTO BLOG_DISCUSSION_GROUP_RATING_DTLS(GROUP_ID,RATING_CRITERIA_GROUP_ID,RATING_CRITERIA_ID)VALUES(";
@@ -717,8 +714,11 @@ namespace MeltaVo
 					frmObj = new frmSelectRatingCriteriaAndGroup(ref oTools);
 				
 				frmObj.ShowDialog();
-				// The criteria set is replaced wholesale by the dialog's selection. The current
+				// After Select the criteria set is replaced wholesale by the dialog's selection;
+				// closed without Select, it hands back no table and the criteria stay. The current
 				// rows are passed in so the dialog can start from them.
+				if(frmObj.oDsSelectedCr.Tables.Count==0)
+					return;
 				oDsCriteria=null;
 				oDsCriteria = new DataSet();
 				oDsCriteria.Merge(frmObj.oDsSelectedCr);

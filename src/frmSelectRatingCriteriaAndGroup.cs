@@ -96,12 +96,13 @@ namespace MeltaVo
                         {
                             foreach (DataRow row in this.oDsCriteria.Tables[0].Rows)
                             {
-                                // Each loaded criterion is looked up by id in the caller's table,
-                                // so that table must have a numeric CRITERIA_ID column. A match
+                                // Each loaded criterion is looked up by id and criteria group (none
+                                // is empty or -1) in the caller's table, so that table must have
+                                // numeric CRITERIA_ID and GROUP_ID columns. A match
                                 // ticks the row, which is how criteria passed in show as already
                                 // chosen; rows missing from the current search result are simply
                                 // not shown.
-                                rowArray = this.oDtSelected.Select("CRITERIA_ID=" + Convert.ToInt32(row["CRITERIA_ID"].ToString()));
+                                rowArray = this.oDtSelected.Select("CRITERIA_ID=" + Convert.ToInt32(row["CRITERIA_ID"].ToString()) + " AND ISNULL(GROUP_ID,-1)=" + (row["GROUP_ID"].ToString() == string.Empty ? "-1" : row["GROUP_ID"].ToString()));
                                 if (rowArray.Length > 0)
                                 {
                                     row["ICHK"] = 1;

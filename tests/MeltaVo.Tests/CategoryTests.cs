@@ -95,6 +95,7 @@ namespace MeltaVo.Tests
         public void J27_CreateCategoryUnderTheSelectedOne()
         {
             World.Reset();
+            World.Execute("INSERT INTO BLOG_RATING_CRITERIAS VALUES (3,'Style');");
             ManageDG("admin", (m, tl, d) =>
             {
                 Focus(tl, "GROUP_ID", "2");
@@ -108,7 +109,7 @@ namespace MeltaVo.Tests
                 {
                     d.On<frmSelectRatingCriteriaAndGroup>(p =>
                     {
-                        Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Depth");
+                        Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Depth", "Style");
                         Ui.Click(p, "tsmbtnSelect_Click");
                     });
                     F<TextBox>(f, "txtGroupName").Text = "Linux";
@@ -118,7 +119,7 @@ namespace MeltaVo.Tests
                 Ui.Click(m, "nbiCreateDG_LinkClicked", "nbiCreateDG");
                 Assert.True(d.Showed("M_516"));
                 Assert.Equal("101,Linux,admin,2,General-->Tech-->Linux", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP WHERE GROUP_ID=101"));
-                Assert.Equal("101,1,2", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS WHERE GROUP_ID=101"));
+                Assert.Equal("101,1,2;101,-1,3", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS WHERE GROUP_ID=101 ORDER BY 3"));
                 Assert.Contains("Linux (0)", Shown(tl, "GROUP_NAME"));
             });
         }
@@ -127,7 +128,7 @@ namespace MeltaVo.Tests
         public void J28_EditCategoryFromTheList()
         {
             World.Reset();
-            World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP VALUES (3,'News','admin',-1,'News');");
+            World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP VALUES (3,'News','admin',-1,'News'); INSERT INTO BLOG_RATING_CRITERIAS VALUES (3,'Style');" + FormGroup);
             Screen("admin", t => new frmBlogDiscussionGroupList(ref t), (l, d) =>
             {
                 TreeList tl = F<TreeList>(l, "xtlBlogDG");
@@ -136,6 +137,13 @@ namespace MeltaVo.Tests
                 {
                     F<TextBox>(f, "txtGroupName").Text = "News";
                     Ui.Click(f, "btnOK_Click");
+                    Ui.Click(f, "btnAddCriteria_Click");
+                    d.On<frmSelectRatingCriteriaAndGroup>(p =>
+                    {
+                        Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Style");
+                        Ui.Click(p, "tsmbtnSelect_Click");
+                    });
+                    Ui.Click(f, "btnAddCriteria_Click");
                     F<TextBox>(f, "txtGroupName").Text = "World";
                     Ui.Click(f, "btnOK_Click");
                 });
@@ -145,7 +153,7 @@ namespace MeltaVo.Tests
                 Assert.Equal("1,World,admin,-1,World;2,Tech,admin,1,World-->Tech;3,News,admin,-1,News",
                     World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP ORDER BY GROUP_ID"));
                 Assert.Equal("1,bob;1,carol", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_USERS ORDER BY LOGIN_NAME"));
-                Assert.Equal("1,1,1;1,1,2", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS ORDER BY 3"));
+                Assert.Equal("1,1,1;1,1,2;1,-1,3", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS ORDER BY 3,2"));
                 Assert.Contains("World", Shown(tl, "GROUP_NAME"));
             });
         }
