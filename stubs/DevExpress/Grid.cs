@@ -30,7 +30,7 @@ namespace DevExpress.XtraGrid
         private BaseView oMainView;
         private NumericUpDown oSpin;
         private Form oPopupForm;
-        private bool bInit, bSyncing, bPendingRows, bPendingLayout, bFlushQueued;
+        private bool bInit, bSyncing, bPendingRows, bPendingLayout, bFlushQueued, bFitQueued;
         private int iInEvent;
 
         public GridControl()
@@ -52,6 +52,7 @@ namespace DevExpress.XtraGrid
             oGrid.Click += (s, e) => Guard(() => OnClick(e));
             oGrid.DoubleClick += (s, e) => Guard(() => { (MainView as ColumnView)?.RaiseDoubleClick(e); OnDoubleClick(e); });
             oGrid.CellPainting += OnCellPainting;
+            oGrid.ColumnWidthChanged += (s, e) => { if (!bFitQueued && IsHandleCreated) { bFitQueued = true; BeginInvoke(new Action(() => { bFitQueued = false; FitRows(); })); } };
             oGrid.Scroll += (s, e) => HideSpin();
             oGrid.MouseDown += (s, e) => oPopupForm?.Hide();
             Controls.Add(oGrid);
@@ -158,14 +159,25 @@ namespace DevExpress.XtraGrid
                     oGrid.CurrentCell = null;
                     oGrid.Rows.Clear();
                     if (oView != null && oShown.Count > 0)
-                        oGrid.Rows.AddRange(oView.Lines.Select(l => { var r = new DataGridViewRow(); r.CreateCells(oGrid); FillLine(r, l, oView); return r; }).ToArray());
+                        oGrid.Rows.AddRange(oView.Lines.Select(l => { var r = (DataGridViewRow)oGrid.RowTemplate.Clone(); r.CreateCells(oGrid); FillLine(r, l, oView); return r; }).ToArray());
                 }
                 else
                     for (int i = 0; i < oView.Lines.Count; i++) FillLine(oGrid.Rows[i], oView.Lines[i], oView);
+                FitRows();
                 oGrid.Invalidate();
                 if (oView != null) SetCurrentLine(oView.LineOf(oView.FocusedRowHandle));
             }
             finally { bSyncing = false; }
+        }
+
+        /// <summary>A banded line shows all its band's rows, and grows where a cell's wrapped text needs more.</summary>
+        private void FitRows()
+        {
+            if (!(oMainView is BandedGridView)) return;
+            foreach (DataGridViewRow r in oGrid.Rows)
+                if ((r.Tag as GridRowInfo)?.Row != null)
+                    r.Height = r.Cells.Cast<DataGridViewCell>().Where(c => c.Value is string).Select(c => TextRenderer.MeasureText((string)c.Value,
+                        c.InheritedStyle.Font, new Size(c.OwningColumn.Width - 4, int.MaxValue), TextFormatFlags.WordBreak).Height + 4).Concat(new[] { oGrid.RowTemplate.Height }).Max();
         }
 
         private CellKind KindOf(GridColumn c)

@@ -62,6 +62,14 @@ namespace MeltaVo.Tests
 
         private static string Text(frmBLOGMain m, string field) { return F<Control>(m, field).Text; }
 
+        /// <summary>The texts the grid shows cut: those whose wrapped lines are taller than their line of the grid.</summary>
+        private static string[] Cut(frmBLOGMain m, string grid)
+        {
+            return F<GridControl>(m, grid).Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                .Where(c => c.Value is string s && TextRenderer.MeasureText(s, c.InheritedStyle.Font, new Size(c.Size.Width - 4, int.MaxValue), TextFormatFlags.WordBreak).Height > c.Size.Height)
+                .Select(c => (string)c.Value).ToArray();
+        }
+
         [Fact]
         public void J1_OpenWorkspace_WithoutModeratorRight()
         {
@@ -338,7 +346,7 @@ namespace MeltaVo.Tests
   (7,'bob','2026-11-07 10:00',1,'Group pending','Waits too',1,1,0,0,0);
 INSERT INTO BLOG_POST_RECEIPIENTS VALUES (5,'admin',1,0), (6,'admin',0,1);
 INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,2,1,'carol','2026-11-05 11:00','admin',1,0,''),
-  (21,1,0,'bob','2026-11-05 12:00','admin',2,0,'Remove it');");
+  (21,1,0,'bob','2026-11-05 12:00','admin',2,0,'Remove it, please: it went out twice, and this copy still has last year''s figures in it, which the finance team asked us not to show outside the office');");
             // Each tab in the order a user clicks them, with the grid it fills and the ids that grid shows.
             (string control, string page, string grid, string field, int[] ids)[] steps =
             {
@@ -364,6 +372,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,2,1,'carol','2026-11-05 11:00','admi
                     Tab(m, s.control, s.page);
                     if (s.grid != null) Assert.Equal(s.ids, Sorted(m, s.grid, s.field));
                     else Assert.Equal("General (6)", F<TreeList>(m, "xtlDiscussionGroup").Nodes[0]["GROUP_NAME"]);
+                    if (s.grid != null) Assert.Empty(Cut(m, s.grid));     // each banded line shows all its texts whole
                 }
                 Assert.Empty(d.Seen);
             });
