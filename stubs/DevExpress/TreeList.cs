@@ -249,14 +249,14 @@ namespace DevExpress.XtraTreeList
                 DataColumn key = FindColumn(keyFieldName), parent = FindColumn(parentFieldName);
                 Dictionary<DataRow, List<DataRow>> children = new Dictionary<DataRow, List<DataRow>>();
                 List<DataRow> roots = new List<DataRow>();
-                Dictionary<object, DataRow> firstByKey = new Dictionary<object, DataRow>();
+                Dictionary<string, DataRow> firstByKey = new Dictionary<string, DataRow>();     // by the key's text, as the parent may be typed otherwise
                 if (key != null && parent != null)
                     foreach (DataRow r in all)
-                        if (!(r[key] is DBNull) && !firstByKey.ContainsKey(r[key])) firstByKey[r[key]] = r;
+                        if (!(r[key] is DBNull) && !firstByKey.ContainsKey(Convert.ToString(r[key]))) firstByKey[Convert.ToString(r[key])] = r;
                 foreach (DataRow r in all)
                 {
                     object p = parent == null ? null : r[parent];
-                    if (key != null && p != null && !(p is DBNull) && firstByKey.TryGetValue(p, out DataRow pr) && pr != r)
+                    if (key != null && p != null && !(p is DBNull) && firstByKey.TryGetValue(Convert.ToString(p), out DataRow pr) && pr != r)
                     {
                         if (!children.ContainsKey(pr)) children[pr] = new List<DataRow>();
                         children[pr].Add(r);

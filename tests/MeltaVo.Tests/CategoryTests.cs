@@ -47,7 +47,7 @@ namespace MeltaVo.Tests
             return Walk(Kids(tl.Nodes)).Select(n => Convert.ToString(n[field])).ToArray();
         }
 
-        private static System.Collections.Generic.IEnumerable<TreeListNode> Walk(System.Collections.Generic.IEnumerable<TreeListNode> nodes)
+        internal static System.Collections.Generic.IEnumerable<TreeListNode> Walk(System.Collections.Generic.IEnumerable<TreeListNode> nodes)
         {
             foreach (TreeListNode n in nodes)
             {
@@ -56,7 +56,7 @@ namespace MeltaVo.Tests
             }
         }
 
-        private static System.Collections.Generic.IEnumerable<TreeListNode> Kids(TreeListNodes ns)
+        internal static System.Collections.Generic.IEnumerable<TreeListNode> Kids(TreeListNodes ns)
         {
             return Enumerable.Range(0, ns.Count).Select(i => ns[i]);
         }

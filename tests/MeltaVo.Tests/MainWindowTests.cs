@@ -57,7 +57,7 @@ namespace MeltaVo.Tests
         private static void Category(frmBLOGMain m, int group)
         {
             TreeList tl = F<TreeList>(m, "xtlDiscussionGroupCount");
-            tl.FocusedNode = Enumerable.Range(0, tl.Nodes.Count).Select(i => tl.Nodes[i]).First(n => Convert.ToInt32(n["GROUP_ID"]) == group);
+            tl.FocusedNode = CategoryTests.Walk(CategoryTests.Kids(tl.Nodes)).First(n => Convert.ToInt32(n["GROUP_ID"]) == group);
         }
 
         private static string Text(frmBLOGMain m, string field) { return F<Control>(m, field).Text; }
@@ -88,16 +88,18 @@ namespace MeltaVo.Tests
         public void J2_Home_CountsArchiveAndCategories()
         {
             World.Reset();
+            World.Execute("INSERT INTO BLOG_POST_DETAILS VALUES (4,'carol','2026-11-06 10:00',0,'Fresh','Fresh content',2,1,0,0,1);");
             Open("bob", (m, d) =>
             {
-                Assert.Equal(new[] { 1, 3 }, Sorted(m, "gdcHome"));
-                Assert.Equal("Public Posts (1)", Text(m, "llblPublicPost"));
+                Assert.Equal(new[] { 1, 3, 4 }, Sorted(m, "gdcHome"));
+                Assert.Equal("Public Posts (2)", Text(m, "llblPublicPost"));
                 Assert.Equal("Post for me (1)", Text(m, "llblPostforMe"));
                 Assert.Equal("My Posts (2)", Text(m, "llblMyPosts"));
                 Assert.Equal("Invitations (0)", Text(m, "llblInvitations"));
-                Assert.Equal(new[] { 1, 3 }, Sorted(m, "gdcArchive"));
+                Assert.Equal(new[] { 1, 3, 4 }, Sorted(m, "gdcArchive"));
                 TreeList tl = F<TreeList>(m, "xtlDiscussionGroupCount");
                 Assert.Equal("General (2)", tl.Nodes[0]["GROUP_NAME_DESCR"]);
+                Assert.Equal("Tech (1)", tl.Nodes[0].Nodes[0]["GROUP_NAME_DESCR"]);
                 Assert.Equal(1, tl.Nodes.Count);
             });
         }
