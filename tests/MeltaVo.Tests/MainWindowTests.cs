@@ -63,7 +63,7 @@ namespace MeltaVo.Tests
         private static string Text(frmBLOGMain m, string field) { return F<Control>(m, field).Text; }
 
         /// <summary>The texts the grid shows cut: those whose wrapped lines are taller than their line of the grid.</summary>
-        private static string[] Cut(frmBLOGMain m, string grid)
+        internal static string[] Cut(frmBLOGMain m, string grid)
         {
             return F<GridControl>(m, grid).Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
                 .Where(c => c.Value is string s && TextRenderer.MeasureText(s, c.InheritedStyle.Font, new Size(c.Size.Width - 4, int.MaxValue), TextFormatFlags.WordBreak).Height > c.Size.Height)

@@ -41,6 +41,7 @@ namespace MeltaVo.Tests
         {
             GridControl g = F<GridControl>(m, "gdcRequests");
             Assert.Equal(new[] { 20, 21 }, Listed(g, "REQUEST_ID"));
+            Assert.Empty(MainWindowTests.Cut(m, "gdcRequests"));
             Ui.Focus(g, "REQUEST_ID", 20);
             Ui.Click(m, "rihlAcceptRequest_Click", "rihlAcceptRequest");
             Ui.Focus(g, "REQUEST_ID", 21);
