@@ -835,13 +835,13 @@ namespace MeltaVo
             {
                 path[0] = "*,SELECT POST_ID,CREATED_BY,CREATED_ON,POST_TYPE,POST_TITLE,POST_CONTENT,DISCUSSION_GROUP_ID, ALLOW_COMMENTS,HAS_ATTACHMENT,G.GROUP_LEVEL_PATH,SEND_MAIL"+
                     " FROM BLOG_POST_DETAILS P LEFT JOIN BLOG_DISCUSSION_GROUP G ON P.DISCUSSION_GROUP_ID=G.GROUP_ID WHERE POST_ID=" + iPostID;
-                // The UNION joins disk attachments through FILE_INDEX and store documents through
-                // DOC_INFO on the same FILE_ID. Every row is tagged 'O' so the remove and save
+                // The UNION joins disk attachments (ATTACH_TYPE 0) through FILE_INDEX and store
+                // documents (ATTACH_TYPE 1) through DOC_INFO. Every row is tagged 'O' so the remove and save
                 // logic treats it as already stored.
                 path[1] = "*,SELECT A.SL_NO,A.FILE_ID,FI.ORIGINAL_F_NAME AS FILE_NAME,'' AS FILE_PATH,'Remove' as REMOVE,'O' AS ROW_STATUS,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A " +
-                    " INNER JOIN FILE_INDEX FI ON FI.FILE_ID = A.FILE_ID WHERE POST_ID=" + iPostID +
+                    " INNER JOIN FILE_INDEX FI ON FI.FILE_ID = A.FILE_ID WHERE ATTACH_TYPE=0 AND POST_ID=" + iPostID +
                     " UNION SELECT A.SL_NO,A.FILE_ID,D.ORIGINAL_F_NAME AS FILE_NAME,'' AS FILE_PATH,'Remove' as REMOVE,'O' AS ROW_STATUS,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A"+
-                    " INNER JOIN DOC_INFO D ON A.FILE_ID=D.IDOC_ID WHERE POST_ID="+iPostID;
+                    " INNER JOIN DOC_INFO D ON A.FILE_ID=D.IDOC_ID WHERE ATTACH_TYPE=1 AND POST_ID="+iPostID;
                 // Only USER_TYPE 1 rows are loaded. Group members are derived again from the group
                 // when the post is saved.
                 path[2] = "*,SELECT R.LOGIN_NAME,U.USER_NAME FROM BLOG_POST_RECEIPIENTS R LEFT JOIN USER_MSTR U"+

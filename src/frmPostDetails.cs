@@ -173,7 +173,7 @@ namespace MeltaVo
                         // FillImages adds an IMAGE column holding the file bytes. The check below
                         // only finds a picture if this call has already run.
                         FillImages(ref oDSPostDetails, ref sErr);
-                        
+                        pctImage.Image = null;
                         if (oDSPostDetails.Tables[0].Columns.Contains("IMAGE"))
                         {
                             if (oDSPostDetails.Tables[0].Rows[0]["IMAGE"] != System.DBNull.Value)
@@ -192,14 +192,14 @@ namespace MeltaVo
                             }
                         }
 
-                        // The subscription tab is removed by comparing display names, not login
-                        // names. Once removed it is never added back, even after moving to another
-                        // post by the same author.
-                        if (oDSPostDetails.Tables[0].Rows[0]["USER_NAME"].ToString() != oTools.UserName) //checking whether the post is created by the loginuser
-                            xtbcComments.TabPages.Remove(xtpSubscribeReq);
+                        // The subscription tab shows only on the login's own post.
+                        xtbcComments.TabPages.Remove(xtpSubscribeReq);
+                        if (sPostCreatedBy == oTools.LoginName) //checking whether the post is created by the loginuser
+                            xtbcComments.TabPages.Add(xtpSubscribeReq);
 
-                        // ALLOW_COMMENTS = 0 turns posting off. An empty value leaves the button
-                        // as it was.
+                        // ALLOW_COMMENTS = 0 or POST_STATUS = 0 turns posting off, as do the
+                        // screens that the Load switch turns it off for.
+                        btnPost.Enabled = Array.IndexOf(new int[] { 0, 5, 8, 9 }, iOpensFrom) < 0;
                         if (oDSPostDetails.Tables[0].Rows[0]["ALLOW_COMMENTS"].ToString() != string.Empty && System.Convert.ToInt32(oDSPostDetails.Tables[0].Rows[0]["ALLOW_COMMENTS"].ToString())==0)
                             btnPost.Enabled = false;
 
@@ -260,16 +260,14 @@ namespace MeltaVo
                 // document ids resolved to files through DOC_INFO. Each row keeps the ATTACH_TYPE
                 // that ViewAttachment later uses to choose a handler.
                 sSQL[0] = "*,SELECT A.SL_NO,A.FILE_ID,D.ORIGINAL_F_NAME,CONVERT(VARCHAR,A.SL_NO) + '. ' + D.ORIGINAL_F_NAME AS FILE_NAME,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A INNER JOIN FILE_INDEX D ON A.FILE_ID=D.FILE_ID " +
-                        "WHERE POST_ID=" + iPostId + " UNION SELECT A.SL_NO,A.FILE_ID,FI.ORIGINAL_F_NAME,CONVERT(VARCHAR,A.SL_NO) + '. ' + FI.ORIGINAL_F_NAME AS FILE_NAME,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A INNER JOIN DOC_INFO D ON A.FILE_ID=D.IDOC_ID INNER JOIN FILE_INDEX FI ON FI.FILE_ID = D.FILE_ID "+
-                        "WHERE POST_ID=" + iPostID+" ORDER BY SL_NO";
+                        "WHERE ATTACH_TYPE=0 AND POST_ID=" + iPostId + " UNION SELECT A.SL_NO,A.FILE_ID,FI.ORIGINAL_F_NAME,CONVERT(VARCHAR,A.SL_NO) + '. ' + FI.ORIGINAL_F_NAME AS FILE_NAME,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A INNER JOIN DOC_INFO D ON A.FILE_ID=D.IDOC_ID INNER JOIN FILE_INDEX FI ON FI.FILE_ID = D.FILE_ID "+
+                        "WHERE ATTACH_TYPE=1 AND POST_ID=" + iPostID+" ORDER BY SL_NO";
 
                 iRetVal = oTools.GetData(oTools.Native, sSQL, ref oDsAttachments, ref sErr);
 
                 if (iRetVal != -1)
                 {
-                    // With no attachments the list is not rebound, so it keeps the previous post's
-                    // files.
-                    if (oDsAttachments != null && oDsAttachments.Tables.Count > 0 && oDsAttachments.Tables[0].Rows.Count > 0)
+                    if (oDsAttachments != null && oDsAttachments.Tables.Count > 0)
                     {
                         lstAttachments.DisplayMember = "FILE_NAME";
                         // SL_NO is the list value. ViewAttachment and CopyAttachment look rows up
@@ -895,7 +893,7 @@ namespace MeltaVo
                 // UNION removes duplicate rows. A user who follows both the post and its author
                 // appears once, as long as the name matches.
                 sSQL[0] = "*,SELECT S.LOGIN_NAME,USER_NAME FROM BLOG_USER_POST_SETTINGS S LEFT JOIN "+
-                "USER_MSTR U ON S.LOGIN_NAME=U.LOGIN_NAME WHERE POST_ID=" + iPostID + 
+                "USER_MSTR U ON S.LOGIN_NAME=U.LOGIN_NAME WHERE FOLLOW_POST=1 AND POST_ID=" + iPostID + 
                 " UNION SELECT POST_RECIPIENT,USER_NAME FROM BLOG_FOLLOWER_LIST F LEFT JOIN USER_MSTR U ON F.POST_RECIPIENT=U.LOGIN_NAME WHERE "+
                 "POST_CREATED_USER='" + oTools.CompileSQL(sPostCreatedBy) + "'";
 
@@ -1310,6 +1308,7 @@ namespace MeltaVo
                     // post so it can be restored.
                     iPostID = System.Convert.ToInt32(xtlOtherRelPost.Selection[0]["POST_ID"].ToString());
                     DisplayPostDetails();    
+                    tslBacktoOriginalPost.Visible = true;
                     
                 }
             }
@@ -1684,8 +1683,6 @@ namespace MeltaVo
                 {
                     iPostID = System.Convert.ToInt32(xtlReferedPosts.Selection[0]["REFERED_POST_ID"].ToString());
                     DisplayPostDetails();
-                    // The way back is offered only when moving through a referenced post, not
-                    // through a related one.
                     tslBacktoOriginalPost.Visible = true;
                     
                 }

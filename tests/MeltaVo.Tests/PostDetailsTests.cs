@@ -171,6 +171,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
             World.Execute("INSERT INTO BLOG_USER_POST_SETTINGS VALUES ('carol',1,1,0);");
             Open("carol", 1, (f, d, t) =>
             {
+                Assert.Equal("Followers: 0", F<ToolStripLabel>(f, "tslFollowers").Text);
                 Ui.Click(f, "nbiFollowThisPost_LinkClicked", "nbiFollowThisPost");
                 Assert.Equal("carol|1|1|1", World.Value("SELECT LOGIN_NAME || '|' || POST_ID || '|' || FAVORITE || '|' || FOLLOW_POST FROM BLOG_USER_POST_SETTINGS"));
                 Assert.Equal("Followers: 1", F<ToolStripLabel>(f, "tslFollowers").Text);
@@ -184,11 +185,14 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
         public void J37_ReferPosts()
         {
             World.Reset();
+            World.Execute("INSERT INTO BLOG_POST_DETAILS VALUES (4,'admin','2026-11-05 10:00',0,'Other','Other words',1,1,0,0,1);");
             Open("bob", 1, (f, d, t) =>
             {
                 int[] iOffered = null;
                 d.On<frmSelectPost>(p =>
                 {
+                    F<ToolStripComboBox>(p, "tsmcbLookFor").Text = "For";
+                    Ui.Click(p, "tsmbtnSearch_Click", "tsmbtnSearch");
                     DataTable dt = (DataTable)F<TreeList>(p, "xtlPosts").DataSource;
                     iOffered = dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["POST_ID"])).ToArray();
                     dt.Select("POST_ID=3")[0]["ICHK"] = 1;
@@ -251,7 +255,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
         public void J41_J42_Attachments()
         {
             World.Reset();
-            World.Execute("INSERT INTO FILE_INDEX VALUES (500,'notes.txt'); INSERT INTO BLOG_POST_ATTACHMENTS VALUES (1,500,1,0);");
+            World.Execute("INSERT INTO FILE_INDEX VALUES (500,'notes.txt'),(501,'other.txt'); INSERT INTO DOC_INFO VALUES (500,501,'other.txt'); INSERT INTO BLOG_POST_ATTACHMENTS VALUES (1,500,1,0),(1,500,2,1);");
             string sDir = Path.Combine(Path.GetTempPath(), "meltavo-t3-" + Path.GetRandomFileName());
             Directory.CreateDirectory(sDir);
             File.WriteAllText(Path.Combine(sDir, "xdg-open"), "#!/bin/sh\ncp \"$1\" '" + sDir + "/opened'\n");
@@ -265,7 +269,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
                     Directory.CreateDirectory(t.Setting("FileStore"));
                     File.WriteAllText(Path.Combine(t.Setting("FileStore"), "500"), "attached words");
                     ListBox lst = F<ListBox>(f, "lstAttachments");
-                    Assert.Equal("1. notes.txt", lst.GetItemText(lst.Items[0]));
+                    Assert.Equal(new[] { "1. notes.txt", "2. other.txt" }, lst.Items.Cast<object>().Select(lst.GetItemText));
                     lst.SelectedIndex = 0;
                     Ui.Click(f, "lstAttachments_MouseDoubleClick", "lstAttachments");
                     for (int i = 0; i < 100 && !File.Exists(Path.Combine(sDir, "opened")); i++) System.Threading.Thread.Sleep(50);
@@ -289,24 +293,41 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
             }
         }
 
+        /// <summary>Moving on shows the other post's own state, and nothing of the post before: the Post button, the
+        /// author's picture, the attachments, the subscriptions tab (own posts only) and the way back.</summary>
         [Fact]
         public void J43_MoveBetweenPosts()
         {
             World.Reset();
-            World.Execute("INSERT INTO BLOG_POST_REFERENCE VALUES (1,3,0,'bob');");
+            World.Execute(@"INSERT INTO BLOG_POST_REFERENCE VALUES (1,3,0,'bob'); UPDATE USER_MSTR SET IMAGE_FILE_ID=700 WHERE LOGIN_NAME='bob';
+INSERT INTO FILE_INDEX VALUES (500,'notes.txt'); INSERT INTO BLOG_POST_ATTACHMENTS VALUES (1,500,1,0);");
             Open("bob", 1, (f, d, t) =>
             {
+                Directory.CreateDirectory(t.Setting("FileStore"));
+                new System.Drawing.Bitmap(2, 2).Save(Path.Combine(t.Setting("FileStore"), "700"), System.Drawing.Imaging.ImageFormat.Png);
                 TreeList tlRefered = F<TreeList>(f, "xtlReferedPosts"), tlOther = F<TreeList>(f, "xtlOtherRelPost");
-                tlRefered.FocusedNode = tlRefered.Nodes[0];
-                Ui.Click(f, "xtlReferedPosts_MouseDoubleClick", "xtlReferedPosts");
-                Assert.Equal("Private note", F<Label>(f, "lblPostTitle").Text);
-                Assert.True(F<ToolStripLabel>(f, "tslBacktoOriginalPost").Available);
-                Ui.Click(f, "tslBacktoOriginalPost_Click", "tslBacktoOriginalPost");
-                Assert.Equal("Hello", F<Label>(f, "lblPostTitle").Text);
-                Assert.False(F<ToolStripLabel>(f, "tslBacktoOriginalPost").Available);
+                ToolStripLabel tslBackToOrg = F<ToolStripLabel>(f, "tslBacktoOriginalPost");
+                Button btnPost = F<Button>(f, "btnPost");
+                PictureBox pct = F<PictureBox>(f, "pctImage");
                 tlOther.FocusedNode = tlOther.Nodes[Array.IndexOf(Ids(tlOther, "POST_ID"), 2)];
                 Ui.Click(f, "xtlOtherRelPost_MouseDoubleClick", "xtlOtherRelPost");
                 Assert.Equal("Pending post", F<Label>(f, "lblPostTitle").Text);
+                Assert.False(btnPost.Enabled);
+                Assert.NotNull(pct.Image);
+                Assert.True(tslBackToOrg.Available);
+                Ui.Click(f, "tslBacktoOriginalPost_Click", "tslBacktoOriginalPost");
+                Assert.Equal("Hello", F<Label>(f, "lblPostTitle").Text);
+                Assert.True(btnPost.Enabled);
+                Assert.False(tslBackToOrg.Available);
+                tlRefered.FocusedNode = tlRefered.Nodes[0];
+                Ui.Click(f, "xtlReferedPosts_MouseDoubleClick", "xtlReferedPosts");
+                Assert.Equal("Private note", F<Label>(f, "lblPostTitle").Text);
+                Assert.True(tslBackToOrg.Available);
+                Assert.Null(pct.Image);
+                Assert.Empty(F<ListBox>(f, "lstAttachments").Items);
+                Assert.Null(F<DevExpress.XtraTab.XtraTabPage>(f, "xtpSubscribeReq").Parent);
+                Ui.Click(f, "tslBacktoOriginalPost_Click", "tslBacktoOriginalPost");
+                Assert.NotNull(F<DevExpress.XtraTab.XtraTabPage>(f, "xtpSubscribeReq").Parent);
                 Ui.Click(f, "tslComments_Click", "tslComments");
                 Assert.Same(F<DevExpress.XtraTab.XtraTabPage>(f, "xtpComments"), F<DevExpress.XtraTab.XtraTabControl>(f, "xtbcComments").SelectedTabPage);
                 Ui.Click(f, "tslBack_Click", "tslBack");

@@ -123,7 +123,7 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
         public void J16_EditOwnPost()
         {
             World.Reset();
-            World.Execute(@"INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50,'spec.pdf');
+            World.Execute(@"INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'),(8,'old.txt'); INSERT INTO DOC_INFO VALUES (8,50,'spec.pdf');
 INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET HAS_ATTACHMENT=1 WHERE POST_ID=3;");
             Ui.Main("admin", new[] { "xtbcMain/xtpDashBoard", "xtbcDashboardSub/xtpMyPost" }, (m, d, t) =>
             {
@@ -132,6 +132,7 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
                     F<TextBox>(f, "txtPostTitle").Text += "!";
                     F<RadioButton>(f, "rbtPublic").Checked = true;
                     TreeList tl = F<TreeList>(f, "xtlAttachments");
+                    Assert.Equal(1, tl.Nodes.Count);
                     tl.FocusedNode = tl.Nodes[0];
                     Ui.Click(f, "rihlDelete_Click", "rihlDelete");
                     Ui.Click(f, "btnPublish_Click");
