@@ -808,8 +808,8 @@ namespace MeltaVo
             // 
             this.toolStrip1.BackColor = System.Drawing.Color.White;
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.toolStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tslBack,
             this.tslOverAllRating,
             this.toolStripSeparator1,
             this.tslPostedOn,
@@ -819,7 +819,8 @@ namespace MeltaVo
             this.tslComments,
             this.toolStripSeparator4,
             this.tslReferedPosts,
-            this.tslBacktoOriginalPost});
+            this.tslBacktoOriginalPost,
+            this.tslBack});
             resources.ApplyResources(this.toolStrip1, "toolStrip1");
             this.toolStrip1.Name = "toolStrip1";
             // 

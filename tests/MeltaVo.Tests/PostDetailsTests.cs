@@ -294,7 +294,7 @@ INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob'
         }
 
         /// <summary>Moving on shows the other post's own state, and nothing of the post before: the Post button, the
-        /// author's picture, the attachments, the subscriptions tab (own posts only) and the way back.</summary>
+        /// author's picture, the attachments, the subscriptions tab (own posts only), the way back, and a toolbar with room for it.</summary>
         [Fact]
         public void J43_MoveBetweenPosts()
         {
@@ -326,6 +326,8 @@ INSERT INTO FILE_INDEX VALUES (500,'notes.txt'); INSERT INTO BLOG_POST_ATTACHMEN
                 Assert.Null(pct.Image);
                 Assert.Empty(F<ListBox>(f, "lstAttachments").Items);
                 Assert.Null(F<DevExpress.XtraTab.XtraTabPage>(f, "xtpSubscribeReq").Parent);
+                // Every toolbar item on the strip itself, none in its overflow menu.
+                Assert.All(F<ToolStrip>(f, "toolStrip1").Items.Cast<ToolStripItem>().Where(i => i.Available), i => Assert.Equal(ToolStripItemPlacement.Main, i.Placement));
                 Ui.Click(f, "tslBacktoOriginalPost_Click", "tslBacktoOriginalPost");
                 Assert.NotNull(F<DevExpress.XtraTab.XtraTabPage>(f, "xtpSubscribeReq").Parent);
                 Ui.Click(f, "tslComments_Click", "tslComments");
