@@ -654,6 +654,7 @@ namespace MeltaVo
 							bgvHome.FocusedRowHandle = 0;
                             break;
                         }
+                    case "xtpDashBoard":
                     case "xtpMyPost":
                     case "xtpInvitations":
                     case "xtpPostsToUser":
@@ -669,6 +670,8 @@ namespace MeltaVo
                             bgvDashboard.FocusedRowHandle = 0;
                             break;
                         }
+                    case "xtpModerator":
+                    case "xtpManagePost":
                     case "xtpModeratorPublicPost":
                     case "xtpModeratorGroupPost":
                         {

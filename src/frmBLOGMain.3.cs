@@ -308,6 +308,7 @@ namespace MeltaVo
                         }
 
                         break;
+                    case "xtpDashBoard":
                     case "xtpMyPost":
                     case "xtpInvitations":                                                       
                     case "xtpPostsToUser":

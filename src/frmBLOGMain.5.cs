@@ -386,9 +386,8 @@ namespace MeltaVo
 
         /// <summary>
         /// The discussion group is looked up in the grid and dataset of the current tab. The
-        /// dashboard sub-tabs share one pair, and the two moderator sub-tabs share another. Other
-        /// tab names, including xtpDashBoard and xtpModerator themselves, fall through and nothing
-        /// happens.
+        /// dashboard tabs share one pair, and the moderator tabs share another. Other tab names fall
+        /// through and nothing happens.
         /// </summary>
         private void xtlDiscussionGroupCount_DoubleClick(object sender, EventArgs e)
         {
@@ -411,6 +410,7 @@ namespace MeltaVo
                         FindDiscussionGroup(iDiscussionGroupId, ref oDsPostHome, gdcHome);
                         break;
 
+                    case "xtpDashBoard":
                     case "xtpPublicPosts":
                     case "xtpPostsToUser":
                     case "xtpMyPost":
@@ -418,6 +418,8 @@ namespace MeltaVo
                         FindDiscussionGroup(iDiscussionGroupId, ref oDsDashboardPosts, gdcDashboard);
                         break;
 
+                    case "xtpModerator":
+                    case "xtpManagePost":
                     case "xtpModeratorGroupPost":
                     case "xtpModeratorPublicPost":
                         FindDiscussionGroup(iDiscussionGroupId, ref oDsModeratorPosts, gdcManagePosts);

@@ -239,6 +239,7 @@ namespace MeltaVo
                         nbgArchive.Visible = false;
                         nbgDiscussionGroups.Visible = false;
                         nbgManagePost.Visible = false;
+                        xtbcHandeReqSub.SelectedTabPage = xtpMembershipReq;
                         // The membership and deletion lists share gdcRequests. Each loader binds
                         // only on success, so clearing first stops a failed load from leaving the
                         // other list's rows on screen.

@@ -130,6 +130,19 @@ namespace MeltaVo.Tests
                 F<TextBox>(m, "txtSearch").Text = "";
                 Assert.Equal(new[] { 1, 3 }, Sorted(m, "gdcHome"));
             });
+            // On the first visit to Dashboard, to Moderator and back to its Manage Post, search filters the list shown.
+            Open("admin", (m, d) =>
+            {
+                foreach (var s in new[] { ("xtbcMain", "xtpDashBoard", "gdcDashboard"), ("xtbcMain", "xtpModerator", "gdcManagePosts"),
+                    ("xtbcModeratorSub", "xtpManageDG", null), ("xtbcModeratorSub", "xtpManagePost", "gdcManagePosts") })
+                {
+                    Tab(m, s.Item1, s.Item2);
+                    if (s.Item3 == null) continue;
+                    F<TextBox>(m, "txtSearch").Text = "x";
+                    Assert.Empty(Ids(m, s.Item3));
+                    F<TextBox>(m, "txtSearch").Text = "";
+                }
+            });
         }
 
         [Fact]
@@ -146,6 +159,14 @@ namespace MeltaVo.Tests
                 Assert.Equal(new[] { 3, 1 }, Ids(m, "gdcHome"));
                 Assert.Empty(d.Seen);
             });
+            World.Execute("INSERT INTO BLOG_POST_DETAILS VALUES (4,'carol','2026-11-06 10:00',0,'Fresh','Fresh content',1,1,0,0,1);");
+            Open("bob", (m, d) =>
+            {
+                Tab(m, "xtbcMain", "xtpDashBoard");
+                Assert.Equal(new[] { 4, 1 }, Ids(m, "gdcDashboard"));
+                F<ComboBox>(m, "cboSortBy").SelectedIndex = 4;
+                Assert.Equal(new[] { 1, 4 }, Ids(m, "gdcDashboard"));
+            });
         }
 
         [Fact]
@@ -157,7 +178,7 @@ namespace MeltaVo.Tests
                 Tab(m, "xtbcMain", "xtpDashBoard");
                 World.Execute("INSERT INTO BLOG_POST_DETAILS VALUES (4,'carol','2026-11-06 10:00',0,'Fresh','Fresh content',2,1,0,0,1);");
                 Ui.Click(m, "tsmRefresh_Click");
-                Assert.Equal(new[] { 4, 1 }, Ids(m, "gdcDashboard"));
+                Assert.Equal(new[] { 1, 4 }, Ids(m, "gdcDashboard"));
                 Assert.Empty(d.Seen);
             });
         }
@@ -174,6 +195,19 @@ namespace MeltaVo.Tests
                 ColumnView v = View(m, "gdcHome");
                 Assert.Equal(4, Convert.ToInt32(v.GetDataRow(v.FocusedRowHandle)["POST_ID"]));
             });
+            // The same on the first visit to Dashboard, to Moderator and back to its Manage Post.
+            World.Execute("INSERT INTO BLOG_POST_DETAILS VALUES (5,'carol','2026-11-07 10:00',0,'Later','Waits',2,1,0,0,0);");
+            foreach (var s in new[] { ("bob", "xtbcMain/xtpDashBoard", "gdcDashboard", 1, 4), ("admin", "xtbcMain/xtpModerator", "gdcManagePosts", 2, 5),
+                ("admin", "xtbcMain/xtpModerator xtbcModeratorSub/xtpManageDG xtbcModeratorSub/xtpManagePost", "gdcManagePosts", 2, 5) })
+                Open(s.Item1, (m, d) =>
+                {
+                    foreach (string[] p in s.Item2.Split(' ').Select(x => x.Split('/'))) Tab(m, p[0], p[1]);
+                    Focus(m, s.Item3, s.Item4);
+                    Category(m, 2);
+                    Ui.Click(m, "xtlDiscussionGroupCount_DoubleClick");
+                    ColumnView v = View(m, s.Item3);
+                    Assert.Equal(s.Item5, Convert.ToInt32(v.GetDataRow(v.FocusedRowHandle)["POST_ID"]));
+                });
         }
 
         [Fact]

@@ -217,12 +217,16 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
             World.Reset();
             World.Execute(@"INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,2,1,'carol','2026-11-05 11:00','admin',1,0,''),
   (21,2,1,'bob','2026-11-05 12:00','admin',1,0,''), (22,1,0,'bob','2026-11-05 12:00','admin',2,0,'Old');");
-            Ui.Main("admin", new[] { "xtbcMain/xtpModerator", "xtbcModeratorSub/xtpHandleRequests" }, (m, d, t) =>
+            // Coming back to Handle Requests from Deletion Requests shows the membership requests under their tab.
+            Ui.Main("admin", new[] { "xtbcMain/xtpModerator", "xtbcModeratorSub/xtpHandleRequests", "xtbcHandeReqSub/xtpDeletionReq",
+                "xtbcModeratorSub/xtpManagePost", "xtbcModeratorSub/xtpHandleRequests" }, (m, d, t) =>
             {
                 AcceptAndReject(m, d);
                 Assert.Equal("2,carol", World.RowsText("SELECT GROUP_ID,LOGIN_NAME FROM BLOG_DISCUSSION_GROUP_USERS WHERE GROUP_ID=2"));
                 Assert.Equal("20,1;21,2;22,0", World.RowsText("SELECT REQUEST_ID,REQUEST_STATUS FROM BLOG_REQUEST_DETAILS ORDER BY 1"));
                 Mailed(t, "Carol <carol>|Membership request accepted", "Bob <bob>|Membership request rejected");
+                F<XtraTabControl>(m, "xtbcHandeReqSub").SelectedTabPage = F<XtraTabPage>(m, "xtpDeletionReq");
+                Assert.Equal(new[] { 22 }, Listed(F<GridControl>(m, "gdcRequests"), "REQUEST_ID"));
             });
         }
 
