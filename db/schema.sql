@@ -141,8 +141,7 @@ CREATE TABLE BLOG_POST_RECEIPIENTS (
     USER_TYPE integer,
     PRIMARY KEY (POST_ID, LOGIN_NAME)
 );
--- FILE_ID is a FILE_INDEX.FILE_ID when ATTACH_TYPE is 0, a DOC_INFO.IDOC_ID when 1. No key on (POST_ID, SL_NO):
--- frmPostCreation numbers new rows from the loaded row count, which can repeat a number left by an earlier removal.
+-- FILE_ID is a FILE_INDEX.FILE_ID when ATTACH_TYPE is 0, a DOC_INFO.IDOC_ID when 1.
 CREATE TABLE BLOG_POST_ATTACHMENTS (
     POST_ID integer REFERENCES BLOG_POST_DETAILS,
     FILE_ID integer,

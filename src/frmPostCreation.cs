@@ -171,10 +171,9 @@ namespace MeltaVo
                         // "C:\docs\a.txt" becomes "a.txt".
                         string sFileTitle = sFileName.Substring(sFileName.LastIndexOf('\\') + 1);
 
-                        // Numbers each new row from the current row count, which still includes
-                        // rows marked 'D'. With three rows, one of them marked 'D', the next SL_NO
-                        // is 4. This keeps numbers unique within the table.
-                        iSLNo = oDsAttachments.Tables[0].Rows.Count + 1;
+                        // Numbers each new row past the highest SL_NO, rows marked 'D' included,
+                        // so numbers stay unique within the table.
+                        iSLNo = (oDsAttachments.Tables[0].Compute("MAX(SL_NO)", "") as int? ?? 0) + 1;
 
                         System.Data.DataRow oDr = oDsAttachments.Tables[0].NewRow();
                         oDr["SL_NO"] = iSLNo;
@@ -200,7 +199,7 @@ namespace MeltaVo
                 {
                     System.Data.DataSet oDs1 = new System.Data.DataSet();
                     // Every row returned by the document chooser is appended, and each one gets
-                    // its own SL_NO from the growing row count.
+                    // its own SL_NO past the highest one.
                     if (oDocs.Get_Documents(ref oDs1, true, false, ref sErr) != -1)
                     {
                         if (oDs1 != null && oDs1.Tables.Count > 0)
@@ -209,7 +208,7 @@ namespace MeltaVo
                             System.Data.DataRow oDrNew = null;
                             foreach (System.Data.DataRow oDr in oDs1.Tables[0].Rows)
                             {
-                                iSLNo = oDsAttachments.Tables[0].Rows.Count + 1;
+                                iSLNo = (oDsAttachments.Tables[0].Compute("MAX(SL_NO)", "") as int? ?? 0) + 1;
                                 oDrNew = oDsAttachments.Tables[0].NewRow();
                                 oDrNew["SL_NO"] = iSLNo;
                                 oDrNew["FILE_NAME"] = oDr["ORIGINAL_F_NAME"].ToString();
@@ -716,9 +715,9 @@ namespace MeltaVo
                     DataRow[] orows = oDsAttachments.Tables[0].Select("SL_NO=" + iSlNo);
                     if (orows.Length > 0)
                     {
-                        // FILE_ID is empty or -1 for disk files not yet uploaded. A positive value
-                        // means the attachment already exists in the database or the store.
-                        if(orows[0]["FILE_ID"].ToString()!=string.Empty && Convert.ToInt32(orows[0]["FILE_ID"].ToString())>0)
+                        // Only rows loaded from the database ('O') are marked 'D'; rows added since
+                        // (a disk file or a store document not yet saved) are dropped.
+                        if(orows[0]["ROW_STATUS"].ToString()=="O")
                             orows[0]["ROW_STATUS"] = "D";
                         else
                             oDsAttachments.Tables[0].Rows.Remove(orows[0]);
@@ -892,10 +891,10 @@ namespace MeltaVo
                         xtlAttachments.KeyFieldName = "SL_No";
                         xtlAttachments.DataSource = oDsAttachments.Tables[0].DefaultView;
                     }
+                    if (rbtSendToUser.Checked && txtCategoryLevel.Tag != null)
+                        DisplayDiscussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()));
                     if (oDsPostDetails != null && oDsPostDetails.Tables.Count > 2 && oDsPostDetails.Tables[2].Rows.Count > 0)
                     {
-                        // The group member list is not filled here, so xtlDGUsers stays empty
-                        // until a level is chosen again.
                         oDsUsers.Merge(oDsPostDetails.Tables[2]);
                         xtlUsers.KeyFieldName = "LOGIN_NAMe";
                         xtlUsers.DataSource = oDsUsers.Tables[0].DefaultView;

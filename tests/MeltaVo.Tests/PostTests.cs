@@ -83,18 +83,25 @@ INSERT INTO FILE_INDEX VALUES (50,'spec.pdf'); INSERT INTO DOC_INFO VALUES (8,50
                     Ui.Click(f, "btnSelectLevel_Click");
                     d.On<CheckedPicker>(p => Pick(p, "(admin)", "(carol)"));
                     Ui.Click(f, "lbllShowUsers_LinkClicked");
+                    // A document removed before publishing is dropped; the next row is numbered past the highest.
+                    F<RadioButton>(f, "rbtWrenchDoc").Checked = true;
+                    d.On<CheckedPicker>(p => Pick(p, "spec.pdf"));
+                    Ui.Click(f, "lbllAttachments_LinkClicked");
+                    F<RadioButton>(f, "rbtFromDisk").Checked = true;
                     OpenFileDialog ofd = F<OpenFileDialog>(f, "ofdAddAttachment");
                     d.OnFileDialog(x => { F<ComboBox>(ofd, "fileNameComboBox").Text = sFile; F<Button>(ofd, "openSaveButton").PerformClick(); });
                     Ui.Click(f, "lbllAttachments_LinkClicked");
+                    TreeList tl = F<TreeList>(f, "xtlAttachments");
+                    tl.FocusedNode = tl.Nodes[0];
+                    Ui.Click(f, "rihlDelete_Click", "rihlDelete");
                     F<RadioButton>(f, "rbtWrenchDoc").Checked = true;
-                    d.On<CheckedPicker>(p => Pick(p, "spec.pdf"));
                     Ui.Click(f, "lbllAttachments_LinkClicked");
                     Ui.Click(f, "btnPublish_Click");
                 });
                 Ui.Click(m, "nbiNewPost_LinkClicked");
                 Assert.Equal("101,bob,1,Match,Tonight,7,1,1,0", World.RowsText("SELECT POST_ID,CREATED_BY,POST_TYPE,POST_TITLE,POST_CONTENT,DISCUSSION_GROUP_ID,ALLOW_COMMENTS,HAS_ATTACHMENT,POST_STATUS FROM BLOG_POST_DETAILS WHERE POST_ID>3"));
                 Assert.Equal("admin,0,1;carol,1,0", World.RowsText("SELECT LOGIN_NAME,POST_RCVD_STATUS,USER_TYPE FROM BLOG_POST_RECEIPIENTS WHERE POST_ID=101 ORDER BY 1"));
-                Assert.Equal("t2-note.txt,1,0;spec.pdf,2,1", World.RowsText("SELECT COALESCE(F.ORIGINAL_F_NAME,D.ORIGINAL_F_NAME),SL_NO,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A LEFT JOIN FILE_INDEX F ON A.ATTACH_TYPE=0 AND F.FILE_ID=A.FILE_ID LEFT JOIN DOC_INFO D ON A.ATTACH_TYPE=1 AND D.IDOC_ID=A.FILE_ID ORDER BY SL_NO"));
+                Assert.Equal("t2-note.txt,2,0;spec.pdf,3,1", World.RowsText("SELECT COALESCE(F.ORIGINAL_F_NAME,D.ORIGINAL_F_NAME),SL_NO,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A LEFT JOIN FILE_INDEX F ON A.ATTACH_TYPE=0 AND F.FILE_ID=A.FILE_ID LEFT JOIN DOC_INFO D ON A.ATTACH_TYPE=1 AND D.IDOC_ID=A.FILE_ID ORDER BY SL_NO"));
                 Assert.Contains("M_3063", d.Seen);
                 Assert.Contains(101, Listed(F<GridControl>(m, "gdcDashboard"), "POST_ID"));
             });
@@ -129,6 +136,8 @@ INSERT INTO BLOG_POST_ATTACHMENTS VALUES (3,8,1,1); UPDATE BLOG_POST_DETAILS SET
             {
                 d.On<frmPostCreation>(f =>
                 {
+                    TreeList dg = F<TreeList>(f, "xtlDGUsers");
+                    Assert.Equal(new[] { "bob", "carol" }, Enumerable.Range(0, dg.Nodes.Count).Select(i => dg.Nodes[i]["LOGIN_NAME"].ToString()).OrderBy(x => x));
                     F<TextBox>(f, "txtPostTitle").Text += "!";
                     F<RadioButton>(f, "rbtPublic").Checked = true;
                     TreeList tl = F<TreeList>(f, "xtlAttachments");
