@@ -456,8 +456,7 @@ namespace MeltaVo
         #region GetExistingGroupSecurity()
         /// <summary>
         /// Fetches stored blog rights for all groups into oDs_Group_Security. fcheckboxselectGroup
-        /// later filters this cache per group instead of querying again, so rights saved during
-        /// this session are not shown until the form is reopened.
+        /// later filters this cache per group instead of querying again; Save fetches it again.
         /// </summary>
         public void GetExistingGroupSecurity()
         {
@@ -868,10 +867,15 @@ namespace MeltaVo
                 {
                     iResult = oCSecurity.ManageSecurity(4, ref oDsInputGroup, ref sError);
                     // Only n_ERROR is reported; any other result code passes silently, with no
-                    // success message.
+                    // success message, and the stored rights are read again.
                     if (iResult == NucleusEnumerators.ReturnCode_Nucleus.n_ERROR)
                     {
                         MessageBox.Show(sError, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                    else
+                    {
+                        GetExistingGroupSecurity();
+                        GetExistingUserSecuritySettings();
                     }
                 }
             }

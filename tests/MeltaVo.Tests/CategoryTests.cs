@@ -403,11 +403,26 @@ INSERT INTO SEC_MODULE_USER_GRP (USER_GROUP_ID, MODULE_ID, CAN_ADD, CAN_MODERATO
             World.Execute(UserGroups);
             Screen("admin", t => new frmBLOGFunctionalSecurity(ref t), (s, d) =>
             {
-                Focus(F<TreeList>(s, "xtlBlogUserGroups"), "GROUP_CODE", "11");
+                TreeList groups = F<TreeList>(s, "xtlBlogUserGroups");
+                Focus(groups, "GROUP_CODE", "11");
                 Ui.Click(s, "btnCBSSelect_Click", "btnBlogSelect");
                 F<CheckBox>(s, "chkBlogRemove").CheckState = CheckState.Unchecked;
                 Ui.Click(s, "btnCBSSaveGrp_Click", "btnBlogSaveGrp");
                 Assert.Equal("10,1,0,2,;11,1,1,0,admin", World.RowsText("SELECT USER_GROUP_ID,CAN_ADD,CAN_MODERATOR,CAN_DELETE,LAST_EDITED_BY FROM SEC_MODULE_USER_GRP ORDER BY 1"));
+                // Selecting the saved group or user again shows what was saved.
+                Focus(groups, "GROUP_CODE", "10");
+                Focus(groups, "GROUP_CODE", "11");
+                Assert.Equal(new[] { CheckState.Checked, CheckState.Checked, CheckState.Unchecked },
+                    Boxes(s, "chkBlogCreate", "chkBlogModerator", "chkBlogRemove"));
+                F<TabControl>(s, "tcBlogFunctionalSecurity").SelectedIndex = 1;
+                TreeList users = F<TreeList>(s, "xtlBlogUser");
+                Focus(users, "LOGIN_NAME", "carol");
+                Ui.Click(s, "btnCBSdeselectall_Click", "btnBlogdeselectall");
+                Ui.Click(s, "btnCBSSaveGrp_Click", "btnBlogSaveGrp");
+                Focus(users, "LOGIN_NAME", "bob");
+                Focus(users, "LOGIN_NAME", "carol");
+                Assert.Equal(new[] { CheckState.Unchecked, CheckState.Unchecked, CheckState.Unchecked },
+                    Boxes(s, "chkBlogUCreate", "chkBlogUModerator", "chkBlogURemove"));
                 Assert.Empty(d.Seen);
             });
         }
