@@ -786,9 +786,8 @@ namespace MeltaVo
             {
                 int[] selectedRowHandles = null;
 
-                // This list also accepts xtpDashBoard, xtpModerator and xtpManagePost, which
-                // xtlDiscussionGroupCount_DoubleClick does not handle. A tab name missing from all
-                // three branches leaves selectedRowHandles null, and the menu item does nothing.
+                // A tab name missing from all three branches leaves selectedRowHandles null, and
+                // the menu item does nothing.
                 if (sSelectedTabName == "xtpHome")
                     selectedRowHandles = (gdcHome.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetSelectedRows();
 
