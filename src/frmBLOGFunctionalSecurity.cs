@@ -241,7 +241,7 @@ namespace MeltaVo
                 iRetVal = oTools.GetData(oTools.Native, sSQL, ref oDs, ref sError);
                 // An empty group list also clears the group check boxes, so no rights from an
                 // earlier selection stay on screen.
-                if (oDs.Tables[0].Rows.Count.Equals(0))
+                if (iRetVal == 1 && oDs.Tables[0].Rows.Count.Equals(0))
                 {
                     checkGroup();
                 }

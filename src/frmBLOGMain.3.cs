@@ -247,7 +247,7 @@ namespace MeltaVo
                     sSQLSs[0] = " IF NOT EXISTS (SELECT OBJECT_ID FROM BLOG_REQUEST_DETAILS WHERE REQUESTED_BY ='" + oTools.CompileSQL(oTools.LoginName) + 
                         "' AND OBJECT_ID =" + iPostID + " AND REQUEST_TYPE=0 AND REQUEST_STATUS<>2) INSERT INTO BLOG_REQUEST_DETAILS (REQUEST_ID,OBJECT_ID,OBJECT_TYPE,"
                         + "REQUESTED_BY,REQUESTED_ON,REQUESTED_TO,REQUEST_TYPE,REQUEST_STATUS) VALUES (" + iReqID + "," + iPostID 
-                        + ",1,'" + oTools.CompileSQL(oTools.LoginName) + "','" + sDate + "','" + oTools.CompileSQL(sCreatedBy) + "',0,0)";
+                        + ",0,'" + oTools.CompileSQL(oTools.LoginName) + "','" + sDate + "','" + oTools.CompileSQL(sCreatedBy) + "',0,0)";
                     // The array still holds the SELECTs used for the check. They are blanked so
                     // that text is not passed to ExecuteSQL along with the insert.
                     sSQLSs[1] = "";
@@ -403,6 +403,7 @@ namespace MeltaVo
                 frmPostDeletionComments ofrmPostDeletionComments = new frmPostDeletionComments(ref oTools);
                 ofrmPostDeletionComments.ShowDialog();
                 string sComments = ofrmPostDeletionComments.sComments;
+                ofrmPostDeletionComments.Dispose();
                 ofrmPostDeletionComments = null;
                 // The comment is required. Returning here, before GetNextID, means a cancelled
                 // request draws no REQUEST_ID from BLOG_COUNTERS.
@@ -732,8 +733,11 @@ namespace MeltaVo
                 if (iGroupId > 0)
                 {                                       
                     // A category that still has child categories (rows whose PARENT_GROUP_ID is
-                    // this ID) is not deleted. The user is told instead.
-                    DataRow[] drLists = oDsDiscussionGroups.Tables[0].Select("PARENT_GROUP_ID=" + iGroupId);
+                    // this ID, whoever moderates them) is not deleted. The user is told instead.
+                    DataTable oDtChildren = null;
+                    if (oTools.GetDataParams("SELECT GROUP_ID FROM BLOG_DISCUSSION_GROUP WHERE PARENT_GROUP_ID=@p0", new object[] { iGroupId }, ref oDtChildren, ref sErrMsg) != 1)
+                        throw new Exception(sErrMsg);
+                    DataRow[] drLists = oDtChildren.Select();
 
                     if (drLists.Length > 0)
                     {

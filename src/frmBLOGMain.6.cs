@@ -49,6 +49,8 @@ namespace MeltaVo
                 {
                     drSelectedRows = new DataRow[iRows.Length];
                     drSelectedRows[0] = (gdcDashboard.FocusedView as ColumnView).GetDataRow(iRows[0]);
+                    // A group row has no data row.
+                    if (drSelectedRows[0] == null) return;
                     if (drSelectedRows[0]["OVERALL_RATING_VALUE"].ToString() == String.Empty)
                     {
                         bgcDashboardRating.ColumnEdit = null;

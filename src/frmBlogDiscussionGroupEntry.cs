@@ -435,10 +435,11 @@ namespace MeltaVo
 					arrSQLUpd.Add(sSQL);
 
 					// This rewrites the stored paths of descendant groups so they carry the new
-					// name. For example, with old name "Net" and new name "Dotnet",
-					// "Tech-->Net-->Sub" becomes "Tech-->Dotnet-->Sub". Only paths that hold the
-					// old name followed by "-->" are matched.
-					sSQL = "UPDATE BLOG_DISCUSSION_GROUP SET GROUP_LEVEL_PATH =REPLACE(GROUP_LEVEL_PATH,'" + oTools.CompileSQL(sOldGroupName) + "','" + oTools.CompileSQL(txtGroupName.Text) + "') WHERE GROUP_LEVEL_PATH LIKE '%" + oTools.CompileSQL(sOldGroupName) + "-->%'";	
+					// name. For example, with old name "Net" and new name "Dotnet" under "Tech",
+					// "Tech-->Net-->Sub" becomes "Tech-->Dotnet-->Sub". Only paths that start with
+					// the group's old path followed by "-->" are matched.
+					string sOldPath = (iSelectedDiscGrpId==-1 ? "" : txtCategoryLevel.Text + "-->") + sOldGroupName + "-->";
+					sSQL = "UPDATE BLOG_DISCUSSION_GROUP SET GROUP_LEVEL_PATH =STUFF(GROUP_LEVEL_PATH,1," + sOldPath.Length + ",'" + oTools.CompileSQL(sCompletePath) + "-->') WHERE LEFT(GROUP_LEVEL_PATH," + sOldPath.Length + ")='" + oTools.CompileSQL(sOldPath) + "'";	
 					arrSQLUpd.Capacity = arrSQLUpd.Capacity +1;
 					arrSQLUpd.Add(sSQL);
                     
@@ -549,10 +550,12 @@ namespace MeltaVo
 							
 							if(oDsUsers!=null && oDsUsers.Tables.Count>0)
 							{
-								// For a new group, every row in the users table is inserted, and
-								// ROW_STATUS is not checked here.
+								// For a new group, every row in the users table is inserted except
+								// those marked "D" (removed in the user selection).
 								foreach(System.Data.DataRow oDRow in oDsUsers.Tables[0].Rows)
 								{
+									if(oDsUsers.Tables[0].Columns.Contains("ROW_STATUS") && oDRow["ROW_STATUS"].ToString()=="D")
+										continue;
 									sSQL="INSERT INTO BLOG_DISCUSSION_GROUP_USERS(GROUP_ID,LOGIN_NAME)VALUES(";
 									sSQL = sSQL +	iGroupId + "," + "'" + oTools.CompileSQL(oDRow["LOGIN_NAME"].ToString()) + "')" ;
 
@@ -714,6 +717,7 @@ namespace MeltaVo
 					frmObj = new frmSelectRatingCriteriaAndGroup(ref oTools);
 				
 				frmObj.ShowDialog();
+				frmObj.Dispose();
 				// After Select the criteria set is replaced wholesale by the dialog's selection;
 				// closed without Select, it hands back no table and the criteria stay. The current
 				// rows are passed in so the dialog can start from them.

@@ -451,10 +451,13 @@ namespace MeltaVo
                 // An id of zero or below does nothing: no prompt and no message.
                 if (iId > 0)
                 {
-                    // Subgroups are found only among the rows currently held in oDsView. Any row
-                    // there with this PARENT_GROUP_ID blocks the delete before the confirmation is
-                    // shown.
-                    DataRow[] row = oDsView.Tables[0].Select("PARENT_GROUP_ID=" + iId);
+                    // Subgroups are looked up in the database, not among the rows that a search
+                    // left in oDsView. Any row with this PARENT_GROUP_ID blocks the delete before
+                    // the confirmation is shown.
+                    DataTable oDtSubGroups = null;
+                    if (oTools.GetDataParams("SELECT GROUP_ID FROM BLOG_DISCUSSION_GROUP WHERE PARENT_GROUP_ID=@p0", new object[] { iId }, ref oDtSubGroups, ref strErr) != 1)
+                        throw new Exception(strErr);
+                    DataRow[] row = oDtSubGroups.Select();
                     if (row.Length > 0)
                     {
                         MessageBox.Show(oTools.GetMessage(MsgManager.GetMessage("M_3363"), 1100343, false),

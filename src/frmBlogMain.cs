@@ -69,6 +69,7 @@ namespace MeltaVo
                         nbgArchive.Visible = true;
                         nbgDiscussionGroups.Visible = true;
                         nbgManagePost.Visible = false;
+                        nbgManageDG.Visible = false;
                         llblAddToDG.Visible = true;
                         nbgFavorites.Visible = false;
                         DisplayPostsforHome();
@@ -511,11 +512,17 @@ namespace MeltaVo
                         SortRecords(-1);
                     }
                 }
+                if (iRowsAffected == -1)
+                    throw new Exception(sSQLSentence);
             }
             catch (Exception ex)
             {
-                // A failure here leaves the dashboard, archive and favorites data as they were.
+                // A failure here leaves the dashboard, archive and favorites data as they were,
+                // and is shown and logged.
                 sSQLSentence = ex.Message;
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                try { oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "MeltaVo"); }
+                catch { }
             }
             finally
             {

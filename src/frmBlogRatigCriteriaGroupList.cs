@@ -110,7 +110,8 @@ namespace MeltaVo
                         // Only group rows have PARENT_ID -1. Each of their child rows is pointed
                         // at the group's new sequential ID instead of its GROUP_ID. For example,
                         // if group 7 got ID 1, its criteria rows change from PARENT_ID 7 to
-                        // PARENT_ID 1.
+                        // PARENT_ID 1. Rows already remapped are no longer Unchanged, so a later
+                        // group whose GROUP_ID is 1 does not take them.
                         drarr = oDsView.Tables[0].Select("PARENT_ID=-1");
 
                         foreach (DataRow drParent in drarr)
@@ -127,7 +128,7 @@ namespace MeltaVo
                             // and it remains a root node.
                             if (iParentID == -1)
                             {
-                                drarrActivity = oDsView.Tables[0].Select("PARENT_ID= " + iObjectID);
+                                drarrActivity = oDsView.Tables[0].Select("PARENT_ID= " + iObjectID, "", DataViewRowState.Unchanged);
                                 foreach (DataRow drActivity in drarrActivity)
                                 {
                                     drActivity["PARENT_ID"] = iNewID;
@@ -235,6 +236,7 @@ namespace MeltaVo
                 frmBlogRatingCriteriaGroupEntry oNewCriteriaGroup;
                 oNewCriteriaGroup = new frmBlogRatingCriteriaGroupEntry(ref oTools);
                 oNewCriteriaGroup.ShowDialog();
+                oNewCriteriaGroup.Dispose();
                 oNewCriteriaGroup = null;
 
                 // After the entry dialog closes, the tree is reloaded and the last root node is
@@ -297,6 +299,7 @@ namespace MeltaVo
                 frmBlogRatingCriteriaGroupEntry oNewCriteriaGroup;
                 oNewCriteriaGroup = new frmBlogRatingCriteriaGroupEntry(ref oTools, intSelectedRow);
                 oNewCriteriaGroup.ShowDialog();
+                oNewCriteriaGroup.Dispose();
                 oNewCriteriaGroup = null;
 
                 // After editing, the selection returns to the first node.

@@ -221,8 +221,12 @@ namespace MeltaVo
 					//get the criteria id count
 					ret=this.oTools.GetNextID("CRITERIA_ID","BLOG_COUNTERS",ref iCrID,ref sEventDate);
 					// The ID comes from the counter table before the insert, so a criterion number
-					// is taken even if the insert then fails; the result of GetNextID is not
-					// checked before use.
+					// is taken even if the insert then fails. Without an ID nothing is inserted.
+					if(ret==-1)
+					{
+						MessageBox.Show(WMsg.MsgManager.GetMessage("M_1224"),oTools.ApplicationName,MessageBoxButtons.OK,MessageBoxIcon.Information);
+						return;
+					}
 					sSQl[0]="INSERT INTO BLOG_RATING_CRITERIAS (CRITERIA_ID,CRITERIA_NAME,LAST_EDITED_BY,LAST_EDITED_ON)"+
 						" VALUES("+iCrID+",'"+this.oTools.CompileSQL(txtCriteriaName.Text)+"'"+
 						",'"+oTools.CompileSQL(oTools.LoginName)+"'"+

@@ -296,7 +296,7 @@ namespace MeltaVo
 				iRetVal = oTools.GetData(oTools.Native, strSQLAttay, ref oDsView, ref strAlias);
 				if (iRetVal != -1 && oDsView != null && oDsView.Tables.Count != 0)
 				{
-					oDsView.Tables[0].PrimaryKey = new DataColumn[] { oDsView.Tables[0].Columns["GROUP_ID"] };
+					oDsView.Tables[0].PrimaryKey = new DataColumn[] { oDsView.Tables[0].Columns["CRITERIA_ID"] };
 					oDsView.Tables[0].AcceptChanges();
 				
 					// Existing nodes are cleared before rebinding so rows from the previous result
@@ -433,6 +433,7 @@ namespace MeltaVo
 				// The dialog is modal, so the list reloads only after it closes, whether or not
 				// anything was saved.
 				frmBlogRating.ShowDialog();
+                frmBlogRating.Dispose();
                 frmBlogRating = null;
 				// The reload loses the current selection, so the first row is selected again.
 				LoadData();
@@ -488,6 +489,7 @@ namespace MeltaVo
                 
 				frmBlogRatingCriteriaEntry frmBlogRating = new frmBlogRatingCriteriaEntry(ref oTools);
 				frmBlogRating.ShowDialog();
+                frmBlogRating.Dispose();
                 frmBlogRating = null;
 				// After a reload, the last row is focused, scrolled into view and selected.
 				LoadData();

@@ -86,7 +86,7 @@ namespace MeltaVo
             // tlcCriteriaID
             // 
             resources.ApplyResources(this.tlcCriteriaID, "tlcCriteriaID");
-            this.tlcCriteriaID.FieldName = "CRITERIA_CODE";
+            this.tlcCriteriaID.FieldName = "CRITERIA_ID";
             this.tlcCriteriaID.Name = "tlcCriteriaID";
             this.tlcCriteriaID.OptionsColumn.AllowEdit = false;
             this.tlcCriteriaID.OptionsColumn.AllowMoveToCustomizationForm = false;

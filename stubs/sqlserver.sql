@@ -22,3 +22,7 @@ $$SELECT extract(year FROM $1)::integer$$;
 -- DATENAME(month, x): the English month name.
 CREATE FUNCTION datename(text, timestamp) RETURNS varchar LANGUAGE sql IMMUTABLE STRICT AS
 $$SELECT CASE lower($1) WHEN 'month' THEN to_char($2, 'FMMonth') END$$;
+
+-- STUFF(s, start, length, t): s with length characters from start replaced by t.
+CREATE FUNCTION stuff(text, integer, integer, text) RETURNS text LANGUAGE sql IMMUTABLE STRICT AS
+$$SELECT overlay($1 placing $4 from $2 for $3)$$;

@@ -128,7 +128,8 @@ namespace MeltaVo.Tests
         public void J28_EditCategoryFromTheList()
         {
             World.Reset();
-            World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP VALUES (3,'News','admin',-1,'News'); INSERT INTO BLOG_RATING_CRITERIAS VALUES (3,'Style');" + FormGroup);
+            World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP VALUES (3,'News','admin',-1,'News'), (4,'General','admin',3,'News-->General'),"
+                + " (5,'Sub','admin',4,'News-->General-->Sub'); INSERT INTO BLOG_RATING_CRITERIAS VALUES (3,'Style');" + FormGroup);
             Screen("admin", t => new frmBlogDiscussionGroupList(ref t), (l, d) =>
             {
                 TreeList tl = F<TreeList>(l, "xtlBlogDG");
@@ -150,7 +151,7 @@ namespace MeltaVo.Tests
                 Ui.Click(l, "btnProperties_Click", "btnProperties");
                 Assert.True(d.Showed("M_1809"));
                 Assert.True(d.Showed("M_517"));
-                Assert.Equal("1,World,admin,-1,World;2,Tech,admin,1,World-->Tech;3,News,admin,-1,News",
+                Assert.Equal("1,World,admin,-1,World;2,Tech,admin,1,World-->Tech;3,News,admin,-1,News;4,General,admin,3,News-->General;5,Sub,admin,4,News-->General-->Sub",
                     World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP ORDER BY GROUP_ID"));
                 Assert.Equal("1,bob;1,carol", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_USERS ORDER BY LOGIN_NAME"));
                 Assert.Equal("1,1,1;1,1,2;1,-1,3", World.RowsText("SELECT * FROM BLOG_DISCUSSION_GROUP_RATING_DTLS ORDER BY 3,2"));
@@ -162,11 +163,16 @@ namespace MeltaVo.Tests
         public void J29_DeleteCategoryWithoutChildren()
         {
             World.Reset();
+            World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP VALUES (3,'Other','admin',-1,'Other'), (4,'Sub','bob',3,'Other-->Sub');");
             ManageDG("admin", (m, tl, d) =>
             {
                 Focus(tl, "GROUP_ID", "1");
                 Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
                 Assert.True(d.Showed("M_3363"));
+                // So does one whose subcategory another user moderates.
+                Focus(tl, "GROUP_ID", "3");
+                Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
+                Assert.Equal(new[] { "M_3363", "M_3363" }, d.Seen);
                 // A category with a post stays, members and all.
                 World.Execute("INSERT INTO BLOG_DISCUSSION_GROUP_USERS VALUES (2,'carol'); INSERT INTO BLOG_POST_DETAILS (POST_ID, DISCUSSION_GROUP_ID) VALUES (4,2);");
                 Focus(tl, "GROUP_ID", "2");
@@ -177,8 +183,8 @@ namespace MeltaVo.Tests
                 Ui.Click(m, "nbiDeleteDG_LinkClicked", "nbiDeleteDG");
                 Assert.True(d.Showed("M_356"));
                 Assert.True(d.Showed("M_3210"));
-                Assert.Equal("1", World.RowsText("SELECT GROUP_ID FROM BLOG_DISCUSSION_GROUP"));
-                Assert.Equal(new[] { "General (3)" }, Shown(tl, "GROUP_NAME"));
+                Assert.Equal("1;3;4", World.RowsText("SELECT GROUP_ID FROM BLOG_DISCUSSION_GROUP ORDER BY 1"));
+                Assert.Equal(new[] { "General (3)", "Other (0)" }, Shown(tl, "GROUP_NAME"));
             });
         }
 
@@ -196,6 +202,12 @@ namespace MeltaVo.Tests
                 Ui.Click(l, "tsbClear_Click", "tsbClear");
                 Assert.Equal(new[] { "General", "Tech" }, Shown(tl, "GROUP_NAME"));
                 Assert.Empty(d.Seen);
+                // A subgroup that the search hides still keeps its parent.
+                Search(l, "tsbCmbLookFor", "btnSearch", "ge");
+                Focus(tl, "GROUP_ID", "1");
+                Ui.Click(l, "btnRemove_Click", "btnRemove");
+                Assert.Equal(new[] { "M_3363" }, d.Seen);
+                Assert.Equal("1;2", World.RowsText("SELECT GROUP_ID FROM BLOG_DISCUSSION_GROUP ORDER BY 1"));
             });
         }
 
@@ -276,11 +288,13 @@ namespace MeltaVo.Tests
         public void J49_BrowseAndSearchCriteriaGroups()
         {
             World.Reset();
-            World.Execute(FormGroup);
+            // Group 5 Voice, with no criteria: its id is the tree key that Form gets.
+            World.Execute(FormGroup + "INSERT INTO BLOG_RATING_CRITERIA_GROUPS VALUES (5,'Voice');");
             Screen("admin", t => new frmBlogRatigCriteriaGroupList(ref t), (l, d) =>
             {
                 TreeList tl = F<TreeList>(l, "xtlGroups");
-                Assert.Equal(2, tl.Nodes.Count);
+                Assert.Equal(3, tl.Nodes.Count);
+                Assert.Equal(new[] { "Form", "Depth" }, Walk(new[] { Kids(tl.Nodes).Single(n => (string)n["OBJECT_NAME"] == "Form") }).Select(n => (string)n["OBJECT_NAME"]));
                 Assert.Equal(new[] { "Clarity", "Depth" }, Walk(new[] { Kids(tl.Nodes).Single(n => (string)n["OBJECT_NAME"] == "Quality") })
                     .Skip(1).Select(n => (string)n["OBJECT_NAME"]).OrderBy(s => s));
                 Assert.Equal(new[] { "Criteria group / Criterion" },
@@ -366,6 +380,7 @@ namespace MeltaVo.Tests
             {
                 TreeList tl = F<TreeList>(p, "xtlCriteria");
                 Assert.Equal(new[] { "Clarity", "Depth" }, Shown(tl, "CRITERIA_NAME"));
+                Assert.Equal(new[] { "1", "2" }, Walk(Kids(tl.Nodes)).Select(n => Convert.ToString(n[F<DevExpress.XtraTreeList.Columns.TreeListColumn>(p, "tlcCriteriaID")])));
                 Search(p, "tsmcbLookFor", "tsmbtnSearch", "de");
                 Assert.Equal(new[] { "Depth" }, Shown(tl, "CRITERIA_NAME"));
                 Tick(F<DataSet>(p, "oDsCriteria").Tables[0], "Depth");

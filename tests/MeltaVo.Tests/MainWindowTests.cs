@@ -272,11 +272,11 @@ namespace MeltaVo.Tests
             });
         }
 
-        private const string MyRequests = "SELECT OBJECT_ID, REQUEST_TYPE, REQUESTED_TO FROM BLOG_REQUEST_DETAILS WHERE REQUESTED_BY='carol' AND REQUEST_STATUS=0 ORDER BY REQUEST_ID";
+        private const string MyRequests = "SELECT OBJECT_ID, OBJECT_TYPE, REQUEST_TYPE, REQUESTED_TO FROM BLOG_REQUEST_DETAILS WHERE REQUESTED_BY='carol' AND REQUEST_STATUS=0 ORDER BY REQUEST_ID";
 
         private static string[] Requests()
         {
-            return World.Rows(MyRequests).Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + "/" + r[2]).ToArray();
+            return World.Rows(MyRequests).Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)).ToArray();
         }
 
         [Fact]
@@ -290,7 +290,7 @@ namespace MeltaVo.Tests
                 Focus(m, "gdcHome", 1);
                 Ui.Click(m, "rihlSubscibe_Click");
                 Assert.Equal(new[] { "M_3658" }, d.Seen);
-                Assert.Equal(new[] { "1/1/admin", "1/0/bob" }, Requests());
+                Assert.Equal(new[] { "1/1/1/admin", "1/0/0/bob" }, Requests());
             });
         }
 
@@ -298,13 +298,13 @@ namespace MeltaVo.Tests
         public void J11_Subscribe_AgainWhilePending_IsRefused()
         {
             World.Reset();
-            World.Execute("INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,1,'carol','2026-11-05 11:00','bob',0,0,'');");
+            World.Execute("INSERT INTO BLOG_REQUEST_DETAILS VALUES (20,1,0,'carol','2026-11-05 11:00','bob',0,0,'');");
             Open("carol", (m, d) =>
             {
                 Focus(m, "gdcHome", 1);
                 Ui.Click(m, "rihlSubscibe_Click");
                 Assert.True(d.Showed("You have already subscribed to the post 'Hello'. But the concerned user have not responded yet."));
-                Assert.Equal(new[] { "1/0/bob" }, Requests());
+                Assert.Equal(new[] { "1/0/0/bob" }, Requests());
                 // Once accepted, asking again adds no second request.
                 World.Execute("UPDATE BLOG_REQUEST_DETAILS SET REQUEST_STATUS=1;");
                 Ui.Click(m, "rihlSubscibe_Click");
@@ -322,7 +322,7 @@ namespace MeltaVo.Tests
                 Category(m, 2);
                 Ui.Click(m, "llblAddToDG_LinkClicked", "llblAddToDG");
                 Assert.Equal(new[] { "M_1993Tech'" }, d.Seen);
-                Assert.Equal(new[] { "2/1/admin" }, Requests());
+                Assert.Equal(new[] { "2/1/1/admin" }, Requests());
             });
         }
 
