@@ -425,6 +425,8 @@ namespace MeltaVo
                             DataRow[] orows = null;
                             // Decision Group user
                             iRetVal = GetDescussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDecisionGroupUsers, ref sErr);
+                            if (iRetVal == -1)
+                                return -1;
                             if (oDsUsers != null && oDsUsers.Tables.Count > 0 && oDsUsers.Tables[0].Rows.Count > 0)
                             {
                                 // Only rows added, loaded or updated in the user list are kept as
@@ -483,12 +485,18 @@ namespace MeltaVo
 
                       }
             }
-            catch (System.Exception)
+            catch (System.Exception Ex)
             {
+                sErr = Ex.Message;
                 return -1;
             }
             finally
-            { oDt = null; }
+            {
+                oDt = null;
+                // Publish may have left a type filter on the view that the grid shows.
+                if (oDsAttachments.Tables.Count > 0)
+                    oDsAttachments.Tables[0].DefaultView.RowFilter = "ROW_STATUS<>'D'";
+            }
             return 1;
         }
 
@@ -510,6 +518,7 @@ namespace MeltaVo
             string sSQL = string.Empty;
             int iPostId = -1;
             DataTable oDt = null;
+            DataTable oDtRemoved = null;
             int iSendMail = 0;
             try
             {
@@ -571,20 +580,13 @@ namespace MeltaVo
                     }
 
                     oDt = null;
-                    // Disk files marked for removal are removed from the file store before the
-                    // batch runs. If the batch then fails, the attachment row remains while its
-                    // file is already gone.
+                    // Disk files marked for removal are removed from the file store only after
+                    // the batch has run, so a failed batch leaves no attachment row pointing at a
+                    // file that is already gone.
                     oDsAttachments.Tables[0].DefaultView.RowFilter = "ROW_STATUS='D' AND ATTACH_TYPE=0";
-                    oDt = oDsAttachments.Tables[0].DefaultView.ToTable();
-                    foreach (System.Data.DataRow oDr in oDt.Rows)
+                    oDtRemoved = oDsAttachments.Tables[0].DefaultView.ToTable();
+                    foreach (System.Data.DataRow oDr in oDtRemoved.Rows)
                     {
-                        iRetVal = oDocs.Remove_File(Convert.ToInt32(oDr["FILE_ID"].ToString()), ref sErr);
-                        if (iRetVal == -1)
-                        {
-                            sErr = "Attachment file cannot be deleted." + '\n' + sErr;
-                            return -1;
-                        }
-
                         // Rows are deleted by SL_NO within the post, because SL_NO is the per-post
                         // number stored on insert.
                         sSQL = "DELETE FROM BLOG_POST_ATTACHMENTS WHERE POST_ID= " + giPostID +
@@ -620,6 +622,8 @@ namespace MeltaVo
                     DataRow[] orows = null;
                     // Decision Group user
                     iRetVal = GetDescussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDecisionGroupUsers, ref sErr);
+                    if (iRetVal == -1)
+                        return -1;
                     if (oDsUsers != null && oDsUsers.Tables.Count > 0 && oDsUsers.Tables[0].Rows.Count > 0)
                     {
                         // A list loaded from the database has no ROW_STATUS column, and filtering
@@ -664,6 +668,16 @@ namespace MeltaVo
                 iRetVal = oTools.ExecuteSQL(oTools.Native, path1, ref path2, ref sErr);
                 if (iRetVal == -1)
                     return -1;
+                if (oDtRemoved != null)
+                    foreach (System.Data.DataRow oDr in oDtRemoved.Rows)
+                    {
+                        iRetVal = new Utilities.DocumentTools(ref oTools).Remove_File(Convert.ToInt32(oDr["FILE_ID"].ToString()), ref sErr);
+                        if (iRetVal == -1)
+                        {
+                            sErr = "Attachment file cannot be deleted." + '\n' + sErr;
+                            return -1;
+                        }
+                    }
                
             }
             catch (System.Exception Ex)
@@ -672,7 +686,12 @@ namespace MeltaVo
                 return -1;
             }
             finally
-            { oDt = null; }
+            {
+                oDt = null;
+                // The save leaves a status and type filter on the view that the grid shows.
+                if (oDsAttachments.Tables.Count > 0)
+                    oDsAttachments.Tables[0].DefaultView.RowFilter = "ROW_STATUS<>'D'";
+            }
             return 1;
         }
 

@@ -17,6 +17,7 @@ namespace MeltaVo
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmPostDetails));
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.navBarControl1 = new DevExpress.XtraNavBar.NavBarControl();
@@ -59,7 +60,7 @@ namespace MeltaVo
             this.pctImage = new System.Windows.Forms.PictureBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.lstAttachments = new System.Windows.Forms.ListBox();
-            this.cmnAttachementOptions = new System.Windows.Forms.ContextMenuStrip();
+            this.cmnAttachementOptions = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmView = new System.Windows.Forms.ToolStripMenuItem();
             this.xtpComments = new DevExpress.XtraTab.XtraTabPage();

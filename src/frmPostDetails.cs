@@ -238,6 +238,9 @@ namespace MeltaVo
             catch (Exception e)
             {
                 sErr = e.Message;
+                MessageBox.Show(e.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                try { oTools.ErrorLog(e.ToString(), e.Message, "", this.Name, "MeltaVo"); }
+                catch { }
             }
             finally
             {
@@ -552,12 +555,12 @@ namespace MeltaVo
                     // handler. sSvr becomes the CREATED_ON value.
                     iErrPos = oTools.GetDate(ref sSvr, ref sLocal);
                     iErrPos = oTools.GetNextID("COMMENT_ID", "BLOG_COUNTERS", ref iRetVal, ref sLocal);
-                    // When the new id cannot be obtained, sSQL[0] stays null, yet ExecuteSQL still
-                    // runs below.
-                    if (iErrPos != 1)
+                    // When no new id can be obtained, nothing is saved.
+                    if (iErrPos != 1 || iRetVal <= 0)
                     {
 
                         MessageBox.Show(WMsg.MsgManager.GetMessage("M_1352"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                     else if (iErrPos == 1)
                     {
@@ -1500,6 +1503,7 @@ namespace MeltaVo
 
                 frmSelectPost oFrm = new frmSelectPost(ref oTools,iPostID);
                  oFrm.ShowDialog();
+                 oFrm.Dispose();
 
                 if (oFrm.oDsSelectedPosts !=null && oFrm.oDsSelectedPosts.Tables.Count >0 && oFrm.oDsSelectedPosts.Tables[0].Rows.Count>0 )
                 {
@@ -1713,6 +1717,7 @@ namespace MeltaVo
                 
                 frmPostRating oFrm = new frmPostRating(ref oTools, iPostID,iDiscussionGroupId);
                 oFrm.ShowDialog();
+                oFrm.Dispose();
 
                
 

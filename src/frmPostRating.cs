@@ -219,10 +219,15 @@ namespace MeltaVo
                         }
                     }
                  }
+                if (iRecAffected == -1)
+                    throw new Exception(sErrMsg);
             }
             catch (Exception err)
             {
                 sErrMsg = err.Message;
+                MessageBox.Show(err.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                try { oTools.ErrorLog(err.ToString(), err.Message, string.Empty, this.Name, "MeltaVo"); }
+                catch { }
             }
             finally
             {
