@@ -508,5 +508,5 @@ namespace DevExpress.XtraTreeList.Nodes
 namespace DevExpress.XtraTreeList.ViewInfo
 {
     // The module imports this namespace but uses no type from it.
-    internal class TreeListViewInfo { }
+    internal class Placeholder { }
 }
