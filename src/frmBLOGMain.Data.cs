@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace MeltaVo
 {
-    #region Constructor
     /// <summary>
     /// A class to define the main representation of the data, a form. This is the main Form of the application.
     /// <para>Consists of the following major functional areas.</para><br/>
@@ -32,8 +31,6 @@ namespace MeltaVo
     // Class extending the base class of Form.
     public partial class frmBLOGMain :System.Windows.Forms.Form 
     {
-        #endregion
-
         #region FillFavoritePosts
         private void FillFavoritePosts()
         {
