@@ -751,8 +751,8 @@ namespace MeltaVo
         }
         #endregion
 
-        #region SendMailOnAcceptRejectMemebrshipRequest
-        private void SendMailOnAcceptRejectMemebrshipRequest(string sRequestedBy,string sGroupName,int iAcceptReject)
+        #region SendMailOnAcceptRejectMembershipRequest
+        private void SendMailOnAcceptRejectMembershipRequest(string sRequestedBy,string sGroupName,int iAcceptReject)
         {
             string sErr = string.Empty;
             string strSubject = string.Empty;

@@ -1385,7 +1385,7 @@ namespace MeltaVo
             // 
             this.rihlSubscribe.Name = "rihlSubscribe";
             this.rihlSubscribe.SingleClick = true;
-            this.rihlSubscribe.Click += new System.EventHandler(this.rihlSubscibe_Click);
+            this.rihlSubscribe.Click += new System.EventHandler(this.rihlSubscribe_Click);
             // 
             // bandedGridColumn70
             // 

@@ -146,12 +146,12 @@ namespace MeltaVo
         
            if(dsMailList!=null && dsMailList.Tables.Count>0 && dsMailList.Tables[0].Rows.Count>0)
             {
-               DataSet dsRecepientMailList=new DataSet();
+               DataSet dsRecipientMailList=new DataSet();
                // ToTable copies only the rows that pass the filter. Merging them into a new
                // DataSet keeps the unfiltered table intact for the second pass.
                dsMailList.Tables[0].DefaultView.RowFilter = "USER_TYPE=0";
-               dsRecepientMailList.Merge(dsMailList.Tables[0].DefaultView.ToTable());
-               if (dsRecepientMailList != null && dsRecepientMailList.Tables.Count > 0 && dsRecepientMailList.Tables[0].Rows.Count > 0)
+               dsRecipientMailList.Merge(dsMailList.Tables[0].DefaultView.ToTable());
+               if (dsRecipientMailList != null && dsRecipientMailList.Tables.Count > 0 && dsRecipientMailList.Tables[0].Rows.Count > 0)
                {
                    // Title and group come from row 0 of the unfiltered table. Every row has the
                    // same POST_ID, so all rows join to the same post and group.
@@ -159,28 +159,28 @@ namespace MeltaVo
                    sMailBody = "A new post " + dsMailList.Tables[0].Rows[0]["POST_TITLE"].ToString() + " has been created in the category " + dsMailList.Tables[0].Rows[0]["GROUP_NAME"].ToString(); 
                   // The return value is not checked. It is overwritten by the second send, so a
                   // failed send here has no effect.
-                  iRet = objMailTools.SendMail(this.oTools.LoginName, dsRecepientMailList, sMailSubject, sMailBody
+                  iRet = objMailTools.SendMail(this.oTools.LoginName, dsRecipientMailList, sMailSubject, sMailBody
                                                           , dsAttachments, 0
                                                           , NucleusEnumerators.Nucleus_Objects.Nucleus_Nucleus_MeltaVo.ToString(), 0
                                                           , Enumerators.Mail.ExternalMailList.Nucleus_Nucleus_MeltaVo, ref sRetMsg);
                }
-               dsRecepientMailList = null;
+               dsRecipientMailList = null;
 
-               dsRecepientMailList = new DataSet();
+               dsRecipientMailList = new DataSet();
                // Setting RowFilter replaces the USER_TYPE=0 filter rather than adding to it. This
                // pass therefore sees only USER_TYPE 1 rows.
                dsMailList.Tables[0].DefaultView.RowFilter = "USER_TYPE=1";
-               dsRecepientMailList.Merge(dsMailList.Tables[0].DefaultView.ToTable());
-               if (dsRecepientMailList != null && dsRecepientMailList.Tables.Count > 0 && dsRecepientMailList.Tables[0].Rows.Count > 0)
+               dsRecipientMailList.Merge(dsMailList.Tables[0].DefaultView.ToTable());
+               if (dsRecipientMailList != null && dsRecipientMailList.Tables.Count > 0 && dsRecipientMailList.Tables[0].Rows.Count > 0)
                {
                     sMailSubject = "You have received an invitation for the post " + dsMailList.Tables[0].Rows[0]["POST_TITLE"].ToString() + ".";
                     sMailBody = "You have received an invitation for the post " + dsMailList.Tables[0].Rows[0]["POST_TITLE"].ToString() + " belonging to category " + dsMailList.Tables[0].Rows[0]["GROUP_NAME"].ToString(); 
-                    iRet = objMailTools.SendMail(this.oTools.LoginName, dsRecepientMailList, sMailSubject, sMailBody
+                    iRet = objMailTools.SendMail(this.oTools.LoginName, dsRecipientMailList, sMailSubject, sMailBody
                                                           , dsAttachments, 0
                                                           , NucleusEnumerators.Nucleus_Objects.Nucleus_Nucleus_MeltaVo.ToString(), 0
                                                           , Enumerators.Mail.ExternalMailList.Nucleus_Nucleus_MeltaVo, ref sRetMsg);
                }
-               dsRecepientMailList = null;
+               dsRecipientMailList = null;
              }
            }
            catch (Exception)
@@ -433,7 +433,7 @@ namespace MeltaVo
         /// Sends a subscription request for the first selected row of the home grid. The post title
         /// goes along with the id.
         /// </summary>
-        private void rihlSubscibe_Click(object sender, EventArgs e)
+        private void rihlSubscribe_Click(object sender, EventArgs e)
         {
             DataRow[] dr = null;
             int iRet = -1;
@@ -668,7 +668,7 @@ namespace MeltaVo
                             {
                                 MessageBox.Show(MsgManager.GetMessage("M_3457"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 // Flag 0 marks acceptance. The mail names the group, not a post.
-                                SendMailOnAcceptRejectMemebrshipRequest(dr[0]["REQUESTED_BY"].ToString(), dr[0]["GROUP_NAME"].ToString(), 0);
+                                SendMailOnAcceptRejectMembershipRequest(dr[0]["REQUESTED_BY"].ToString(), dr[0]["GROUP_NAME"].ToString(), 0);
                                 DisplayMembershipRequest();
                             }
                         
@@ -744,7 +744,7 @@ namespace MeltaVo
                                 // stored, but no mail is sent and nothing is reloaded.
                                 if (sSelectedTabName == "xtpMembershipReq" || sSelectedTabName=="xtpHandleRequests")
                                 {
-                                    SendMailOnAcceptRejectMemebrshipRequest(dr[0]["REQUESTED_BY"].ToString(), dr[0]["GROUP_NAME"].ToString(), 1);
+                                    SendMailOnAcceptRejectMembershipRequest(dr[0]["REQUESTED_BY"].ToString(), dr[0]["GROUP_NAME"].ToString(), 1);
                                     DisplayMembershipRequest();
                                 }
                                 else if (sSelectedTabName == "xtpDeletionReq")

@@ -757,10 +757,10 @@ namespace MeltaVo
                         // Rows.Find needs a primary key on the table and throws without one. The
                         // local row is removed only after the delete succeeds, so the tree stays
                         // in step with the database.
-                        DataRow oCategotry = oDsDiscussionGroups.Tables[0].Rows.Find(iGroupId);
-                        if (oCategotry != null)
+                        DataRow oCategory = oDsDiscussionGroups.Tables[0].Rows.Find(iGroupId);
+                        if (oCategory != null)
                         {
-                            oDsDiscussionGroups.Tables[0].Rows.Remove(oCategotry);
+                            oDsDiscussionGroups.Tables[0].Rows.Remove(oCategory);
                             oDsDiscussionGroups.AcceptChanges();
                         }
                     }

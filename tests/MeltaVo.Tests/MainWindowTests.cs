@@ -288,7 +288,7 @@ namespace MeltaVo.Tests
             Open("carol", (m, d) =>
             {
                 Focus(m, "gdcHome", 1);
-                Ui.Click(m, "rihlSubscibe_Click");
+                Ui.Click(m, "rihlSubscribe_Click");
                 Assert.Equal(new[] { "M_3658" }, d.Seen);
                 Assert.Equal(new[] { "1/1/1/admin", "1/0/0/bob" }, Requests());
             });
@@ -302,12 +302,12 @@ namespace MeltaVo.Tests
             Open("carol", (m, d) =>
             {
                 Focus(m, "gdcHome", 1);
-                Ui.Click(m, "rihlSubscibe_Click");
+                Ui.Click(m, "rihlSubscribe_Click");
                 Assert.True(d.Showed("You have already subscribed to the post 'Hello'. But the concerned user have not responded yet."));
                 Assert.Equal(new[] { "1/0/0/bob" }, Requests());
                 // Once accepted, asking again adds no second request.
                 World.Execute("UPDATE BLOG_REQUEST_DETAILS SET REQUEST_STATUS=1;");
-                Ui.Click(m, "rihlSubscibe_Click");
+                Ui.Click(m, "rihlSubscribe_Click");
                 Assert.Equal(1L, World.Value("SELECT COUNT(*) FROM BLOG_REQUEST_DETAILS"));
             });
         }
