@@ -196,20 +196,20 @@ namespace MeltaVo
 			// group's post count. Posts in groups 5, 5 and 7 give "Name (2)" for group 5 and "Name
 			// (1)" for group 7.
 			string sErr = string.Empty ;
-			DataSet oDsCritGrp = new DataSet();
-			DataRow [] drCritGrpArr = null;
+			DataSet oDsGroups = new DataSet();
+			DataRow [] drGroupArr = null;
             DataRow[] drGrpPostArr = null; 
 
 			try
 			{
 				#region Build the layout of the Tree List View
 				//Building the layout of the Tree list view
-				oDsCritGrp.Tables.Add();
-				oDsCritGrp.Tables[0].Columns.Add("GROUP_ID",typeof(int));
-				oDsCritGrp.Tables[0].Columns.Add("GROUP_NAME");
-				oDsCritGrp.Tables[0].Columns.Add("GROUP_COUNT",typeof(int));
-				oDsCritGrp.Tables[0].Columns.Add("GROUP_NAME_DESCR");
-				oDsCritGrp.Tables[0].Columns.Add("PARENT_GROUP_ID");
+				oDsGroups.Tables.Add();
+				oDsGroups.Tables[0].Columns.Add("GROUP_ID",typeof(int));
+				oDsGroups.Tables[0].Columns.Add("GROUP_NAME");
+				oDsGroups.Tables[0].Columns.Add("GROUP_COUNT",typeof(int));
+				oDsGroups.Tables[0].Columns.Add("GROUP_NAME_DESCR");
+				oDsGroups.Tables[0].Columns.Add("PARENT_GROUP_ID");
 				#endregion
 
 				// When oDsPostDetails is null or has no table, the tree and llblAddToDG keep their
@@ -222,27 +222,27 @@ namespace MeltaVo
 						{
 							// A group already added is skipped, so each group id appears only once
 							// however many posts it has.
-							drCritGrpArr = oDsCritGrp.Tables[0].Select("GROUP_ID=" + drRec["DISCUSSION_GROUP_ID"].ToString() );
-							if(drCritGrpArr.Length == 0)
+							drGroupArr = oDsGroups.Tables[0].Select("GROUP_ID=" + drRec["DISCUSSION_GROUP_ID"].ToString() );
+							if(drGroupArr.Length == 0)
 							{
                                 // This counts only the posts passed in, so the numbers match the
                                 // list the caller has just bound, not the whole table.
                                 drGrpPostArr = oDsPostDetails.Tables[0].Select("DISCUSSION_GROUP_ID=" + drRec["DISCUSSION_GROUP_ID"].ToString());
-                                DataRow drOptRow = oDsCritGrp.Tables[0].NewRow();
+                                DataRow drOptRow = oDsGroups.Tables[0].NewRow();
 								drOptRow["GROUP_ID"] = drRec["DISCUSSION_GROUP_ID"];
 								drOptRow["GROUP_NAME"] = drRec["GROUP_NAME"];
 								drOptRow["GROUP_NAME_DESCR"] = drRec["GROUP_NAME"] + " (" + drGrpPostArr.Length.ToString() + ")";
                                 drOptRow["GROUP_COUNT"] = drGrpPostArr.Length;
 								drOptRow["PARENT_GROUP_ID"] = drRec["PARENT_GROUP_ID"];
-								oDsCritGrp.Tables[0].Rows.Add(drOptRow);
-								oDsCritGrp.Tables[0].AcceptChanges();
+								oDsGroups.Tables[0].Rows.Add(drOptRow);
+								oDsGroups.Tables[0].AcceptChanges();
 							}
-							drCritGrpArr = null; 
+							drGroupArr = null; 
                             drGrpPostArr = null;
 						}
 
 						xtlDiscussionGroupCount.KeyFieldName="GROUP_Id";
-						xtlDiscussionGroupCount.DataSource = oDsCritGrp.Tables[0].DefaultView;
+						xtlDiscussionGroupCount.DataSource = oDsGroups.Tables[0].DefaultView;
 
 						//Check for any Discussion Groups and Load the FocusedNode of the DiscussionGroups treelist
 						if(xtlDiscussionGroupCount.Nodes.Count == 0)
@@ -263,11 +263,11 @@ namespace MeltaVo
 			}
 			finally
 			{
-				drCritGrpArr = null;
+				drGroupArr = null;
                 drGrpPostArr = null; 
 				// Nulling only drops the local; the tree list still holds the table through its
 				// DefaultView.
-				oDsCritGrp = null;
+				oDsGroups = null;
 			}
 		}
         #endregion

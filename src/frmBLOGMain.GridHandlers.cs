@@ -517,12 +517,12 @@ namespace MeltaVo
 
                     if (dr[0]["POST_ID"].ToString() != string.Empty)
                     {
-                        frmPostCreation objGroup = new frmPostCreation(ref oTools,Convert.ToInt32(dr[0]["POST_ID"].ToString()));
+                        frmPostCreation objPostCreation = new frmPostCreation(ref oTools,Convert.ToInt32(dr[0]["POST_ID"].ToString()));
                         // The editor is modal, so the reload below waits until it closes.
-                        objGroup.ShowDialog();
+                        objPostCreation.ShowDialog();
                         // A form shown with ShowDialog is not disposed when it closes, so it is
                         // disposed here.
-                        objGroup.Dispose();
+                        objPostCreation.Dispose();
                         // The dashboard is reloaded however the editor was closed, whether or not
                         // anything was saved.
                         DisplayPostsInDashboard(2);

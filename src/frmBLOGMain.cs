@@ -51,7 +51,7 @@ namespace MeltaVo
         /// </summary>
         private void ActivateTabOperations(XtraTabPage xtpSelectedTabpage)
         {
-            string[] saErrorInfo = new string[1];
+            string[] sSQL = new string[1];
             int iRowsAffected = -1;
             string sResult = string.Empty;
             BlogTools oBlogTools = new BlogTools(ref oTools);
@@ -271,9 +271,9 @@ namespace MeltaVo
         /// </summary>
         private void DisplayOverallRating(int iPostId)
         {
-            string[] saErrorInfo = new string[1];
+            string[] sSQL = new string[1];
             int iRowsAffected = -1;
-            string sSQLSentence = string.Empty;
+            string sErr = string.Empty;
             DataSet oDs = new DataSet();
             try
             {
@@ -281,12 +281,12 @@ namespace MeltaVo
                 // when COUNT(LOGIN_NAME) is 0. The inner joins drop ratings whose criterion or
                 // group row is missing. For example, two logins rating 4 and 5 on one criterion
                 // give RATING_SUM 9 / 2.
-                saErrorInfo[0] ="*,SELECT GROUP_NAME,CRITERIA_NAME,RATING_SUM FROM " + 
+                sSQL[0] ="*,SELECT GROUP_NAME,CRITERIA_NAME,RATING_SUM FROM " + 
                                 "(SELECT rating_group_id,rating_criteria_id,SUM(RATING_VALUE)/CASE COUNT(LOGIN_NAME) WHEN 0 THEN 1 ELSE COUNT(LOGIN_NAME) END AS RATING_SUM FROM BLOG_POST_RATING R " + 
                                 "WHERE  R.POST_ID=" + iPostId + " GROUP BY RATING_GROUP_ID,RATING_CRITERIA_ID) A " +
                                 "INNER JOIN BLOG_RATING_CRITERIAS C ON A.RATING_CRITERIA_ID=C.CRITERIA_ID " +
                                 "INNER JOIN BLOG_RATING_CRITERIA_GROUPS G ON A.RATING_GROUP_ID=G.GROUP_ID ";
-                iRowsAffected = oTools.GetData(oTools.Native, saErrorInfo, ref oDs, ref sSQLSentence);
+                iRowsAffected = oTools.GetData(oTools.Native, sSQL, ref oDs, ref sErr);
                 // GetData returns -1 on failure. Any other count, including zero rows, rebinds the
                 // grids, so an empty result clears them.
                 if (iRowsAffected != -1)
@@ -304,11 +304,11 @@ namespace MeltaVo
             {
                 // The exception ends the method without rethrowing; the grids keep their previous
                 // data source.
-                sSQLSentence = ex.Message;
+                sErr = ex.Message;
             }
             finally
             {
-                saErrorInfo = null;
+                sSQL = null;
             }
         }
         #endregion Ratings
@@ -319,9 +319,9 @@ namespace MeltaVo
         /// <see cref="DisplayPostDeletionRequest()"/>
         private void DisplayPostDeletionRequest()
         {
-            string[] saErrorInfo = new string[1];
+            string[] sSQL = new string[1];
             int iRowsAffected = -1;
-            string sSQLSentence = string.Empty;
+            string sErr = string.Empty;
            
             try
             {
@@ -329,7 +329,7 @@ namespace MeltaVo
                 // returns, with null post and group columns. The '''' pairs emit single quotes.
                 // For example, user u1 and post P1 give: User 'u1' has raised a request to delete
                 // the post 'P1'. A null user name or title makes the whole REQUEST text NULL.
-                saErrorInfo[0] = "*,SELECT REQUEST_ID,OBJECT_ID,OBJECT_TYPE,REQUESTED_BY,REQUESTED_ON,P.POST_TITLE,USER_NAME AS REQ_BY_USER,IMAGE_FILE_ID,G.GROUP_NAME,REQUEST_COMMENTS, " +
+                sSQL[0] = "*,SELECT REQUEST_ID,OBJECT_ID,OBJECT_TYPE,REQUESTED_BY,REQUESTED_ON,P.POST_TITLE,USER_NAME AS REQ_BY_USER,IMAGE_FILE_ID,G.GROUP_NAME,REQUEST_COMMENTS, " +
                                                 " 'User ''' + USER_NAME + ''' has raised a request to delete the post ''' + P.POST_TITLE + '''' AS REQUEST," +
                                                 "'Accept' as ACCEPT,'Reject' as REJECT " +
                                                 "FROM BLOG_REQUEST_DETAILS R LEFT JOIN BLOG_POST_DETAILS P ON (R.OBJECT_ID=P.POST_ID AND R.OBJECT_TYPE=" + (int)BLogEnumerators.RequestObjects.POST + ") " +
@@ -338,12 +338,12 @@ namespace MeltaVo
                                                 " REQUEST_STATUS=" + (int)BLogEnumerators.RequestStatus.Open +
                                                 " AND REQUEST_TYPE=" + (int)BLogEnumerators.RequestOperations.Post_Deletion_Requests +
                                                 " AND REQUESTED_TO='" + oTools.CompileSQL(oTools.LoginName) + "'";
-                iRowsAffected = oTools.GetData(oTools.Native, saErrorInfo, ref oDsPostDelRequest, ref sSQLSentence);
+                iRowsAffected = oTools.GetData(oTools.Native, sSQL, ref oDsPostDelRequest, ref sErr);
                 if (iRowsAffected != -1)
                 {
                     if (oDsPostDelRequest != null && oDsPostDelRequest.Tables.Count > 0)
                     {
-                        FillImages(ref oDsPostDelRequest, ref sSQLSentence);
+                        FillImages(ref oDsPostDelRequest, ref sErr);
                         gdcRequests.DataSource = oDsPostDelRequest.Tables[0].DefaultView;
                         bgvRequests.ExpandAllGroups();
                     }
@@ -352,11 +352,11 @@ namespace MeltaVo
             catch (Exception ex)
             {
                 // As above, a failure leaves gdcRequests with whatever it was bound to before.
-                sSQLSentence = ex.Message;
+                sErr = ex.Message;
             }
             finally
             {
-                saErrorInfo = null;
+                sSQL = null;
             }
         }
 
@@ -367,15 +367,15 @@ namespace MeltaVo
         /// <see cref="DisplayMembershipRequest()"/>
         private void DisplayMembershipRequest()
         {
-            string[] saErrorInfo = new string[1];
+            string[] sSQL = new string[1];
             int iRowsAffected = -1;
-            string sSQLSentence = string.Empty;
+            string sErr = string.Empty;
            
             try
             {
                 // As with deletion requests, the OBJECT_TYPE test is in the join, so unmatched
                 // requests still appear with a null GROUP_NAME and, in turn, a null REQUEST text.
-                saErrorInfo[0] = "*,SELECT REQUEST_ID,OBJECT_ID,OBJECT_TYPE,REQUESTED_BY,REQUESTED_ON,USER_NAME AS REQ_BY_USER,IMAGE_FILE_ID,GROUP_NAME, " +
+                sSQL[0] = "*,SELECT REQUEST_ID,OBJECT_ID,OBJECT_TYPE,REQUESTED_BY,REQUESTED_ON,USER_NAME AS REQ_BY_USER,IMAGE_FILE_ID,GROUP_NAME, " +
                                                 " 'Please add me as a member to the category '''+ GROUP_NAME + '''' AS REQUEST," + 
                                                 "'Accept' as ACCEPT,'Reject' as REJECT " + 
                                                 "FROM BLOG_REQUEST_DETAILS R LEFT JOIN BLOG_DISCUSSION_GROUP D ON (R.OBJECT_ID=D.GROUP_ID AND R.OBJECT_TYPE=" + (int)BLogEnumerators.RequestObjects.BLOG + ") " +
@@ -383,12 +383,12 @@ namespace MeltaVo
                                                  " REQUEST_STATUS=" + (int)BLogEnumerators.RequestStatus.Open + 
                                                 " AND REQUEST_TYPE=" + (int)BLogEnumerators.RequestOperations.Membership_Or_Follow_Requests + 
                                                 " AND REQUESTED_TO='" + oTools.CompileSQL(oTools.LoginName) + "'";
-                iRowsAffected = oTools.GetData(oTools.Native, saErrorInfo, ref oDsMembershipRequest, ref sSQLSentence);
+                iRowsAffected = oTools.GetData(oTools.Native, sSQL, ref oDsMembershipRequest, ref sErr);
                 if (iRowsAffected != -1)
                 {
                     if (oDsMembershipRequest != null && oDsMembershipRequest.Tables.Count > 0)
                     {
-                        FillImages(ref oDsMembershipRequest, ref sSQLSentence);
+                        FillImages(ref oDsMembershipRequest, ref sErr);
                         gdcRequests.DataSource = oDsMembershipRequest.Tables[0].DefaultView;
                         bgvRequests.ExpandAllGroups();
                     }
@@ -397,29 +397,29 @@ namespace MeltaVo
             catch (Exception ex)
             {
                 // As above, a failure leaves gdcRequests unchanged.
-                sSQLSentence = ex.Message;
+                sErr = ex.Message;
             }
             finally
             {
-                saErrorInfo = null;
+                sSQL = null;
             }
         }
 
         /// <see cref="DisplayPostsInDashboard(int)"/>
         private void DisplayPostsInDashboard(int iDashBoardItems)
         {
-            string[] saErrorInfo = new string[2];
+            string[] sSQL = new string[2];
             int iRowsAffected = -1;
-            string sSQLSentence = string.Empty;          
+            string sErr = string.Empty;          
             
             try
             {
                 
                 // Only the four DashBoardItems values tested below build a query. Any other value
-                // leaves saErrorInfo[0] null when it reaches GetData, so callers pass one of these
+                // leaves sSQL[0] null when it reaches GetData, so callers pass one of these
                 // four.
                 if((BLogEnumerators.DashBoardItems)iDashBoardItems == BLogEnumerators.DashBoardItems.DASHBOARD_PUBLIC_POSTS)
-                    saErrorInfo[0] = "*,SELECT POST_ID,POST_TITLE,POST_CONTENT,'Title: ' + POST_TITLE AS POST_TITLE_DESCR," +
+                    sSQL[0] = "*,SELECT POST_ID,POST_TITLE,POST_CONTENT,'Title: ' + POST_TITLE AS POST_TITLE_DESCR," +
                                                 "'Content: ' + POST_CONTENT AS POST_CONTENT_DESCR,DISCUSSION_GROUP_ID,ALLOW_COMMENTS,HAS_ATTACHMENT, " +
                                                 "CREATED_BY,USER_NAME,IMAGE_FILE_ID,CREATED_ON,'Posted On: ' + CONVERT(VARCHAR,CREATED_ON) AS POSTED_ON,GROUP_NAME,DG.GROUP_LEVEL_PATH,DG.PARENT_GROUP_ID,YEAR(CREATED_ON) AS CREATED_YEAR, " +
                                                 "DATENAME(month, CREATED_ON) AS CREATED_MONTH,'Click the post to View the details' as VIEW_OPTIONS, " +
@@ -435,7 +435,7 @@ namespace MeltaVo
                                                 " AND POST_STATUS=" + (int)BLogEnumerators.PostStatus.ACTIVE + 
                                                 " ORDER BY CREATED_ON DESC";
                 else if ((BLogEnumerators.DashBoardItems)iDashBoardItems == BLogEnumerators.DashBoardItems.DASHBOARD_POSTS_TO_USER)
-                    saErrorInfo[0] = "*,SELECT PD.POST_ID,POST_TITLE,POST_CONTENT,'Title: ' + POST_TITLE AS POST_TITLE_DESCR," +
+                    sSQL[0] = "*,SELECT PD.POST_ID,POST_TITLE,POST_CONTENT,'Title: ' + POST_TITLE AS POST_TITLE_DESCR," +
                                                 "'Content: ' + POST_CONTENT AS POST_CONTENT_DESCR,DISCUSSION_GROUP_ID,ALLOW_COMMENTS,HAS_ATTACHMENT, " +
                                                 "CREATED_BY,USER_NAME,IMAGE_FILE_ID,CREATED_ON,'Posted On: ' + CONVERT(VARCHAR,CREATED_ON) AS POSTED_ON,GROUP_NAME,DG.GROUP_LEVEL_PATH,DG.PARENT_GROUP_ID,YEAR(CREATED_ON) AS CREATED_YEAR, " +
                                                 "DATENAME(month, CREATED_ON) AS CREATED_MONTH,'Click the post to View the details' as VIEW_OPTIONS, " +
@@ -453,7 +453,7 @@ namespace MeltaVo
                                                 " AND POST_STATUS=" + (int)BLogEnumerators.PostStatus.ACTIVE +
                                                 " ORDER BY CREATED_ON DESC";
                 else if ((BLogEnumerators.DashBoardItems)iDashBoardItems == BLogEnumerators.DashBoardItems.DASHBOARD_USER_POST)
-                    saErrorInfo[0] = "*,SELECT POST_ID,POST_TITLE,POST_CONTENT,'Title: ' + POST_TITLE AS POST_TITLE_DESCR," +
+                    sSQL[0] = "*,SELECT POST_ID,POST_TITLE,POST_CONTENT,'Title: ' + POST_TITLE AS POST_TITLE_DESCR," +
                                                 "'Content: ' + POST_CONTENT AS POST_CONTENT_DESCR,DISCUSSION_GROUP_ID,ALLOW_COMMENTS,HAS_ATTACHMENT, " +
                                                 "CREATED_BY,USER_NAME,IMAGE_FILE_ID,CREATED_ON,'Posted On: ' + CONVERT(VARCHAR,CREATED_ON) AS POSTED_ON,GROUP_NAME,DG.GROUP_LEVEL_PATH,DG.PARENT_GROUP_ID,YEAR(CREATED_ON) AS CREATED_YEAR, " +
                                                 "DATENAME(month, CREATED_ON) AS CREATED_MONTH,'Double click the post to View the details' as VIEW_OPTIONS, " +
@@ -469,7 +469,7 @@ namespace MeltaVo
                                                 " WHERE CREATED_BY='" + oTools.CompileSQL(oTools.LoginName) + "'" +                                                
                                                 " ORDER BY CREATED_ON DESC";
                 else if ((BLogEnumerators.DashBoardItems)iDashBoardItems == BLogEnumerators.DashBoardItems.DASHBOARD_USER_INVITATIONS)
-                    saErrorInfo[0] = "*,SELECT POST_ID,POST_TITLE,POST_CONTENT,'Title: ' + POST_TITLE AS POST_TITLE_DESCR," +
+                    sSQL[0] = "*,SELECT POST_ID,POST_TITLE,POST_CONTENT,'Title: ' + POST_TITLE AS POST_TITLE_DESCR," +
                                                "'Content: ' + POST_CONTENT AS POST_CONTENT_DESCR,DISCUSSION_GROUP_ID,ALLOW_COMMENTS,HAS_ATTACHMENT, " +
                                                "CREATED_BY,USER_NAME,IMAGE_FILE_ID,CREATED_ON,'Posted On: ' + CONVERT(VARCHAR,CREATED_ON) AS POSTED_ON,GROUP_NAME,DG.GROUP_LEVEL_PATH,DG.PARENT_GROUP_ID,YEAR(CREATED_ON) AS CREATED_YEAR, " +
                                                "DATENAME(month, CREATED_ON) AS CREATED_MONTH,'Accept' as ACCEPT,'Reject' as REJECT,'' as VIEW_OPTIONS, " +
@@ -488,14 +488,14 @@ namespace MeltaVo
                                                " AND POST_RCVD_STATUS=" + (int)BLogEnumerators.PostReceivingStatus.SUSPENDED + 
                                                " AND LOGIN_NAME='" + oTools.CompileSQL(oTools.LoginName) + "')" +
                                                " ORDER BY CREATED_ON DESC";
-                iRowsAffected = oTools.GetData(oTools.Native, saErrorInfo, ref oDsDashboardPosts, ref sSQLSentence);
+                iRowsAffected = oTools.GetData(oTools.Native, sSQL, ref oDsDashboardPosts, ref sErr);
                 if (iRowsAffected != -1)
                 {
                     if (oDsDashboardPosts != null && oDsDashboardPosts.Tables.Count > 0)
                     {
                         // Runs on the same dataset before binding, so whatever it adds is in place
                         // when the grid first draws.
-                        FillImages(ref oDsDashboardPosts, ref sSQLSentence);
+                        FillImages(ref oDsDashboardPosts, ref sErr);
                         gdcDashboard.DataSource = oDsDashboardPosts.Tables[0].DefaultView;
                         bgvDashboard.ExpandAllGroups();
                         // The archive grid gets its own copy of the tables through Merge.
@@ -513,20 +513,20 @@ namespace MeltaVo
                     }
                 }
                 if (iRowsAffected == -1)
-                    throw new Exception(sSQLSentence);
+                    throw new Exception(sErr);
             }
             catch (Exception ex)
             {
                 // A failure here leaves the dashboard, archive and favorites data as they were,
                 // and is shown and logged.
-                sSQLSentence = ex.Message;
+                sErr = ex.Message;
                 MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 try { oTools.ErrorLog(ex.ToString(), ex.Message, string.Empty, this.Name, "MeltaVo"); }
                 catch { }
             }
             finally
             {
-                saErrorInfo = null;
+                sSQL = null;
             }
         }
         #endregion DHTMLX/Dashboard
