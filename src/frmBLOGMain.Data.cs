@@ -57,7 +57,7 @@ namespace MeltaVo
                         if (oDsFavorites.Tables.Count > 0)
                         {
                             gdcFavorites.DataSource = oDsFavorites.Tables[0].DefaultView;
-                            ((GridView)gdvFavorites).ExpandAllGroups();
+                            gdvFavorites.ExpandAllGroups();
                         }
                     }
                 }
@@ -776,7 +776,7 @@ namespace MeltaVo
                     strContent = "Your membership request to the category " + sGroupName + " has been rejected by the moderator";
                 }
                     // 0 - being 0 or 1 will specify if internal mail(0) or external mail (1)
-                    iReturn = oMailTools.SendMail(oTools.LoginName, sRequestedBy, 0, strSubject, strContent, oDsMail, 0, 24, 0, Shared.Enumerators.Mail.ExternalMailList.FMS, ref sErr);
+                    iReturn = oMailTools.SendMail(oTools.LoginName, sRequestedBy, 0, strSubject, strContent, oDsMail, 0, (int)Shared.Enumerators.Mail.ModuleReferences.BLOG, 0, Shared.Enumerators.Mail.ExternalMailList.FMS, ref sErr);
             }
             catch (Exception)
             {
@@ -813,7 +813,7 @@ namespace MeltaVo
                 }
                
                 // 0 - being 0 or 1 will specify if internal mail(0) or external mail (1)
-                iReturn = oMailTools.SendMail(oTools.LoginName, sRequestedBy, 0, strSubject, strContent, oDsMail, 0, 24, 0, Shared.Enumerators.Mail.ExternalMailList.FMS, ref sErr);
+                iReturn = oMailTools.SendMail(oTools.LoginName, sRequestedBy, 0, strSubject, strContent, oDsMail, 0, (int)Shared.Enumerators.Mail.ModuleReferences.BLOG, 0, Shared.Enumerators.Mail.ExternalMailList.FMS, ref sErr);
             }
             catch (Exception)
             {

@@ -359,7 +359,7 @@ namespace MeltaVo
                             MessageBox.Show(MsgManager.GetMessage("M_3450"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // The dashboard is reloaded with the same argument after both
                             // accepting and rejecting an invitation.
-                            DisplayPostsInDashboard(3);
+                            DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_USER_INVITATIONS);
                         }
                     }
                 }
@@ -408,7 +408,7 @@ namespace MeltaVo
                         else
                         {
                             MessageBox.Show(MsgManager.GetMessage("M_3411"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            DisplayPostsInDashboard(3);
+                            DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_USER_INVITATIONS);
                         }
                     }
                 }
@@ -525,7 +525,7 @@ namespace MeltaVo
                         objPostCreation.Dispose();
                         // The dashboard is reloaded however the editor was closed, whether or not
                         // anything was saved.
-                        DisplayPostsInDashboard(2);
+                        DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_USER_POST);
                     }
                 }
             }

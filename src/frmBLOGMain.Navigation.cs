@@ -659,7 +659,7 @@ namespace MeltaVo
         {
             try
             {
-                SortRecords(0);
+                SortRecords((int)Enumerators.SortBy.Category);
             }
             catch (Exception oException)
             {
@@ -684,7 +684,7 @@ namespace MeltaVo
         {
             try
             {
-                SortRecords(1);
+                SortRecords((int)Enumerators.SortBy.DateTime);
             }
             catch (Exception oException)
             {
@@ -707,7 +707,7 @@ namespace MeltaVo
         {
             try
             {
-                SortRecords(2);
+                SortRecords((int)Enumerators.SortBy.Rating);
             }
             catch (Exception oException)
             {
@@ -730,7 +730,7 @@ namespace MeltaVo
         {
             try
             {
-                SortRecords(3);
+                SortRecords((int)Enumerators.SortBy.Followers);
             }
             catch (Exception oException)
             {
@@ -753,7 +753,7 @@ namespace MeltaVo
         {
             try
             {
-                SortRecords(4);
+                SortRecords((int)Enumerators.SortBy.Comments);
             }
             catch (Exception oException)
             {
@@ -853,23 +853,23 @@ namespace MeltaVo
                         break;
 
                     case "xtpDashBoard":
-                        DisplayPostsInDashboard(0);
+                        DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_PUBLIC_POSTS);
                         break;
 
                     case "xtpPublicPosts":
-                        DisplayPostsInDashboard(0);
+                        DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_PUBLIC_POSTS);
                         break;
 
                     case "xtpPostsToUser":
-                        DisplayPostsInDashboard(1);
+                        DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_POSTS_TO_USER);
                         break;
 
                     case "xtpMyPost":
-                        DisplayPostsInDashboard(2);
+                        DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_USER_POST);
                         break;
 
                     case "xtpInvitations":
-                        DisplayPostsInDashboard(3);
+                        DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_USER_INVITATIONS);
                         break;
 
                     case "xtpModerator":
@@ -1065,7 +1065,7 @@ namespace MeltaVo
                 // here explicitly.
                 frm.Dispose();
 
-                DisplayPostsInDashboard(2);
+                DisplayPostsInDashboard((int)BLogEnumerators.DashBoardItems.DASHBOARD_USER_POST);
             }
             catch (Exception oException)
             {
