@@ -129,7 +129,7 @@ namespace MeltaVo
         /// <param name="sender"></param>
         /// <param name="e"></param>
         #region frmBLOGFunctionalSecurity_Load
-        private void frmCBSFunctionalSecurity_Load(object sender, EventArgs e)
+        private void frmBLOGFunctionalSecurity_Load(object sender, EventArgs e)
         {
             // Loads the admin flag, both cached security sets and the group list. bflag is raised
             // only after this, so the tree-list events fired while the form builds do not touch
@@ -284,7 +284,7 @@ namespace MeltaVo
         /// Reloads the list on the tab being shown. The first Selected event can arrive before Load
         /// finishes, so bflag skips that pass and is then raised.
         /// </summary>
-        private void tcCBSFunctionalSecurity_Selected(object sender, TabControlEventArgs e)
+        private void tcBlogFunctionalSecurity_Selected(object sender, TabControlEventArgs e)
         {
             try
             {
@@ -384,8 +384,8 @@ namespace MeltaVo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        #region xtCBSUserGroups_Click()
-        private void xtCBSUserGroups_Click(object sender, EventArgs e)
+        #region xtlBlogUserGroups_Click()
+        private void xtlBlogUserGroups_Click(object sender, EventArgs e)
         {
             try
             {
@@ -640,34 +640,34 @@ namespace MeltaVo
         }
 #endregion
 
-        #region xtCBSUserGroups_AfterFocusNode() - Calls User Click Event
+        #region xtlBlogUserGroups_AfterFocusNode() - Calls User Click Event
         /// <summary>
         /// Focus changes are treated as a click. Setting bflag here lets a focus change made before
         /// Load completes still load the boxes.
         /// </summary>
-        private void xtCBSUserGroups_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
+        private void xtlBlogUserGroups_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
             bflag = true;
-            xtCBSUserGroups_Click(sender, e);
+            xtlBlogUserGroups_Click(sender, e);
         }
 #endregion
 
-        #region xtCBSUserGroups_SelectionChanged() - Calls Group Click Event
-        private void xtCBSUserGroups_SelectionChanged(object sender, EventArgs e)
+        #region xtlBlogUserGroups_SelectionChanged() - Calls Group Click Event
+        private void xtlBlogUserGroups_SelectionChanged(object sender, EventArgs e)
         {
-            xtCBSUserGroups_Click(sender, e);
+            xtlBlogUserGroups_Click(sender, e);
 
         }
 #endregion
 
         #region Button Events
-        #region btnCBSSelect_Click
+        #region btnBlogSelect_Click
         /// <summary>
         /// Checks all the Checkboxes of the Group
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnCBSSelect_Click(object sender, EventArgs e)
+        private void btnBlogSelect_Click(object sender, EventArgs e)
         {
             checkGroup();
             chkBlogCreate.Checked = true;
@@ -676,27 +676,27 @@ namespace MeltaVo
         }
 #endregion
 
-        #region btnCBSunSp_Click - Sets the group checkboxes to unspecified
-        private void btnCBSunSp_Click(object sender, EventArgs e)
+        #region btnBlogunSp_Click - Sets the group checkboxes to unspecified
+        private void btnBlogunSp_Click(object sender, EventArgs e)
         {
             CheckUnspecufiedGroup();
         }
 #endregion
 
-        #region btnCBSDeselect_Click - Clears the group checkboxes
-        private void btnCBSDeselect_Click(object sender, EventArgs e)
+        #region btnBlogDeselect_Click - Clears the group checkboxes
+        private void btnBlogDeselect_Click(object sender, EventArgs e)
         {
             checkGroup();
         }
 #endregion
 
-        #region btnCBSSaveGrp_Click() - Group Save Button
+        #region btnBlogSaveGrp_Click() - Group Save Button
         /// <summary>
         /// Update the group sec setting
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnCBSSaveGrp_Click(object sender, EventArgs e)
+        private void btnBlogSaveGrp_Click(object sender, EventArgs e)
         {
             oTools.Msg("Saving Security details...");
             Cursor.Current = Cursors.WaitCursor;
@@ -883,7 +883,7 @@ namespace MeltaVo
             {
                 try
                 {
-                    oTools.ErrorLog(exc.ToString(), exc.Message, "btnCBSSaveGrp_Click()", this.Name, "Security");
+                    oTools.ErrorLog(exc.ToString(), exc.Message, "btnBlogSaveGrp_Click()", this.Name, "Security");
                 }
                 catch
                 {
@@ -1323,7 +1323,7 @@ namespace MeltaVo
         #endregion
 
         #region Exit Button
-        private void btnCBSExit_Click(object sender, EventArgs e)
+        private void btnBlogExit_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -1332,14 +1332,14 @@ namespace MeltaVo
         #endregion
         #region Users Tab Events
 
-        #region cboCBSUserGroup_SelectedIndexChanged - Will do nothin
-        private void cboCBSUserGroup_SelectedIndexChanged(object sender, EventArgs e)
+        #region cboBlogUserGroup_SelectedIndexChanged - Will do nothin
+        private void cboBlogUserGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 #endregion
 
-        #region btnCBSFilter_Click ()
-        private void btnCBSFilter_Click(object sender, EventArgs e)
+        #region btnBlogFilter_Click ()
+        private void btnBlogFilter_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1482,8 +1482,8 @@ namespace MeltaVo
         }
 #endregion
 
-        #region btnCBSUnSpecify_Click - Checks Indetermint Status for Checkboxes
-        private void btnCBSUnSpecify_Click(object sender, EventArgs e)
+        #region btnBlogUnSpecify_Click - Checks Indetermint Status for Checkboxes
+        private void btnBlogUnSpecify_Click(object sender, EventArgs e)
         {
             CheckUnspecifiedUser();
         }
@@ -1539,20 +1539,20 @@ namespace MeltaVo
         }
 #endregion
 
-        #region btnCBSdeselectall_Click - Deslect all the checkboxes
-        private void btnCBSdeselectall_Click(object sender, EventArgs e)
+        #region btnBlogdeselectall_Click - Deslect all the checkboxes
+        private void btnBlogdeselectall_Click(object sender, EventArgs e)
         {
             checkUser();
         }
 #endregion
 
-        #region btnCBSselectall_Click - Selects All the Checkboxes
+        #region btnBlogselectall_Click - Selects All the Checkboxes
         /// <summary>
         /// Checks all the Checkboxes of the User
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnCBSselectall_Click(object sender, EventArgs e)
+        private void btnBlogselectall_Click(object sender, EventArgs e)
         {
             checkUser();
             chkBlogUCreate.Checked = true;
@@ -1561,13 +1561,13 @@ namespace MeltaVo
         }
 #endregion
 
-        #region xtlCBSUser_Click()
+        #region xtlBlogUser_Click()
         /// <summary>
         /// Fill all the user groups to the checkboxes
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void xtlCBSUser_Click(object sender, EventArgs e)
+        private void xtlBlogUser_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1743,26 +1743,26 @@ namespace MeltaVo
         }
 #endregion
 
-        #region tpCBSUser_Click()
-        private void tpCBSUser_Click(object sender, EventArgs e)
+        #region tpBlogUser_Click()
+        private void tpBlogUser_Click(object sender, EventArgs e)
         {
 
         }
 #endregion
 
-        #region xtlCBSUser_SelectionChanged()
-        private void xtlCBSUser_SelectionChanged(object sender, EventArgs e)
+        #region xtlBlogUser_SelectionChanged()
+        private void xtlBlogUser_SelectionChanged(object sender, EventArgs e)
         {
-            xtlCBSUser_Click(sender, e);
+            xtlBlogUser_Click(sender, e);
         }
 #endregion
 
-        #region xtlCBSUser_AfterFocusNode()
+        #region xtlBlogUser_AfterFocusNode()
         /// <summary>
         /// Left empty, so a focus change in the user list alone does not reload the boxes;
         /// SelectionChanged and Click do that.
         /// </summary>
-        private void xtlCBSUser_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
+        private void xtlBlogUser_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
         }
 #endregion
@@ -1924,7 +1924,7 @@ namespace MeltaVo
 
         #region User Control Check Box Status
 
-        #region chkCBSCreate_CheckStateChanged()
+        #region chkBlogCreate_CheckStateChanged()
         /// <summary>
         /// Over checkbox Create Group management - Controls the SaveGrp action
         /// </summary>
@@ -1966,7 +1966,7 @@ namespace MeltaVo
         }
 #endregion
 
-        #region chkCBSRemove_CheckStateChanged()
+        #region chkBlogRemove_CheckStateChanged()
         /// <summary>
         /// Over checkbox Remove Group management - Controls the SaveGrp action
         /// </summary>
@@ -2008,7 +2008,7 @@ namespace MeltaVo
         }
 #endregion
 
-        #region chkCBSModerator_CheckStateChanged()
+        #region chkBlogModerator_CheckStateChanged()
         /// <summary>
         /// Over checkbox Print - Group management - Controls the SaveGrp action
         /// </summary>
@@ -2051,7 +2051,7 @@ namespace MeltaVo
         }
 #endregion
 
-        #region chkCBSUCreate_CheckStateChanged
+        #region chkBlogUCreate_CheckStateChanged
         /// <summary>
         /// Over checkbox Create Users management - Controls the SaveGrp action
         /// </summary>
@@ -2093,7 +2093,7 @@ namespace MeltaVo
         }
 #endregion
 
-        #region chkCBSURemove_CheckStateChanged()
+        #region chkBlogURemove_CheckStateChanged()
         /// <summary>
         /// Over checkbox Remove Users management - Controls the SaveGrp action
         /// </summary>
@@ -2136,7 +2136,7 @@ namespace MeltaVo
 
 #endregion
 
-        #region - chkCBSUModerator_CheckStateChanged()
+        #region - chkBlogUModerator_CheckStateChanged()
         /// <summary>
         ///  Over checkbox Print - User management - Controls the SaveGrp action
         /// </summary>
@@ -2415,7 +2415,7 @@ namespace MeltaVo
             resources.ApplyResources(this.tcBlogFunctionalSecurity, "tcBlogFunctionalSecurity");
             this.tcBlogFunctionalSecurity.Name = "tcBlogFunctionalSecurity";
             this.tcBlogFunctionalSecurity.SelectedIndex = 0;
-            this.tcBlogFunctionalSecurity.Selected += new System.Windows.Forms.TabControlEventHandler(this.tcCBSFunctionalSecurity_Selected);
+            this.tcBlogFunctionalSecurity.Selected += new System.Windows.Forms.TabControlEventHandler(this.tcBlogFunctionalSecurity_Selected);
             // 
             // tpBlogGroup
             // 
@@ -2432,7 +2432,7 @@ namespace MeltaVo
             // 
             resources.ApplyResources(this.btnBlogunSp, "btnBlogunSp");
             this.btnBlogunSp.Name = "btnBlogunSp";
-            this.btnBlogunSp.Click += new System.EventHandler(this.btnCBSunSp_Click);
+            this.btnBlogunSp.Click += new System.EventHandler(this.btnBlogunSp_Click);
             // 
             // gboBlogSecuritySettings
             // 
@@ -2468,13 +2468,13 @@ namespace MeltaVo
             // 
             resources.ApplyResources(this.btnBlogDeselect, "btnBlogDeselect");
             this.btnBlogDeselect.Name = "btnBlogDeselect";
-            this.btnBlogDeselect.Click += new System.EventHandler(this.btnCBSDeselect_Click);
+            this.btnBlogDeselect.Click += new System.EventHandler(this.btnBlogDeselect_Click);
             // 
             // btnBlogSelect
             // 
             resources.ApplyResources(this.btnBlogSelect, "btnBlogSelect");
             this.btnBlogSelect.Name = "btnBlogSelect";
-            this.btnBlogSelect.Click += new System.EventHandler(this.btnCBSSelect_Click);
+            this.btnBlogSelect.Click += new System.EventHandler(this.btnBlogSelect_Click);
             // 
             // xtlBlogUserGroups
             // 
@@ -2490,9 +2490,9 @@ namespace MeltaVo
             this.xtlBlogUserGroups.OptionsSelection.MultiSelect = true;
             this.xtlBlogUserGroups.OptionsView.ShowFocusedFrame = false;
             this.xtlBlogUserGroups.OptionsView.ShowRoot = false;
-            this.xtlBlogUserGroups.AfterFocusNode += new DevExpress.XtraTreeList.NodeEventHandler(this.xtCBSUserGroups_AfterFocusNode);
-            this.xtlBlogUserGroups.SelectionChanged += new System.EventHandler(this.xtCBSUserGroups_SelectionChanged);
-            this.xtlBlogUserGroups.Click += new System.EventHandler(this.xtCBSUserGroups_Click);
+            this.xtlBlogUserGroups.AfterFocusNode += new DevExpress.XtraTreeList.NodeEventHandler(this.xtlBlogUserGroups_AfterFocusNode);
+            this.xtlBlogUserGroups.SelectionChanged += new System.EventHandler(this.xtlBlogUserGroups_SelectionChanged);
+            this.xtlBlogUserGroups.Click += new System.EventHandler(this.xtlBlogUserGroups_Click);
             // 
             // tlcGroupCode
             // 
@@ -2524,19 +2524,19 @@ namespace MeltaVo
             this.tpBlogUser.Controls.Add(this.gboSecurity);
             resources.ApplyResources(this.tpBlogUser, "tpBlogUser");
             this.tpBlogUser.Name = "tpBlogUser";
-            this.tpBlogUser.Click += new System.EventHandler(this.tpCBSUser_Click);
+            this.tpBlogUser.Click += new System.EventHandler(this.tpBlogUser_Click);
             // 
             // btnBlogUnSpecify
             // 
             resources.ApplyResources(this.btnBlogUnSpecify, "btnBlogUnSpecify");
             this.btnBlogUnSpecify.Name = "btnBlogUnSpecify";
-            this.btnBlogUnSpecify.Click += new System.EventHandler(this.btnCBSUnSpecify_Click);
+            this.btnBlogUnSpecify.Click += new System.EventHandler(this.btnBlogUnSpecify_Click);
             // 
             // btnBlogdeselectall
             // 
             resources.ApplyResources(this.btnBlogdeselectall, "btnBlogdeselectall");
             this.btnBlogdeselectall.Name = "btnBlogdeselectall";
-            this.btnBlogdeselectall.Click += new System.EventHandler(this.btnCBSdeselectall_Click);
+            this.btnBlogdeselectall.Click += new System.EventHandler(this.btnBlogdeselectall_Click);
             // 
             // gboBlogUser
             // 
@@ -2562,9 +2562,9 @@ namespace MeltaVo
             this.xtlBlogUser.OptionsSelection.MultiSelect = true;
             this.xtlBlogUser.OptionsView.ShowFocusedFrame = false;
             this.xtlBlogUser.OptionsView.ShowRoot = false;
-            this.xtlBlogUser.AfterFocusNode += new DevExpress.XtraTreeList.NodeEventHandler(this.xtlCBSUser_AfterFocusNode);
-            this.xtlBlogUser.SelectionChanged += new System.EventHandler(this.xtlCBSUser_SelectionChanged);
-            this.xtlBlogUser.Click += new System.EventHandler(this.xtlCBSUser_Click);
+            this.xtlBlogUser.AfterFocusNode += new DevExpress.XtraTreeList.NodeEventHandler(this.xtlBlogUser_AfterFocusNode);
+            this.xtlBlogUser.SelectionChanged += new System.EventHandler(this.xtlBlogUser_SelectionChanged);
+            this.xtlBlogUser.Click += new System.EventHandler(this.xtlBlogUser_Click);
             // 
             // tlcLoginName
             // 
@@ -2598,13 +2598,13 @@ namespace MeltaVo
             // 
             resources.ApplyResources(this.btnBlogFilter, "btnBlogFilter");
             this.btnBlogFilter.Name = "btnBlogFilter";
-            this.btnBlogFilter.Click += new System.EventHandler(this.btnCBSFilter_Click);
+            this.btnBlogFilter.Click += new System.EventHandler(this.btnBlogFilter_Click);
             // 
             // btnBlogselectall
             // 
             resources.ApplyResources(this.btnBlogselectall, "btnBlogselectall");
             this.btnBlogselectall.Name = "btnBlogselectall";
-            this.btnBlogselectall.Click += new System.EventHandler(this.btnCBSselectall_Click);
+            this.btnBlogselectall.Click += new System.EventHandler(this.btnBlogselectall_Click);
             // 
             // gboSecurity
             // 
@@ -2640,13 +2640,13 @@ namespace MeltaVo
             // 
             resources.ApplyResources(this.btnBlogExit, "btnBlogExit");
             this.btnBlogExit.Name = "btnBlogExit";
-            this.btnBlogExit.Click += new System.EventHandler(this.btnCBSExit_Click);
+            this.btnBlogExit.Click += new System.EventHandler(this.btnBlogExit_Click);
             // 
             // btnBlogSaveGrp
             // 
             resources.ApplyResources(this.btnBlogSaveGrp, "btnBlogSaveGrp");
             this.btnBlogSaveGrp.Name = "btnBlogSaveGrp";
-            this.btnBlogSaveGrp.Click += new System.EventHandler(this.btnCBSSaveGrp_Click);
+            this.btnBlogSaveGrp.Click += new System.EventHandler(this.btnBlogSaveGrp_Click);
             // 
             // frmBLOGFunctionalSecurity
             // 
@@ -2660,7 +2660,7 @@ namespace MeltaVo
             this.MinimizeBox = false;
             this.Name = "frmBLOGFunctionalSecurity";
             this.ShowInTaskbar = false;
-            this.Load += new System.EventHandler(this.frmCBSFunctionalSecurity_Load);
+            this.Load += new System.EventHandler(this.frmBLOGFunctionalSecurity_Load);
             this.tpGroup.ResumeLayout(false);
             this.gboSecuritySettings.ResumeLayout(false);
             this.gboSecuritySettings.PerformLayout();

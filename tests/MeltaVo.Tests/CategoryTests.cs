@@ -419,7 +419,7 @@ INSERT INTO SEC_MODULE_USER_GRP (USER_GROUP_ID, MODULE_ID, CAN_ADD, CAN_MODERATO
                 Assert.Equal(new[] { CheckState.Checked, CheckState.Unchecked, CheckState.Checked },
                     Boxes(s, "chkBlogUCreate", "chkBlogUModerator", "chkBlogURemove"));
                 F<ComboBox>(s, "cboBlogUserGroup").SelectedValue = 11;
-                Ui.Click(s, "btnCBSFilter_Click", "btnBlogFilter");
+                Ui.Click(s, "btnBlogFilter_Click", "btnBlogFilter");
                 Assert.Equal(new[] { "carol" }, Shown(users, "LOGIN_NAME"));
                 Assert.Empty(d.Seen);
             });
@@ -434,9 +434,9 @@ INSERT INTO SEC_MODULE_USER_GRP (USER_GROUP_ID, MODULE_ID, CAN_ADD, CAN_MODERATO
             {
                 TreeList groups = F<TreeList>(s, "xtlBlogUserGroups");
                 Focus(groups, "GROUP_CODE", "11");
-                Ui.Click(s, "btnCBSSelect_Click", "btnBlogSelect");
+                Ui.Click(s, "btnBlogSelect_Click", "btnBlogSelect");
                 F<CheckBox>(s, "chkBlogRemove").CheckState = CheckState.Unchecked;
-                Ui.Click(s, "btnCBSSaveGrp_Click", "btnBlogSaveGrp");
+                Ui.Click(s, "btnBlogSaveGrp_Click", "btnBlogSaveGrp");
                 Assert.Equal("10,1,0,2,;11,1,1,0,admin", World.RowsText("SELECT USER_GROUP_ID,CAN_ADD,CAN_MODERATOR,CAN_DELETE,LAST_EDITED_BY FROM SEC_MODULE_USER_GRP ORDER BY 1"));
                 // Selecting the saved group or user again shows what was saved.
                 Focus(groups, "GROUP_CODE", "10");
@@ -446,8 +446,8 @@ INSERT INTO SEC_MODULE_USER_GRP (USER_GROUP_ID, MODULE_ID, CAN_ADD, CAN_MODERATO
                 F<TabControl>(s, "tcBlogFunctionalSecurity").SelectedIndex = 1;
                 TreeList users = F<TreeList>(s, "xtlBlogUser");
                 Focus(users, "LOGIN_NAME", "carol");
-                Ui.Click(s, "btnCBSdeselectall_Click", "btnBlogdeselectall");
-                Ui.Click(s, "btnCBSSaveGrp_Click", "btnBlogSaveGrp");
+                Ui.Click(s, "btnBlogdeselectall_Click", "btnBlogdeselectall");
+                Ui.Click(s, "btnBlogSaveGrp_Click", "btnBlogSaveGrp");
                 Focus(users, "LOGIN_NAME", "bob");
                 Focus(users, "LOGIN_NAME", "carol");
                 Assert.Equal(new[] { CheckState.Unchecked, CheckState.Unchecked, CheckState.Unchecked },
