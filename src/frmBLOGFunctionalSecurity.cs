@@ -50,7 +50,7 @@ namespace MeltaVo
         }
         #endregion
 
-        #region CBS block controls
+        #region Blog check box values
 
         #region CheckBox Values User Group
         /// <summary>
@@ -225,7 +225,7 @@ namespace MeltaVo
         /// Binds all user groups to the given tree list, keyed on GROUP_CODE. Returns the GetData
         /// result: 1 on success. An empty table returns 1 with nothing bound.
         /// </summary>
-        public int FillTreelistUserGroup(DevExpress.XtraTreeList.TreeList xtCBSUserGroups)
+        public int FillTreelistUserGroup(DevExpress.XtraTreeList.TreeList xtlUserGroups)
         {
             int iRetVal = -1;
             string sError = "";
@@ -233,7 +233,7 @@ namespace MeltaVo
             DataSet oDs = new DataSet();
             // Old nodes are cleared before the query, so a failed query leaves an empty list
             // rather than stale rows.
-            xtCBSUserGroups.ClearNodes();
+            xtlUserGroups.ClearNodes();
 
             try
             {
@@ -264,8 +264,8 @@ namespace MeltaVo
                 oDs.Tables[0].PrimaryKey = new DataColumn[] { oDs.Tables[0].Columns["GROUP_CODE"] };
 
                 oDs.AcceptChanges();
-                xtCBSUserGroups.KeyFieldName = "GROUP_CODe";
-                xtCBSUserGroups.DataSource = oDs.Tables[0].DefaultView;
+                xtlUserGroups.KeyFieldName = "GROUP_CODe";
+                xtlUserGroups.DataSource = oDs.Tables[0].DefaultView;
             }
             catch (Exception ex)
             {
@@ -378,7 +378,7 @@ namespace MeltaVo
         }
 #endregion
 
-        #region CBS User Group Click
+        #region User Group Click
         /// <summary>
         /// Fill all the user groups to the checkboxes
         /// </summary>
@@ -545,34 +545,34 @@ namespace MeltaVo
                 oDs_Group_Security.Tables[0].DefaultView.RowFilter = "" + "USER_GROUP_ID" + " = " +
                         Convert.ToInt16(xtlBlogUserGroups.Selection[0]["GROUP_CODE"].ToString().Trim());
 
-                DataTable dtCBSTemp = new DataTable();
-                dtCBSTemp = oDs_Group_Security.Tables[0].DefaultView.ToTable();
-                if (dtCBSTemp.Rows.Count > 0)
+                DataTable dtTemp = new DataTable();
+                dtTemp = oDs_Group_Security.Tables[0].DefaultView.ToTable();
+                if (dtTemp.Rows.Count > 0)
                 {
                     // TryParse leaves 0 on a null or non-numeric cell, so such a value reads as
                     // denied, not unspecified.
-                    Int32.TryParse(dtCBSTemp.Rows[0]["CAN_ADD"].ToString(), out iCheckGrpCreate);
-                    Int32.TryParse(dtCBSTemp.Rows[0]["CAN_MODERATOR"].ToString(), out iCheckGrpPrint);
-                    Int32.TryParse(dtCBSTemp.Rows[0]["CAN_DELETE"].ToString(), out iCheckGrpRemove);
+                    Int32.TryParse(dtTemp.Rows[0]["CAN_ADD"].ToString(), out iCheckGrpCreate);
+                    Int32.TryParse(dtTemp.Rows[0]["CAN_MODERATOR"].ToString(), out iCheckGrpPrint);
+                    Int32.TryParse(dtTemp.Rows[0]["CAN_DELETE"].ToString(), out iCheckGrpRemove);
                 }
 
                 if (iCheckGrpCreate.Equals(1))
                     chkBlogCreate.CheckState = CheckState.Checked;
-                else if (iCheckGrpCreate.Equals(2) || dtCBSTemp.Rows.Count == 0)
+                else if (iCheckGrpCreate.Equals(2) || dtTemp.Rows.Count == 0)
                     chkBlogCreate.CheckState = CheckState.Indeterminate;
                 else if (iCheckGrpCreate.Equals(0))
                     chkBlogCreate.CheckState = CheckState.Unchecked;
 
                 if (iCheckGrpPrint.Equals(1))
                     chkBlogModerator.CheckState = CheckState.Checked;
-                else if (iCheckGrpPrint.Equals(2) || dtCBSTemp.Rows.Count == 0)
+                else if (iCheckGrpPrint.Equals(2) || dtTemp.Rows.Count == 0)
                     chkBlogModerator.CheckState = CheckState.Indeterminate;
                 else if (iCheckGrpPrint.Equals(0))
                     chkBlogModerator.CheckState = CheckState.Unchecked;
 
                 if (iCheckGrpRemove.Equals(1))
                     chkBlogRemove.CheckState = CheckState.Checked;
-                else if (iCheckGrpRemove.Equals(2) || dtCBSTemp.Rows.Count == 0)
+                else if (iCheckGrpRemove.Equals(2) || dtTemp.Rows.Count == 0)
                     chkBlogRemove.CheckState = CheckState.Indeterminate;
                 else if (iCheckGrpRemove.Equals(0))
                     chkBlogRemove.CheckState = CheckState.Unchecked;
@@ -1369,14 +1369,14 @@ namespace MeltaVo
         /// <summary>
         /// Fill  user names of the Selected Group in checkboxes
         /// </summary>
-        public int FilterUser(DevExpress.XtraTreeList.TreeList xtlCBSUser)
+        public int FilterUser(DevExpress.XtraTreeList.TreeList xtlUser)
         {
 
             int iRetVal = -1;
             string sError = "";
             string[] sSQL = new string[1];
             DataSet oDs = new DataSet();
-            xtlCBSUser.ClearNodes();
+            xtlUser.ClearNodes();
             try
             {
                 sSQL[0] = "*,SELECT DISTINCT USERS_IN_GROUP.LOGIN_NAME, USER_MSTR.USER_NAME "
@@ -1397,8 +1397,8 @@ namespace MeltaVo
                     MessageBox.Show(oTools.GetMessage(MsgManager.GetMessage("M_4083"), 1600041, true), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return iRetVal;
                 }
-                xtlCBSUser.KeyFieldName = "LOGIN_NAMe";
-                xtlCBSUser.DataSource = oDs.Tables[0].DefaultView;
+                xtlUser.KeyFieldName = "LOGIN_NAMe";
+                xtlUser.DataSource = oDs.Tables[0].DefaultView;
                 oDs.Tables[0].PrimaryKey = new DataColumn[] { oDs.Tables[0].Columns["LOGIN_NAME"] };
 
             }
@@ -1415,14 +1415,14 @@ namespace MeltaVo
         /// <summary>
         /// Fill  user names in treelist
         /// </summary>
-        public int FillTreelistUsers(DevExpress.XtraTreeList.TreeList xtlCBSUser)
+        public int FillTreelistUsers(DevExpress.XtraTreeList.TreeList xtlUser)
         {
             int iRetVal = -1;
             string sError = "";
             string[] sSQL = new string[1];
             DataSet oDs = new DataSet();
 
-            xtlCBSUser.ClearNodes();
+            xtlUser.ClearNodes();
             try
             {
                 sSQL[0] = "*,SELECT DISTINCT LOGIN_NAME,USER_NAME FROM USER_MSTR ORDER BY USER_NAME";
@@ -1439,8 +1439,8 @@ namespace MeltaVo
                     MessageBox.Show(oTools.GetMessage(MsgManager.GetMessage("M_4083"), 1600040, true), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return iRetVal;
                 }
-                xtlCBSUser.KeyFieldName = "LOGIN_NAMe";
-                xtlCBSUser.DataSource = oDs.Tables[0].DefaultView;
+                xtlUser.KeyFieldName = "LOGIN_NAMe";
+                xtlUser.DataSource = oDs.Tables[0].DefaultView;
 
 
                 oDs.Tables[0].PrimaryKey = new DataColumn[] { oDs.Tables[0].Columns["LOGIN_NAME"] };
@@ -1699,32 +1699,32 @@ namespace MeltaVo
                 oDs_User_Security.Tables[0].DefaultView.RowFilter = "" + "LOGIN_NAME" + " = '" +
                         oTools.CompileSQL(xtlBlogUser.Selection[0]["LOGIN_NAME"].ToString().Trim()) + "'";
 
-                DataTable dtCBSTemp = new DataTable();
-                dtCBSTemp = oDs_User_Security.Tables[0].DefaultView.ToTable();
-                if (dtCBSTemp.Rows.Count > 0)
+                DataTable dtTemp = new DataTable();
+                dtTemp = oDs_User_Security.Tables[0].DefaultView.ToTable();
+                if (dtTemp.Rows.Count > 0)
                 {
-                    Int32.TryParse(dtCBSTemp.Rows[0]["CAN_ADD"].ToString(), out iCheckUCreate);
-                    Int32.TryParse(dtCBSTemp.Rows[0]["CAN_MODERATOR"].ToString(), out iCheckUApprove);
-                    Int32.TryParse(dtCBSTemp.Rows[0]["CAN_DELETE"].ToString(), out iCheckURemove);
+                    Int32.TryParse(dtTemp.Rows[0]["CAN_ADD"].ToString(), out iCheckUCreate);
+                    Int32.TryParse(dtTemp.Rows[0]["CAN_MODERATOR"].ToString(), out iCheckUApprove);
+                    Int32.TryParse(dtTemp.Rows[0]["CAN_DELETE"].ToString(), out iCheckURemove);
                 }
 
                 if (iCheckUCreate.Equals(1))
                     chkBlogUCreate.CheckState = CheckState.Checked;
-                else if (iCheckUCreate.Equals(2) || dtCBSTemp.Rows.Count == 0)
+                else if (iCheckUCreate.Equals(2) || dtTemp.Rows.Count == 0)
                     chkBlogUCreate.CheckState = CheckState.Indeterminate;
                 else if (iCheckUCreate.Equals(0))
                     chkBlogUCreate.CheckState = CheckState.Unchecked;
 
                 if (iCheckUApprove.Equals(1))
                     chkBlogUModerator.CheckState = CheckState.Checked;
-                else if (iCheckUApprove.Equals(2) || dtCBSTemp.Rows.Count == 0)
+                else if (iCheckUApprove.Equals(2) || dtTemp.Rows.Count == 0)
                     chkBlogUModerator.CheckState = CheckState.Indeterminate;
                 else if (iCheckUApprove.Equals(0))
                     chkBlogUModerator.CheckState = CheckState.Unchecked;
 
                 if (iCheckURemove.Equals(1))
                     chkBlogURemove.CheckState = CheckState.Checked;
-                else if (iCheckURemove.Equals(2) || dtCBSTemp.Rows.Count == 0)
+                else if (iCheckURemove.Equals(2) || dtTemp.Rows.Count == 0)
                     chkBlogURemove.CheckState = CheckState.Indeterminate;
                 else if (iCheckURemove.Equals(0))
                     chkBlogURemove.CheckState = CheckState.Unchecked;
