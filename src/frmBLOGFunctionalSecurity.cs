@@ -29,12 +29,12 @@ namespace MeltaVo
 
         public int iCreate = 0;
         private int iManage = 0;
-        public int iPrint = 0;
+        public int iModerator = 0;
         private int iRemove = 0;
 
         public int iUCreate = 0;
         private int iUManage = 0;
-        public int iUApprove = 0;
+        public int iUModerator = 0;
         private int iURemove = 0;
 
         #endregion
@@ -56,7 +56,7 @@ namespace MeltaVo
         /// <summary>
         /// Reads the group-tab check boxes into the fields the save paths write. Each box maps
         /// Checked to 1, Indeterminate (unspecified) to 2 and Unchecked to 0. The Moderator box is
-        /// stored in iPrint, which is written to CAN_MODERATOR. Always returns 1.
+        /// stored in iModerator, which is written to CAN_MODERATOR. Always returns 1.
         /// </summary>
         public int fInsertCheckBoxValuesUserGrpSec()
         {
@@ -78,11 +78,11 @@ namespace MeltaVo
                 iRemove = 0;
 
             if (chkBlogModerator.CheckState == CheckState.Checked)
-                iPrint = 1;
+                iModerator = 1;
             else if (chkBlogModerator.CheckState == CheckState.Indeterminate)
-                iPrint = 2;
+                iModerator = 2;
             else
-                iPrint = 0;
+                iModerator = 0;
 
             return 1;
         }
@@ -91,7 +91,7 @@ namespace MeltaVo
         #region CheckBox Values User
         /// <summary>
         /// Reads the user-tab check boxes with the same mapping: 1 = Checked, 2 = Indeterminate, 0
-        /// = Unchecked. The Moderator box is stored in iUApprove, which is written to
+        /// = Unchecked. The Moderator box is stored in iUModerator, which is written to
         /// CAN_MODERATOR.
         /// </summary>
         public int fInsertCheckBoxValuesUserSec()
@@ -111,11 +111,11 @@ namespace MeltaVo
                 iURemove = 0;
 
             if (chkBlogUModerator.CheckState == CheckState.Checked)
-                iUApprove = 1;
+                iUModerator = 1;
             else if (chkBlogUModerator.CheckState == CheckState.Indeterminate)
-                iUApprove = 2;
+                iUModerator = 2;
             else
-                iUApprove = 0;
+                iUModerator = 0;
 
             return 1;
         }
@@ -522,7 +522,7 @@ namespace MeltaVo
             DataSet oDs = new DataSet();
             int iCheckGrpCreate = -1;
             int iCheckGrpRemove = -1;
-            int iCheckGrpPrint = -1;
+            int iCheckGrpModerator = -1;
             try
             {
                 if (oDs_Group_Security == null || oDs_Group_Security.Tables.Count.Equals(0))
@@ -552,7 +552,7 @@ namespace MeltaVo
                     // TryParse leaves 0 on a null or non-numeric cell, so such a value reads as
                     // denied, not unspecified.
                     Int32.TryParse(dtTemp.Rows[0]["CAN_ADD"].ToString(), out iCheckGrpCreate);
-                    Int32.TryParse(dtTemp.Rows[0]["CAN_MODERATOR"].ToString(), out iCheckGrpPrint);
+                    Int32.TryParse(dtTemp.Rows[0]["CAN_MODERATOR"].ToString(), out iCheckGrpModerator);
                     Int32.TryParse(dtTemp.Rows[0]["CAN_DELETE"].ToString(), out iCheckGrpRemove);
                 }
 
@@ -563,11 +563,11 @@ namespace MeltaVo
                 else if (iCheckGrpCreate.Equals(0))
                     chkBlogCreate.CheckState = CheckState.Unchecked;
 
-                if (iCheckGrpPrint.Equals(1))
+                if (iCheckGrpModerator.Equals(1))
                     chkBlogModerator.CheckState = CheckState.Checked;
-                else if (iCheckGrpPrint.Equals(2) || dtTemp.Rows.Count == 0)
+                else if (iCheckGrpModerator.Equals(2) || dtTemp.Rows.Count == 0)
                     chkBlogModerator.CheckState = CheckState.Indeterminate;
-                else if (iCheckGrpPrint.Equals(0))
+                else if (iCheckGrpModerator.Equals(0))
                     chkBlogModerator.CheckState = CheckState.Unchecked;
 
                 if (iCheckGrpRemove.Equals(1))
@@ -784,7 +784,7 @@ namespace MeltaVo
                                                 drow["VALUE"] = iRemove;
                                                 break;
                                             case "CAN_MODERATOR":
-                                                drow["VALUE"] = iPrint;
+                                                drow["VALUE"] = iModerator;
                                                 break;
 
                                         }
@@ -847,7 +847,7 @@ namespace MeltaVo
                                                 drow["VALUE"] = iURemove;
                                                 break;
                                             case "CAN_MODERATOR":
-                                                drow["VALUE"] = iUApprove;
+                                                drow["VALUE"] = iUModerator;
                                                 break;
                                         }
                                         oDsInputGroup.Tables["INPUT_SECURITY_DETAILS"].Rows.Add(drow);
@@ -906,7 +906,7 @@ namespace MeltaVo
             int iRetval = -1;
             int icreate = -1;
             int iremove = -1;
-            int iprint = -1;
+            int imoderator = -1;
             int iModuleId = -1;
             string sDoccat = string.Empty;
 
@@ -924,14 +924,14 @@ namespace MeltaVo
                     iModuleId = 0;
                     icreate = iCreate;
                     iremove = iRemove;
-                    iprint = iPrint;
+                    imoderator = iModerator;
                 }
                 else if (tcBlogFunctionalSecurity.SelectedIndex == 1)
                 {
                     iModuleId = 1;
                     icreate = iUCreate;
                     iremove = iURemove;
-                    iprint = iUApprove;
+                    imoderator = iUModerator;
                 }
                 if (icreate == 0 || icreate == 1)
                 {
@@ -953,7 +953,7 @@ namespace MeltaVo
                     sInsert1 += "CAN_DELETE";
                     sInsert2 = sInsert2 + iremove;
                 }
-                if (iprint == 0 || iprint == 1)
+                if (imoderator == 0 || imoderator == 1)
                 {
                     if (sUpdate.Trim().Length > 0)
                     {
@@ -961,9 +961,9 @@ namespace MeltaVo
                         sInsert1 += ",";
                         sInsert2 += ",";
                     }
-                    sUpdate = sUpdate + "CAN_MODERATOR = " + iprint;
+                    sUpdate = sUpdate + "CAN_MODERATOR = " + imoderator;
                     sInsert1 += "CAN_MODERATOR";
-                    sInsert2 = sInsert2 + iprint;
+                    sInsert2 = sInsert2 + imoderator;
                 }
                 // If all three rights are unspecified, the strings stay bare and no table prefix
                 // is added.
@@ -1206,7 +1206,7 @@ namespace MeltaVo
                 fInsertCheckBoxValuesUserGrpSec();
 
                 // The value order must follow the column list: CAN_ADD, CAN_MODERATOR, CAN_DELETE
-                // takes iCreate, iPrint, iRemove.
+                // takes iCreate, iModerator, iRemove.
                 sSQL[0] = " INSERT INTO SEC_MODULE_USER_GRP (" +
                             "USER_GROUP_ID, " +
                             "CAN_ADD, " +
@@ -1218,7 +1218,7 @@ namespace MeltaVo
                             "IS_MODIFIED) VALUES(" +
                             xtlBlogUserGroups.Selection[0]["GROUP_CODE"].ToString().Trim() + "," +
                             iCreate + "," +
-                            iPrint + "," +
+                            iModerator + "," +
                             iRemove + ",'" +
                             oTools.CompileSQL(sLoginName) + "','" +
                             sDoccat + "', " +
@@ -1295,7 +1295,7 @@ namespace MeltaVo
 
                 sRArray[0] = "UPDATE SEC_MODULE_USER_GRP SET CAN_ADD =" +
                              iCreate + ", CAN_MODERATOR =" +
-                             iPrint + ", CAN_DELETE =" +
+                             iModerator + ", CAN_DELETE =" +
                             iRemove +
                             " WHERE USER_GROUP_ID=" +
                             xtlBlogUserGroups.Selection[0]["GROUP_CODE"].ToString().Trim() +
@@ -1679,7 +1679,7 @@ namespace MeltaVo
 
             int iCheckUCreate = -1;
             int iCheckURemove = -1;
-            int iCheckUApprove = -1;
+            int iCheckUModerator = -1;
             try
             {
                 if (oDs_User_Security == null || oDs_User_Security.Tables.Count.Equals(0))
@@ -1704,7 +1704,7 @@ namespace MeltaVo
                 if (dtTemp.Rows.Count > 0)
                 {
                     Int32.TryParse(dtTemp.Rows[0]["CAN_ADD"].ToString(), out iCheckUCreate);
-                    Int32.TryParse(dtTemp.Rows[0]["CAN_MODERATOR"].ToString(), out iCheckUApprove);
+                    Int32.TryParse(dtTemp.Rows[0]["CAN_MODERATOR"].ToString(), out iCheckUModerator);
                     Int32.TryParse(dtTemp.Rows[0]["CAN_DELETE"].ToString(), out iCheckURemove);
                 }
 
@@ -1715,11 +1715,11 @@ namespace MeltaVo
                 else if (iCheckUCreate.Equals(0))
                     chkBlogUCreate.CheckState = CheckState.Unchecked;
 
-                if (iCheckUApprove.Equals(1))
+                if (iCheckUModerator.Equals(1))
                     chkBlogUModerator.CheckState = CheckState.Checked;
-                else if (iCheckUApprove.Equals(2) || dtTemp.Rows.Count == 0)
+                else if (iCheckUModerator.Equals(2) || dtTemp.Rows.Count == 0)
                     chkBlogUModerator.CheckState = CheckState.Indeterminate;
-                else if (iCheckUApprove.Equals(0))
+                else if (iCheckUModerator.Equals(0))
                     chkBlogUModerator.CheckState = CheckState.Unchecked;
 
                 if (iCheckURemove.Equals(1))
@@ -1851,7 +1851,7 @@ namespace MeltaVo
                           oTools.CompileSQL(xtlBlogUser.Selection[0]["LOGIN_NAME"].ToString().Trim()) + "','" +
                            oTools.CompileSQL(sLoginName) + "','" +
                            sDoccat + "'," +
-                           iUApprove + "," +
+                           iUModerator + "," +
                            iURemove + "," +
                            iUCreate + "," +
                            18 +
@@ -1896,7 +1896,7 @@ namespace MeltaVo
 
                 sRArray[0] = "UPDATE SEC_MODULE_USER SET CAN_ADD =" +
                              iUCreate + ", CAN_MODERATOR =" +
-                             iUApprove + ",CAN_DELETE =" +
+                             iUModerator + ",CAN_DELETE =" +
                             iURemove +
                             " WHERE LOGIN_NAME='" +
                             oTools.CompileSQL(xtlBlogUser.Selection[0]["LOGIN_NAME"].ToString().Trim()) + "' AND MODULE_ID= " + 18;
@@ -2010,7 +2010,7 @@ namespace MeltaVo
 
         #region chkBlogModerator_CheckStateChanged()
         /// <summary>
-        /// Over checkbox Print - Group management - Controls the SaveGrp action
+        /// Over checkbox Moderator - Group management - Controls the SaveGrp action
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -2138,7 +2138,7 @@ namespace MeltaVo
 
         #region - chkBlogUModerator_CheckStateChanged()
         /// <summary>
-        ///  Over checkbox Print - User management - Controls the SaveGrp action
+        ///  Over checkbox Moderator - User management - Controls the SaveGrp action
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
