@@ -391,7 +391,7 @@ namespace MeltaVo
             {
                 if (bflag)
                 {
-                    // Re-enables save for admins. CheckUnspecfiedMultiGroup may disable it again
+                    // Re-enables save for admins. CheckUnspecifiedMultiGroup may disable it again
                     // just below when several groups are selected.
                     if (bIsAdminAccess)
                         btnBlogSaveGrp.Enabled = true;
@@ -405,7 +405,7 @@ namespace MeltaVo
                             }
                             else if (xtlBlogUserGroups.Selection.Count > 1)
                             {
-                                CheckUnspecfiedMultiGroup();
+                                CheckUnspecifiedMultiGroup();
                             }
                         }
                     }
@@ -534,7 +534,7 @@ namespace MeltaVo
                 // unspecified.
                 if (oDs_Group_Security.Tables[0].Rows.Count.Equals(0))
                 {
-                    CheckUnspecufiedGroup();
+                    CheckUnspecifiedGroup();
                     return iRetVal;
                 }
                 // Clears first, so a value not matching 0, 1 or 2 leaves the box Unchecked rather
@@ -590,12 +590,12 @@ namespace MeltaVo
         }
 #endregion
 
-        #region CheckUnspecfiedMultiGroup()
+        #region CheckUnspecifiedMultiGroup()
         /// <summary>
         /// Used when several groups are selected. Their stored rights may differ, so all three show
         /// as unspecified and save stays off until one is set.
         /// </summary>
-        private void CheckUnspecfiedMultiGroup()
+        private void CheckUnspecifiedMultiGroup()
         {
             try
             {
@@ -608,7 +608,7 @@ namespace MeltaVo
             {
                 try
                 {
-                    oTools.ErrorLog(e.ToString(), e.Message, "CheckUnspecfiedMultiGroup", this.Name, "MeltaVo");
+                    oTools.ErrorLog(e.ToString(), e.Message, "CheckUnspecifiedMultiGroup", this.Name, "MeltaVo");
                 }
                 catch
                 {
@@ -617,12 +617,12 @@ namespace MeltaVo
         }
 #endregion
 
-        #region CheckUnspecufiedGroup()
+        #region CheckUnspecifiedGroup()
         /// <summary>
         /// Sets all group boxes to unspecified. Unlike the multi-group variant, it leaves the save
         /// button as it is.
         /// </summary>
-        private void CheckUnspecufiedGroup()
+        private void CheckUnspecifiedGroup()
         {
             try
             {
@@ -679,7 +679,7 @@ namespace MeltaVo
         #region btnBlogunSp_Click - Sets the group checkboxes to unspecified
         private void btnBlogunSp_Click(object sender, EventArgs e)
         {
-            CheckUnspecufiedGroup();
+            CheckUnspecifiedGroup();
         }
 #endregion
 
@@ -897,7 +897,7 @@ namespace MeltaVo
         }
 #endregion
 
-        #region UpdateMultyGrpSec() - to update multipal group wrench security
+        #region UpdateMultiGrpSec() - to update multiple group wrench security
         /// <summary>
         /// Builds the update and insert statement parts for the selected security settings
         /// </summary>
@@ -1007,10 +1007,10 @@ namespace MeltaVo
         /// statement updates the group's module-18 row if one exists and inserts it otherwise. New
         /// rows get IS_MODIFIED 0.
         /// </summary>
-        public void UpdateMultyGrpSec()
+        public void UpdateMultiGrpSec()
         {
             int iRetVal = -1;
-            int iRowsEffected = -1;
+            int iRowsAffected = -1;
             string sError = string.Empty;
             string sWhereStmt = string.Empty;
             string sInsert1 = string.Empty;
@@ -1027,9 +1027,9 @@ namespace MeltaVo
                 // GetBlogMultiQuery reads the fields.
                 fInsertCheckBoxValuesUserGrpSec();
                 GetBlogMultiQuery(ref sWhereStmt, ref sInsert1, ref sInsert2, ref sError);
-                iRowsEffected = xtlBlogUserGroups.Selection.Count;
-                sQArray = new string[iRowsEffected];
-                for (int iCB = 0; iCB < iRowsEffected; iCB++)
+                iRowsAffected = xtlBlogUserGroups.Selection.Count;
+                sQArray = new string[iRowsAffected];
+                for (int iCB = 0; iCB < iRowsAffected; iCB++)
                 {
                     // The selection order gives the statement order; each group gets one IF EXISTS
                     // ... else INSERT statement.
@@ -1052,7 +1052,7 @@ namespace MeltaVo
                 sError = exc.Message;
                 try
                 {
-                    oTools.ErrorLog(exc.ToString(), exc.Message, "UpdateMultyGrpSec", this.Name, "MeltaVo");
+                    oTools.ErrorLog(exc.ToString(), exc.Message, "UpdateMultiGrpSec", this.Name, "MeltaVo");
                 }
                 catch
                 {
@@ -1067,15 +1067,15 @@ namespace MeltaVo
         }
 #endregion
 
-        #region UpdateMultyUserSec() - to update multiple user security
+        #region UpdateMultiUserSec() - to update multiple user security
         /// <summary>
-        /// User counterpart of UpdateMultyGrpSec, keyed on LOGIN_NAME. The login is passed through
+        /// User counterpart of UpdateMultiGrpSec, keyed on LOGIN_NAME. The login is passed through
         /// CompileSQL because it is quoted text.
         /// </summary>
-        public void UpdateMultyUserSec()
+        public void UpdateMultiUserSec()
         {
             int iRetVal = -1;
-            int iRowsEffected = -1;
+            int iRowsAffected = -1;
             string sError = string.Empty;
             string sWhereStmt = string.Empty;
             string sInsert1 = string.Empty;
@@ -1090,9 +1090,9 @@ namespace MeltaVo
 
                 fInsertCheckBoxValuesUserSec();
                 GetBlogMultiQuery(ref sWhereStmt, ref sInsert1, ref sInsert2, ref sError);
-                iRowsEffected = xtlBlogUser.Selection.Count;
-                sQArray = new string[iRowsEffected];
-                for (int iCB = 0; iCB < iRowsEffected; iCB++)
+                iRowsAffected = xtlBlogUser.Selection.Count;
+                sQArray = new string[iRowsAffected];
+                for (int iCB = 0; iCB < iRowsAffected; iCB++)
                 {
                     sQArray[iCB] = "IF EXISTS(" + sDoccat + "LOGIN_NAME= '" + oTools.CompileSQL(xtlBlogUser.Selection[iCB]["LOGIN_NAME"].ToString()) + "' AND MODULE_ID= " + 18 + ") " + sWhereStmt +
                         "LOGIN_NAME='" + oTools.CompileSQL(xtlBlogUser.Selection[iCB]["LOGIN_NAME"].ToString()) + "' AND MODULE_ID= " + 18 + "  else" + sInsert1 + "LOGIN_NAME,MODULE_ID,IS_MODIFIED )" +
@@ -1114,7 +1114,7 @@ namespace MeltaVo
                 sError = exc.Message;
                 try
                 {
-                    oTools.ErrorLog(exc.ToString(), exc.Message, "UpdateMultyUserSec", this.Name, "MeltaVo");
+                    oTools.ErrorLog(exc.ToString(), exc.Message, "UpdateMultiUserSec", this.Name, "MeltaVo");
                 }
                 catch
                 {
@@ -1489,12 +1489,12 @@ namespace MeltaVo
         }
 #endregion
 
-        #region CheckUnspecifiedUser
+        #region CheckUnspecifiedMultiUser
         /// <summary>
         /// Used when several users are selected. All three rights show as unspecified and the
         /// shared save button is disabled.
         /// </summary>
-        private void CheckUnspecifiedMutltiUser()
+        private void CheckUnspecifiedMultiUser()
         {
             try
             {
@@ -1580,11 +1580,11 @@ namespace MeltaVo
                         {
                             if (xtlBlogUser.Selection.Count == 1)
                             {
-                                fcheckboxselectUSer();
+                                fcheckboxselectUser();
                             }
                             else if (xtlBlogUser.Selection.Count > 1)
                             {
-                                CheckUnspecifiedMutltiUser();
+                                CheckUnspecifiedMultiUser();
                             }
 
                         }
@@ -1665,12 +1665,12 @@ namespace MeltaVo
         }
 #endregion
 
-        #region fcheckboxselectUSer()
+        #region fcheckboxselectUser()
         /// <summary>
         /// To set the check box status from the wrench table
         /// </summary>
         /// <returns></returns>
-        public int fcheckboxselectUSer()
+        public int fcheckboxselectUser()
         {
             int iRetVal = -1;
             string sError = "";
