@@ -908,13 +908,12 @@ namespace MeltaVo
             int iremove = -1;
             int imoderator = -1;
             int iModuleId = -1;
-            string sDoccat = string.Empty;
+            string sDate = string.Empty;
 
             try
             {
-                // The server date is read into a local sDoccat that hides the field of that name.
-                // If reading it fails, sErr is set and building continues.
-                iRetval = oTools.GetDate(ref sDoccat, ref sErr);
+                // If reading the server date fails, sErr is set and building continues.
+                iRetval = oTools.GetDate(ref sDate, ref sErr);
                 string sLoginName = oTools.LoginName;
 
                 if (tcBlogFunctionalSecurity.SelectedIndex == 0)
@@ -973,7 +972,7 @@ namespace MeltaVo
                     {
                         #region Group
                         sInsert1 = " INSERT INTO SEC_MODULE_USER_GRP (" + sInsert1 + ",LAST_EDITED_ON,LAST_EDITED_BY,";
-                        sInsert2 = "VALUES(" + sInsert2 + ",'" + oTools.CompileSQL(sDoccat) + "','" + oTools.CompileSQL(sLoginName) + "'," + "";
+                        sInsert2 = "VALUES(" + sInsert2 + ",'" + oTools.CompileSQL(sDate) + "','" + oTools.CompileSQL(sLoginName) + "'," + "";
                         sUpdate = "UPDATE SEC_MODULE_USER_GRP SET " + sUpdate + " WHERE ";
                         #endregion
                     }
@@ -981,7 +980,7 @@ namespace MeltaVo
                     {
                         #region User
                         sInsert1 = " INSERT INTO SEC_MODULE_USER (" + sInsert1 + ",LAST_EDITED_ON,LAST_EDITED_BY,";
-                        sInsert2 = "VALUES(" + sInsert2 + ",'" + oTools.CompileSQL(sDoccat) + "','" + oTools.CompileSQL(sLoginName) + "'," + "";
+                        sInsert2 = "VALUES(" + sInsert2 + ",'" + oTools.CompileSQL(sDate) + "','" + oTools.CompileSQL(sLoginName) + "'," + "";
                         sUpdate = "UPDATE SEC_MODULE_USER SET " + sUpdate + " WHERE ";
                         #endregion
                     }
@@ -1015,13 +1014,13 @@ namespace MeltaVo
             string sWhereStmt = string.Empty;
             string sInsert1 = string.Empty;
             string sInsert2 = string.Empty;
-            string sDoccat = string.Empty;
+            string sSelectStmt = string.Empty;
             string[] sQArray = null;
             string[] sSQL = new string[1];
             DataSet oDs = new DataSet();
             try
             {
-                sDoccat = "SELECT * FROM SEC_MODULE_USER_GRP where ";
+                sSelectStmt = "SELECT * FROM SEC_MODULE_USER_GRP where ";
 
                 // The box values must be read before the fragments are built, because
                 // GetBlogMultiQuery reads the fields.
@@ -1033,7 +1032,7 @@ namespace MeltaVo
                 {
                     // The selection order gives the statement order; each group gets one IF EXISTS
                     // ... else INSERT statement.
-                    sQArray[iCB] = "IF EXISTS(" + sDoccat + "USER_GROUP_ID=" + xtlBlogUserGroups.Selection[iCB]["GROUP_CODE"].ToString().Trim() + " AND MODULE_ID= " + 18 + ") " + sWhereStmt +
+                    sQArray[iCB] = "IF EXISTS(" + sSelectStmt + "USER_GROUP_ID=" + xtlBlogUserGroups.Selection[iCB]["GROUP_CODE"].ToString().Trim() + " AND MODULE_ID= " + 18 + ") " + sWhereStmt +
                         "USER_GROUP_ID=" + xtlBlogUserGroups.Selection[iCB]["GROUP_CODE"].ToString().Trim() + " AND MODULE_ID= " + 18 + "  else" + sInsert1 + "USER_GROUP_ID,MODULE_ID,IS_MODIFIED )" +
                         sInsert2 + xtlBlogUserGroups.Selection[iCB]["GROUP_CODE"].ToString().Trim() + "," + 18 + ",0)";
                 }
@@ -1080,13 +1079,13 @@ namespace MeltaVo
             string sWhereStmt = string.Empty;
             string sInsert1 = string.Empty;
             string sInsert2 = string.Empty;
-            string sDoccat = string.Empty;
+            string sSelectStmt = string.Empty;
             string[] sQArray = null;
             string[] sSQL = new string[1];
             DataSet oDs = new DataSet();
             try
             {
-                sDoccat = "SELECT * FROM SEC_MODULE_USER where ";
+                sSelectStmt = "SELECT * FROM SEC_MODULE_USER where ";
 
                 fInsertCheckBoxValuesUserSec();
                 GetBlogMultiQuery(ref sWhereStmt, ref sInsert1, ref sInsert2, ref sError);
@@ -1094,7 +1093,7 @@ namespace MeltaVo
                 sQArray = new string[iRowsAffected];
                 for (int iCB = 0; iCB < iRowsAffected; iCB++)
                 {
-                    sQArray[iCB] = "IF EXISTS(" + sDoccat + "LOGIN_NAME= '" + oTools.CompileSQL(xtlBlogUser.Selection[iCB]["LOGIN_NAME"].ToString()) + "' AND MODULE_ID= " + 18 + ") " + sWhereStmt +
+                    sQArray[iCB] = "IF EXISTS(" + sSelectStmt + "LOGIN_NAME= '" + oTools.CompileSQL(xtlBlogUser.Selection[iCB]["LOGIN_NAME"].ToString()) + "' AND MODULE_ID= " + 18 + ") " + sWhereStmt +
                         "LOGIN_NAME='" + oTools.CompileSQL(xtlBlogUser.Selection[iCB]["LOGIN_NAME"].ToString()) + "' AND MODULE_ID= " + 18 + "  else" + sInsert1 + "LOGIN_NAME,MODULE_ID,IS_MODIFIED )" +
                         sInsert2 + "'" + oTools.CompileSQL(xtlBlogUser.Selection[iCB]["LOGIN_NAME"].ToString()) + "'," + 18 + ",0)";
                 }
@@ -1140,13 +1139,13 @@ namespace MeltaVo
             string sError = "";
             string[] sSQL = new string[1];
             string sLoginName;
-            string sDoccat;
+            string sDate;
 
             DataSet oDs = new DataSet();
             try
             {
                 sLoginName = oTools.LoginName;
-                sDoccat = fGetDate();
+                sDate = fGetDate();
                 fInsertCheckBoxValuesUserGrpSec();
                 // The group code is concatenated as a number without quotes.
                 sSQL[0] = "*,SELECT * FROM SEC_MODULE_USER_GRP where USER_GROUP_ID=" + xtlBlogUserGroups.Selection[0]["GROUP_CODE"] +
@@ -1196,13 +1195,13 @@ namespace MeltaVo
             int iRetVal = -1;
             string sError = "";
             string sLoginName;
-            string sDoccat;
+            string sDate;
             string[] sSQL = new string[1];
             string[] sRArray = new string[1];
             try
             {
                 sLoginName = oTools.LoginName;
-                sDoccat = fGetDate();
+                sDate = fGetDate();
                 fInsertCheckBoxValuesUserGrpSec();
 
                 // The value order must follow the column list: CAN_ADD, CAN_MODERATOR, CAN_DELETE
@@ -1221,7 +1220,7 @@ namespace MeltaVo
                             iModerator + "," +
                             iRemove + ",'" +
                             oTools.CompileSQL(sLoginName) + "','" +
-                            sDoccat + "', " +
+                            sDate + "', " +
                             18 +
                             ",0 )";
                 iRetVal = oTools.ExecuteSQL(oTools.Native, sSQL, ref sRArray, ref sError);
@@ -1284,13 +1283,13 @@ namespace MeltaVo
             int iRetVal = -1;
             string sError = "";
             string sLoginName;
-            string sDoccat;
+            string sDate;
             string[] sSQL = new string[1];
             string[] sRArray = new string[1];
             try
             {
                 sLoginName = oTools.LoginName;
-                sDoccat = fGetDate();
+                sDate = fGetDate();
                 fInsertCheckBoxValuesUserGrpSec();
 
                 sRArray[0] = "UPDATE SEC_MODULE_USER_GRP SET CAN_ADD =" +
@@ -1829,14 +1828,14 @@ namespace MeltaVo
             int iRetVal = -1;
             string sError = "";
             string sLoginName;
-            string sDoccat;
+            string sDate;
             string[] sSQL = new string[1];
             string[] sRArray = new string[1];
 
             try
             {
                 sLoginName = oTools.LoginName;
-                sDoccat = fGetDate();
+                sDate = fGetDate();
                 fInsertCheckBoxValuesUserSec();
 
                 sSQL[0] = " INSERT INTO SEC_MODULE_USER (LOGIN_NAME" +
@@ -1850,7 +1849,7 @@ namespace MeltaVo
                            ")VALUES('" +
                           oTools.CompileSQL(xtlBlogUser.Selection[0]["LOGIN_NAME"].ToString().Trim()) + "','" +
                            oTools.CompileSQL(sLoginName) + "','" +
-                           sDoccat + "'," +
+                           sDate + "'," +
                            iUModerator + "," +
                            iURemove + "," +
                            iUCreate + "," +
@@ -1885,13 +1884,13 @@ namespace MeltaVo
             int iRetVal = -1;
             string sError = "";
             string sLoginName;
-            string sDoccat;
+            string sDate;
             string[] sSQL = new string[1];
             string[] sRArray = new string[1];
             try
             {
                 sLoginName = oTools.LoginName;
-                sDoccat = fGetDate();
+                sDate = fGetDate();
                 fInsertCheckBoxValuesUserSec();
 
                 sRArray[0] = "UPDATE SEC_MODULE_USER SET CAN_ADD =" +
