@@ -30,10 +30,10 @@ namespace MeltaVo
         public int iCategoryId = -1;
         public string sCateogryLevelPath=string.Empty;
 
-        public frmSelectDiscussionGroupLevel(ref Shared.Tools roToos)
+        public frmSelectDiscussionGroupLevel(ref Shared.Tools roTools)
         {
             InitializeComponent();
-            oTools = roToos;
+            oTools = roTools;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
