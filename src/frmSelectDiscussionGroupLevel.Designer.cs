@@ -46,13 +46,13 @@ namespace MeltaVo
             string[] sSQL = new string[1];
             string sError = string.Empty;
             System.Data.DataSet oDsGroups = new System.Data.DataSet();
-            int ex = -1;
+            int iReturn = -1;
             try
             {
                 sSQL[0] = "*,SELECT PARENT_GROUP_ID,GROUP_ID,GROUP_NAME,GROUP_LEVEL_PATH,U.USER_NAME AS MODERATOR " +
                     "FROM BLOG_DISCUSSION_GROUP D LEFT JOIN USER_MSTR U ON D.MODERATOR=U.LOGIN_NAME";
-                 ex = oTools.GetData(oTools.Native, sSQL, ref oDsGroups, ref sError);
-                if (ex != -1)
+                 iReturn = oTools.GetData(oTools.Native, sSQL, ref oDsGroups, ref sError);
+                if (iReturn != -1)
                 {
                     if (!oDsGroups.Tables[0].Columns.Contains("GROUP"))
                         oDsGroups.Tables[0].Columns.Add("GROUP");
