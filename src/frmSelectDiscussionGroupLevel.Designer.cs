@@ -93,13 +93,12 @@ namespace MeltaVo
             try
             {
                 FillGroupLevels();
-                Shared.CWEIManager iWei = null;
-                object ign = null;
-                iWei = new Shared.CWEIManager(ref oTools);
-                ign = this;
+                Shared.CWEIManager oCWEI = null;
+                object oCWEIForm = null;
+                oCWEI = new Shared.CWEIManager(ref oTools);
+                oCWEIForm = this;
                 string sRet = string.Empty;
-                int iResult = iWei.Initialise(System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name, this.Name, ref ign, ref sRet);
-                if (iResult != 1)
+                if (oCWEI.Initialise(System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name, this.Name, ref oCWEIForm, ref sRet) != 1)
                 {
                 }
             }
