@@ -314,7 +314,7 @@ namespace MeltaVo
                 // Two checks must both pass: the blog discussion group edit right at structure
                 // level, then the matching right on web folder object 75. A message appears only
                 // when the check returned error text.
-                bSecurity = oCsecurity.SM_CheckSecurity((Shared.NucleusEnumerators.Nucleus_Objects)Shared.NucleusEnumerators.Nucleus_Objects.BLOGGER,
+                bSecurity = oCsecurity.SM_CheckSecurity(Shared.NucleusEnumerators.Nucleus_Objects.BLOGGER,
                 -1, oTools.LoginName,
                                        CSecurity.SecurityAccess.BLOG_DISCUSSION_GROUPS_EDIT, ref error);
                 if (!bSecurity)
@@ -326,7 +326,7 @@ namespace MeltaVo
                 }
                 ////check for edit security at Folder level
                 bSecurity = false;
-                bSecurity = oCsecurity.SM_CheckSecurity((Shared.NucleusEnumerators.Nucleus_Objects)Shared.NucleusEnumerators.Nucleus_Objects.WEBFOLDER,
+                bSecurity = oCsecurity.SM_CheckSecurity(Shared.NucleusEnumerators.Nucleus_Objects.WEBFOLDER,
                      75, oTools.LoginName, CSecurity.SecurityAccess.EDIT, ref error);
                 if (!bSecurity)
                 {
@@ -376,7 +376,7 @@ namespace MeltaVo
                 //Check for Edit Attribute at Structure level.
                 /////Security Check
                 bSecurity = false;
-                bSecurity = oCsecurity.SM_CheckSecurity((Shared.NucleusEnumerators.Nucleus_Objects)Shared.NucleusEnumerators.Nucleus_Objects.BLOGGER,
+                bSecurity = oCsecurity.SM_CheckSecurity(Shared.NucleusEnumerators.Nucleus_Objects.BLOGGER,
                 -1, oTools.LoginName,
                                        CSecurity.SecurityAccess.BLOG_DISCUSSION_GROUPS_EDIT, ref error);
                 if (!bSecurity)
@@ -388,7 +388,7 @@ namespace MeltaVo
                 }
                 ////check for create security at Folder level
                 bSecurity = false;
-                bSecurity = oCsecurity.SM_CheckSecurity((Shared.NucleusEnumerators.Nucleus_Objects)Shared.NucleusEnumerators.Nucleus_Objects.WEBFOLDER,
+                bSecurity = oCsecurity.SM_CheckSecurity(Shared.NucleusEnumerators.Nucleus_Objects.WEBFOLDER,
                      75, oTools.LoginName, CSecurity.SecurityAccess.CREATE, ref error);
                 if (!bSecurity)
                 {
@@ -545,7 +545,7 @@ namespace MeltaVo
                 bSecurity = false;
                 // Delete needs the blog discussion group edit right at structure level and the
                 // DELETE right on web folder object 75. Both are checked before the selection.
-                bSecurity = oCsecurity.SM_CheckSecurity((Shared.NucleusEnumerators.Nucleus_Objects)Shared.NucleusEnumerators.Nucleus_Objects.BLOGGER,
+                bSecurity = oCsecurity.SM_CheckSecurity(Shared.NucleusEnumerators.Nucleus_Objects.BLOGGER,
                 -1, oTools.LoginName,
                                        CSecurity.SecurityAccess.BLOG_DISCUSSION_GROUPS_EDIT, ref error);
                 if (!bSecurity)
@@ -557,7 +557,7 @@ namespace MeltaVo
                 }
                 ////check for delete security at Folder level
                 bSecurity = false;
-                bSecurity = oCsecurity.SM_CheckSecurity((Shared.NucleusEnumerators.Nucleus_Objects)Shared.NucleusEnumerators.Nucleus_Objects.WEBFOLDER,
+                bSecurity = oCsecurity.SM_CheckSecurity(Shared.NucleusEnumerators.Nucleus_Objects.WEBFOLDER,
                      75, oTools.LoginName, CSecurity.SecurityAccess.DELETE, ref error);
                 if (!bSecurity)
                 {
