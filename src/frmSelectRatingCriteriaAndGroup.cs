@@ -62,7 +62,7 @@ namespace MeltaVo
 
         private void FillCriteria()
         {
-            int num = -1;
+            int iReturn = -1;
             string sError = "";
             // The data access call takes an array of statements and returns 1 on success; any
             // other value means sError holds the message to show.
@@ -83,8 +83,8 @@ namespace MeltaVo
                     // name.
                     pvSQL[0] = "*,SELECT 0 as ICHK,G.GROUP_ID,G.GROUP_NAME,C.CRITERIA_ID,CRITERIA_NAME FROM BLOG_RATING_CRITERIAS C LEFT JOIN BLOG_CRITERIA_GROUP_LINKING L ON C.CRITERIA_ID=L.CRITERIA_ID LEFT JOIN BLOG_RATING_CRITERIA_GROUPS G ON L.GROUP_ID=G.GROUP_ID WHERE CRITERIA_NAME LIKE '" + this.oTools.CompileSQL(this.tsmcbLookFor.Text) + "%'";
                 }
-                num = this.oTools.GetData(this.oTools.Native, pvSQL, ref this.oDsCriteria, ref sError);
-                if (num != 1)
+                iReturn = this.oTools.GetData(this.oTools.Native, pvSQL, ref this.oDsCriteria, ref sError);
+                if (iReturn != 1)
                 {
                     MessageBox.Show(sError, this.oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
