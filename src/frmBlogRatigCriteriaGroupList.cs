@@ -36,7 +36,7 @@ namespace MeltaVo
         {
             try
             {
-                FillCriteriaGrops();
+                FillCriteriaGroups();
 
                 Shared.CWEIManager oWEIManager = null;
                 object ofrmRef;
@@ -56,7 +56,7 @@ namespace MeltaVo
             }
         }
 
-        private void FillCriteriaGrops()
+        private void FillCriteriaGroups()
         {
             int iRes = 1;
             string[] arrSQL = new string[1];
@@ -172,7 +172,7 @@ namespace MeltaVo
         {
             try
             {
-                FillCriteriaGrops();
+                FillCriteriaGroups();
             }
             catch (Exception ex)
             {
@@ -187,7 +187,7 @@ namespace MeltaVo
             try
             {
                 tsbCmbLookFor.Text = "";
-                FillCriteriaGrops();
+                FillCriteriaGroups();
             }
             catch (Exception ex)
             {
@@ -241,7 +241,7 @@ namespace MeltaVo
 
                 // After the entry dialog closes, the tree is reloaded and the last root node is
                 // focused, scrolled into view and selected.
-                FillCriteriaGrops();
+                FillCriteriaGroups();
                 if (xtlGroups.Nodes.Count > 0)
                 {
                     xtlGroups.FocusedNode = xtlGroups.Nodes.LastNode;
@@ -303,7 +303,7 @@ namespace MeltaVo
                 oNewCriteriaGroup = null;
 
                 // After editing, the selection returns to the first node.
-                FillCriteriaGrops();
+                FillCriteriaGroups();
                 if (xtlGroups.Nodes.Count > 0)
                 {
                     xtlGroups.Nodes.FirstNode.Selected = true;
@@ -396,7 +396,7 @@ namespace MeltaVo
                     // The tree is reloaded only when the delete succeeds. On -1 a message is shown
                     // and the tree keeps its current rows.
                     if (iRes != -1)
-                        FillCriteriaGrops();
+                        FillCriteriaGroups();
                     else
                         MessageBox.Show(oTools.GetMessage(MsgManager.GetMessage("M_7980"), 1100343, false), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
