@@ -217,12 +217,12 @@ namespace MeltaVo
 		{
 			// Starts at 1, so a failed GetData call leaves -1 and the grid binding is skipped.
 			int iRetVal = 1;
-			string[] strSQLAttay = new string[1];
+			string[] strSQLArray = new string[1];
 			string strAlias = String.Empty;
 			try
 			{
-				strSQLAttay[0] = "*,SELECT  CRITERIA_ID, CRITERIA_NAME FROM BLOG_RATING_CRITERIAS ";
-					iRetVal = oTools.GetData(oTools.Native, strSQLAttay, ref oDsView, ref strAlias);
+				strSQLArray[0] = "*,SELECT  CRITERIA_ID, CRITERIA_NAME FROM BLOG_RATING_CRITERIAS ";
+					iRetVal = oTools.GetData(oTools.Native, strSQLArray, ref oDsView, ref strAlias);
 				if (iRetVal != -1)
 				{
 					// The grid is rebound only when at least one row comes back. An empty result
@@ -257,7 +257,7 @@ namespace MeltaVo
 		}
 		private void SearchData()
 		{
-			string[] strSQLAttay = new string[1];
+			string[] strSQLArray = new string[1];
 			int iRetVal = -1;
 			string strAlias = "";
 			string sSearch = string.Empty;
@@ -267,7 +267,7 @@ namespace MeltaVo
                 
                 // The always-true ID condition lets the name filter be appended with a plain
                 // "And".
-                strSQLAttay[0] = "*,SELECT CRITERIA_ID, CRITERIA_NAME FROM BLOG_RATING_CRITERIAS WHERE CRITERIA_ID<>'-999' ";
+                strSQLArray[0] = "*,SELECT CRITERIA_ID, CRITERIA_NAME FROM BLOG_RATING_CRITERIAS WHERE CRITERIA_ID<>'-999' ";
 				
 				// Runs when the combo has text or a selected item. An empty or blank entry leaves
 				// the query unfiltered.
@@ -281,7 +281,7 @@ namespace MeltaVo
 						sSearch = tsbCmbLookFor.Text.ToString().Trim().ToUpper();
 						if (!tsbCmbLookFor.Text.ToString().Trim().Equals(""))
 						{
-							strSQLAttay[0] = strSQLAttay[0] + "And CRITERIA_NAME  like '" +  oTools.CompileSQL(sSearch.ToString()) + "%' ORDER BY CRITERIA_NAME";
+							strSQLArray[0] = strSQLArray[0] + "And CRITERIA_NAME  like '" +  oTools.CompileSQL(sSearch.ToString()) + "%' ORDER BY CRITERIA_NAME";
 						}
 					}
 				}
@@ -293,7 +293,7 @@ namespace MeltaVo
 					Search.CommomSearch oCommomSearch = new Search.CommomSearch(ref oTools);
 					oCommomSearch.SaveSearchCombo(tsbCmbLookFor, Search.CommomSearch.SearhModule.BlogRatingCriteria);
 				}
-				iRetVal = oTools.GetData(oTools.Native, strSQLAttay, ref oDsView, ref strAlias);
+				iRetVal = oTools.GetData(oTools.Native, strSQLArray, ref oDsView, ref strAlias);
 				if (iRetVal != -1 && oDsView != null && oDsView.Tables.Count != 0)
 				{
 					oDsView.Tables[0].PrimaryKey = new DataColumn[] { oDsView.Tables[0].Columns["CRITERIA_ID"] };
