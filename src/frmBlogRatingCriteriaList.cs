@@ -517,7 +517,7 @@ namespace MeltaVo
 			int iRetVal = 1;
 			string[] SQLArray = new string[2];
 			string Alias = String.Empty;
-			int sCrtID = 0;
+			int iCrtID = 0;
 			string[] strPreviousVal = new string[2];
 			try
 			{
@@ -527,15 +527,15 @@ namespace MeltaVo
 					MessageBox.Show(MsgManager.GetMessage("M_2753"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
-				sCrtID = Convert.ToInt32(xtlBlogDG.Selection[0]["CRITERIA_ID"].ToString());
+				iCrtID = Convert.ToInt32(xtlBlogDG.Selection[0]["CRITERIA_ID"].ToString());
 				// Only positive IDs are deleted. Zero or negative IDs return without a prompt or a
 				// message.
-				if (sCrtID > 0)
+				if (iCrtID > 0)
 				{
 					// Button2 makes No the default, so pressing Enter does not delete.
 					if (MessageBox.Show(MsgManager.GetMessage("M_316"), oTools.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Information,MessageBoxDefaultButton.Button2) == DialogResult.No) return;
 					
-					SQLArray[0] = "DELETE  FROM BLOG_RATING_CRITERIAS WHERE CRITERIA_ID =" + sCrtID;
+					SQLArray[0] = "DELETE  FROM BLOG_RATING_CRITERIAS WHERE CRITERIA_ID =" + iCrtID;
 					iRetVal = oTools.ExecuteSQL(oTools.Native, SQLArray, ref  strPreviousVal, ref Alias);
 					
 					// -1 from ExecuteSQL means the delete failed, and the row stays in the grid.
@@ -544,7 +544,7 @@ namespace MeltaVo
 						// The key is set on CRITERIA_ID so Rows.Find can locate the deleted row.
 						// The local table is updated instead of being reloaded from the database.
 						oDsView.Tables[0].PrimaryKey = new DataColumn[] { oDsView.Tables[0].Columns["CRITERIA_ID"] };
-						DataRow ordrow = oDsView.Tables[0].Rows.Find(sCrtID);
+						DataRow ordrow = oDsView.Tables[0].Rows.Find(iCrtID);
 						oDsView.Tables[0].Rows.Remove(ordrow);
 						oDsView.AcceptChanges();
 						// When the last row was removed, the grid is not rebound.
