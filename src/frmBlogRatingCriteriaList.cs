@@ -333,7 +333,7 @@ namespace MeltaVo
 				Shared.CWEIManager oWEIMgr = null;
 				object objThis = null;
 				oWEIMgr = new Shared.CWEIManager(ref this.oTools);
-				objThis = (object)this;
+				objThis = this;
 				string ErrorString=string.Empty;
 				if(oWEIMgr.Initialise(System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name,this.Name,ref objThis,ref ErrorString)!=1)
 				{

@@ -361,7 +361,7 @@ namespace MeltaVo
             {
                 FillCriteria();
                 Shared.CWEIManager oWEIManager = new Shared.CWEIManager(ref oTools);
-                object loForm = (object)this;
+                object loForm = this;
                 string sRaisedErrMsg = String.Empty;
 
                 // Runs after FillCriteria, so the list is already filled even when Initialise does
