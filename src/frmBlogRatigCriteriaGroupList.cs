@@ -100,7 +100,7 @@ namespace MeltaVo
                         // The renumbering is committed before the remap, which selects rows by
                         // these values.
                         oDsView.Tables[0].AcceptChanges();
-                        DataRow[] drarrActivity = null;
+                        DataRow[] drarrChildren = null;
                         int iObjectID;
                         int iParentID;
                         int iNewID;
@@ -128,10 +128,10 @@ namespace MeltaVo
                             // and it remains a root node.
                             if (iParentID == -1)
                             {
-                                drarrActivity = oDsView.Tables[0].Select("PARENT_ID= " + iObjectID, "", DataViewRowState.Unchanged);
-                                foreach (DataRow drActivity in drarrActivity)
+                                drarrChildren = oDsView.Tables[0].Select("PARENT_ID= " + iObjectID, "", DataViewRowState.Unchanged);
+                                foreach (DataRow drChild in drarrChildren)
                                 {
-                                    drActivity["PARENT_ID"] = iNewID;
+                                    drChild["PARENT_ID"] = iNewID;
                                 }
                             }
                         }
