@@ -795,7 +795,7 @@ namespace MeltaVo
 				if(frmObj.iCategoryId>0)
 				{
 					txtCategoryLevel.Tag = frmObj.iCategoryId;
-					txtCategoryLevel.Text = frmObj.sCateogryLevelPath;
+					txtCategoryLevel.Text = frmObj.sCategoryLevelPath;
 				}
 				frmObj.Dispose();
 				frmObj = null;

@@ -1015,7 +1015,7 @@ namespace MeltaVo
                 if (oSelectLevel.iCategoryId > 0)
                 {
                     txtCategoryLevel.Tag = oSelectLevel.iCategoryId;
-                    txtCategoryLevel.Text = oSelectLevel.sCateogryLevelPath;
+                    txtCategoryLevel.Text = oSelectLevel.sCategoryLevelPath;
                 }
                 oSelectLevel.Dispose();
                 oSelectLevel = null;

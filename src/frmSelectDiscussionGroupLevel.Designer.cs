@@ -28,7 +28,7 @@ namespace MeltaVo
 
         private Shared.Tools oTools = null;
         public int iCategoryId = -1;
-        public string sCateogryLevelPath=string.Empty;
+        public string sCategoryLevelPath=string.Empty;
 
         public frmSelectDiscussionGroupLevel(ref Shared.Tools roTools)
         {
@@ -120,7 +120,7 @@ namespace MeltaVo
                     return;
                 if (xtlGroupLevel.Selection[0]["GROUP_ID"].ToString() != string.Empty)
                     iCategoryId = Convert.ToInt32(xtlGroupLevel.Selection[0]["GROUP_ID"].ToString());
-                sCateogryLevelPath = xtlGroupLevel.Selection[0]["GROUP_LEVEL_PATH"].ToString();
+                sCategoryLevelPath = xtlGroupLevel.Selection[0]["GROUP_LEVEL_PATH"].ToString();
                 Close();
             }
             catch (Exception eX)
