@@ -424,7 +424,7 @@ namespace MeltaVo
                             DataTable oDtUsersForDG = new DataTable();
                             DataRow[] orows = null;
                             // Decision Group user
-                            iRetVal = GetDescussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDecisionGroupUsers, ref sErr);
+                            iRetVal = GetDiscussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDecisionGroupUsers, ref sErr);
                             if (iRetVal == -1)
                                 return -1;
                             if (oDsUsers != null && oDsUsers.Tables.Count > 0 && oDsUsers.Tables[0].Rows.Count > 0)
@@ -621,7 +621,7 @@ namespace MeltaVo
                     DataTable oDtUsersForDG = new DataTable();
                     DataRow[] orows = null;
                     // Decision Group user
-                    iRetVal = GetDescussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDecisionGroupUsers, ref sErr);
+                    iRetVal = GetDiscussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDecisionGroupUsers, ref sErr);
                     if (iRetVal == -1)
                         return -1;
                     if (oDsUsers != null && oDsUsers.Tables.Count > 0 && oDsUsers.Tables[0].Rows.Count > 0)
@@ -699,7 +699,7 @@ namespace MeltaVo
         /// Reads the login and user name of every member of group iGroupId into oDsGroupUsers.
         /// Returns the GetData result, or -1 if an exception occurs, with the message in sErr.
         /// </summary>
-        private int GetDescussionGroupUsers(int iGroupId, ref System.Data.DataSet oDsGroupUsers, ref string sErr)
+        private int GetDiscussionGroupUsers(int iGroupId, ref System.Data.DataSet oDsGroupUsers, ref string sErr)
         {
             string[] path = new string[1];
             int iRetVal = -1;
