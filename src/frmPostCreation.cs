@@ -321,8 +321,8 @@ namespace MeltaVo
         /// </summary>
         private int CreatePost(ref string sErr)
         {
-            string[] path1 = null;
-            string[] path2 = null;
+            string[] sSQLArray = null;
+            string[] sOutput = null;
             int iAllowComments = 0;
             int iPostType = 0;
             string sCreatedOn = string.Empty;
@@ -474,12 +474,12 @@ namespace MeltaVo
                                 }
                             }                           
                         }
-                        path1 = new string[arrList.Count];
-                        path2 = new string[arrList.Count];
-                        arrList.CopyTo(path1);
+                        sSQLArray = new string[arrList.Count];
+                        sOutput = new string[arrList.Count];
+                        arrList.CopyTo(sSQLArray);
                         // All collected statements go to ExecuteSQL in one call, in the order they
                         // were added.
-                        iRetVal = oTools.ExecuteSQL(oTools.Native, path1, ref path2, ref sErr);
+                        iRetVal = oTools.ExecuteSQL(oTools.Native, sSQLArray, ref sOutput, ref sErr);
                         if (iRetVal == -1)
                             return -1;
 
@@ -507,8 +507,8 @@ namespace MeltaVo
         /// </summary>
         private int EditPost(ref string sErr)
         {
-            string[] path1 = null;
-            string[] path2 = null;
+            string[] sSQLArray = null;
+            string[] sOutput = null;
             int iAllowComments = 0;
             int iPostType = 0;
             string sCreatedOn = string.Empty;
@@ -662,10 +662,10 @@ namespace MeltaVo
                             }
                     }                    
                 }
-                path1 = new string[arrList.Count];
-                path2 = new string[arrList.Count];
-                arrList.CopyTo(path1);
-                iRetVal = oTools.ExecuteSQL(oTools.Native, path1, ref path2, ref sErr);
+                sSQLArray = new string[arrList.Count];
+                sOutput = new string[arrList.Count];
+                arrList.CopyTo(sSQLArray);
+                iRetVal = oTools.ExecuteSQL(oTools.Native, sSQLArray, ref sOutput, ref sErr);
                 if (iRetVal == -1)
                     return -1;
                 if (oDtRemoved != null)
@@ -701,20 +701,20 @@ namespace MeltaVo
         /// </summary>
         private int GetDiscussionGroupUsers(int iGroupId, ref System.Data.DataSet oDsGroupUsers, ref string sErr)
         {
-            string[] path = new string[1];
+            string[] sSQL = new string[1];
             int iRetVal = -1;
             try
             {
-                path[0] = "*,SELECT BU.LOGIN_NAME,USER_NAME FROM BLOG_DISCUSSION_GROUP_USERS BU "+
+                sSQL[0] = "*,SELECT BU.LOGIN_NAME,USER_NAME FROM BLOG_DISCUSSION_GROUP_USERS BU "+
                                     "LEFT JOIN USER_MSTR U ON BU.LOGIN_NAME=U.LOGIN_NAME "+
                                     "WHERE GROUP_ID=" + iGroupId;
-                iRetVal = oTools.GetData(oTools.Native, path, ref oDsGroupUsers, ref sErr);
+                iRetVal = oTools.GetData(oTools.Native, sSQL, ref oDsGroupUsers, ref sErr);
             }
             catch (System.Exception ex)
             {
                 sErr = ex.Message;
             }
-            finally { path = null; }
+            finally { sSQL = null; }
             return iRetVal;
         }
 
@@ -845,26 +845,26 @@ namespace MeltaVo
         /// </summary>
         private void DisplayPostDetails(int iPostID)
         {
-            string[] path = new string[3];
+            string[] sSQL = new string[3];
             string sErr = string.Empty;
             int iRetVal = -1;
             System.Data.DataSet oDsPostDetails = new System.Data.DataSet();
             try
             {
-                path[0] = "*,SELECT POST_ID,CREATED_BY,CREATED_ON,POST_TYPE,POST_TITLE,POST_CONTENT,DISCUSSION_GROUP_ID, ALLOW_COMMENTS,HAS_ATTACHMENT,G.GROUP_LEVEL_PATH,SEND_MAIL"+
+                sSQL[0] = "*,SELECT POST_ID,CREATED_BY,CREATED_ON,POST_TYPE,POST_TITLE,POST_CONTENT,DISCUSSION_GROUP_ID, ALLOW_COMMENTS,HAS_ATTACHMENT,G.GROUP_LEVEL_PATH,SEND_MAIL"+
                     " FROM BLOG_POST_DETAILS P LEFT JOIN BLOG_DISCUSSION_GROUP G ON P.DISCUSSION_GROUP_ID=G.GROUP_ID WHERE POST_ID=" + iPostID;
                 // The UNION joins disk attachments (ATTACH_TYPE 0) through FILE_INDEX and store
                 // documents (ATTACH_TYPE 1) through DOC_INFO. Every row is tagged 'O' so the remove and save
                 // logic treats it as already stored.
-                path[1] = "*,SELECT A.SL_NO,A.FILE_ID,FI.ORIGINAL_F_NAME AS FILE_NAME,'' AS FILE_PATH,'Remove' as REMOVE,'O' AS ROW_STATUS,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A " +
+                sSQL[1] = "*,SELECT A.SL_NO,A.FILE_ID,FI.ORIGINAL_F_NAME AS FILE_NAME,'' AS FILE_PATH,'Remove' as REMOVE,'O' AS ROW_STATUS,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A " +
                     " INNER JOIN FILE_INDEX FI ON FI.FILE_ID = A.FILE_ID WHERE ATTACH_TYPE=0 AND POST_ID=" + iPostID +
                     " UNION SELECT A.SL_NO,A.FILE_ID,D.ORIGINAL_F_NAME AS FILE_NAME,'' AS FILE_PATH,'Remove' as REMOVE,'O' AS ROW_STATUS,ATTACH_TYPE FROM BLOG_POST_ATTACHMENTS A"+
                     " INNER JOIN DOC_INFO D ON A.FILE_ID=D.IDOC_ID WHERE ATTACH_TYPE=1 AND POST_ID="+iPostID;
                 // Only USER_TYPE 1 rows are loaded. Group members are derived again from the group
                 // when the post is saved.
-                path[2] = "*,SELECT R.LOGIN_NAME,U.USER_NAME FROM BLOG_POST_RECEIPIENTS R LEFT JOIN USER_MSTR U"+
+                sSQL[2] = "*,SELECT R.LOGIN_NAME,U.USER_NAME FROM BLOG_POST_RECEIPIENTS R LEFT JOIN USER_MSTR U"+
                     " ON R.LOGIN_NAME=U.LOGIN_NAME WHERE USER_TYPE=1 AND POST_ID=" + iPostID;
-                iRetVal = oTools.GetData(oTools.Native, path, ref oDsPostDetails, ref sErr);
+                iRetVal = oTools.GetData(oTools.Native, sSQL, ref oDsPostDetails, ref sErr);
                 if (iRetVal == 1)
                 {
                     if (oDsPostDetails != null && oDsPostDetails.Tables.Count > 0 && oDsPostDetails.Tables[0].Rows.Count > 0)
@@ -931,7 +931,7 @@ namespace MeltaVo
                 try { oTools.ErrorLog(Ex.ToString(), Ex.Message, " ", this.Name, " Document"); }
                 catch { }
             }
-            finally { path = null; }
+            finally { sSQL = null; }
         }
 
         /// <summary>
@@ -968,14 +968,14 @@ namespace MeltaVo
         /// </summary>
         private void DisplayDiscussionGroupUsers(int iGroupID)
         {
-            string[] path = new string[1];
+            string[] sSQL = new string[1];
             string sErr = string.Empty;
             int iRetVal = -1;
             try
             {
-                path[0] = "*,SELECT G.LOGIN_NAME,U.USER_NAME FROM BLOG_DISCUSSION_GROUP_USERS G LEFT JOIN USER_MSTR U "+
+                sSQL[0] = "*,SELECT G.LOGIN_NAME,U.USER_NAME FROM BLOG_DISCUSSION_GROUP_USERS G LEFT JOIN USER_MSTR U "+
                             "ON G.LOGIN_NAME=U.LOGIN_NAME WHERE G.GROUP_ID=" + iGroupID;
-                iRetVal = oTools.GetData(oTools.Native, path, ref oDsDG, ref sErr);
+                iRetVal = oTools.GetData(oTools.Native, sSQL, ref oDsDG, ref sErr);
                 if (iRetVal == 1)
                 {
                     if (oDsDG != null && oDsDG.Tables.Count > 0)
@@ -998,7 +998,7 @@ namespace MeltaVo
                 try { oTools.ErrorLog(Ex.ToString(), Ex.Message, " ", this.Name, " Document"); }
                 catch { }
             }
-            finally { path = null; }
+            finally { sSQL = null; }
         }
 
         /// <summary>
