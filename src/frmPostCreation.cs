@@ -420,11 +420,11 @@ namespace MeltaVo
                         // get none.
                         if (!rbtPublic.Checked)
                         {
-                            DataSet oDsDecisionGroupUsers = new DataSet();
+                            DataSet oDsDiscussionGroupUsers = new DataSet();
                             DataTable oDtUsersForDG = new DataTable();
                             DataRow[] orows = null;
-                            // Decision Group user
-                            iRetVal = GetDiscussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDecisionGroupUsers, ref sErr);
+                            // Discussion Group user
+                            iRetVal = GetDiscussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDiscussionGroupUsers, ref sErr);
                             if (iRetVal == -1)
                                 return -1;
                             if (oDsUsers != null && oDsUsers.Tables.Count > 0 && oDsUsers.Tables[0].Rows.Count > 0)
@@ -435,11 +435,11 @@ namespace MeltaVo
                                 oDtUsersForDG = oDsUsers.Tables[0].DefaultView.ToTable();
                                 
                             }
-                            oDsDecisionGroupUsers.Merge(oDtUsersForDG);
+                            oDsDiscussionGroupUsers.Merge(oDtUsersForDG);
 
-                            if (oDsDecisionGroupUsers != null && oDsDecisionGroupUsers.Tables.Count > 0)
+                            if (oDsDiscussionGroupUsers != null && oDsDiscussionGroupUsers.Tables.Count > 0)
                             {
-                                foreach (System.Data.DataRow oDr in oDsDecisionGroupUsers.Tables[0].Rows)
+                                foreach (System.Data.DataRow oDr in oDsDiscussionGroupUsers.Tables[0].Rows)
                                 {
                                     // Group members are saved with POST_RCVD_STATUS 1 and
                                     // USER_TYPE 0.
@@ -454,11 +454,11 @@ namespace MeltaVo
                             {
                                 foreach (System.Data.DataRow oDr in oDtUsersForDG.Rows)
                                 {
-                                    if (oDsDecisionGroupUsers != null && oDsDecisionGroupUsers.Tables.Count > 0)
+                                    if (oDsDiscussionGroupUsers != null && oDsDiscussionGroupUsers.Tables.Count > 0)
                                     {
                                         // CompileSQL is applied to the login name before it goes
                                         // into the quoted filter string.
-                                        orows = oDsDecisionGroupUsers.Tables[0].Select("LOGIN_NAME='" + oTools.CompileSQL(oDr["LOGIN_NAME"].ToString()) + "'");
+                                        orows = oDsDiscussionGroupUsers.Tables[0].Select("LOGIN_NAME='" + oTools.CompileSQL(oDr["LOGIN_NAME"].ToString()) + "'");
                                     }
                                     // A hand-picked user who is already a group member is skipped,
                                     // so each login gets only one recipient row for the post.
@@ -617,11 +617,11 @@ namespace MeltaVo
                 }
                 if (!rbtPublic.Checked)
                 {
-                    DataSet oDsDecisionGroupUsers = new DataSet();
+                    DataSet oDsDiscussionGroupUsers = new DataSet();
                     DataTable oDtUsersForDG = new DataTable();
                     DataRow[] orows = null;
-                    // Decision Group user
-                    iRetVal = GetDiscussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDecisionGroupUsers, ref sErr);
+                    // Discussion Group user
+                    iRetVal = GetDiscussionGroupUsers(Convert.ToInt32(txtCategoryLevel.Tag.ToString()), ref oDsDiscussionGroupUsers, ref sErr);
                     if (iRetVal == -1)
                         return -1;
                     if (oDsUsers != null && oDsUsers.Tables.Count > 0 && oDsUsers.Tables[0].Rows.Count > 0)
@@ -633,11 +633,11 @@ namespace MeltaVo
                         oDtUsersForDG = oDsUsers.Tables[0].DefaultView.ToTable();
                        
                     }
-                    oDsDecisionGroupUsers.Merge(oDtUsersForDG);
-                    if (oDsDecisionGroupUsers != null && oDsDecisionGroupUsers.Tables.Count > 0)
+                    oDsDiscussionGroupUsers.Merge(oDtUsersForDG);
+                    if (oDsDiscussionGroupUsers != null && oDsDiscussionGroupUsers.Tables.Count > 0)
                     {
                         
-                        foreach (System.Data.DataRow oDr in oDsDecisionGroupUsers.Tables[0].Rows)
+                        foreach (System.Data.DataRow oDr in oDsDiscussionGroupUsers.Tables[0].Rows)
                         {
                             sSQL = "INSERT INTO BLOG_POST_RECEIPIENTS(POST_ID,LOGIN_NAME,POST_RCVD_STATUS,USER_TYPE) " +
                                 " VALUES(" + giPostID + ",'" + oTools.CompileSQL(oDr["LOGIN_NAME"].ToString()) + "',1,0)";
@@ -649,9 +649,9 @@ namespace MeltaVo
                     {
                             foreach (System.Data.DataRow oDr in oDtUsersForDG.Rows)
                             {
-                                if (oDsDecisionGroupUsers != null && oDsDecisionGroupUsers.Tables.Count > 0)
+                                if (oDsDiscussionGroupUsers != null && oDsDiscussionGroupUsers.Tables.Count > 0)
                                 {
-                                    orows = oDsDecisionGroupUsers.Tables[0].Select("LOGIN_NAME='" + oTools.CompileSQL(oDr["LOGIN_NAME"].ToString()) + "'");
+                                    orows = oDsDiscussionGroupUsers.Tables[0].Select("LOGIN_NAME='" + oTools.CompileSQL(oDr["LOGIN_NAME"].ToString()) + "'");
                                 }
                                 if (orows.Length == 0)
                                 {
