@@ -346,9 +346,9 @@ namespace MeltaVo
                 // If neither radio is checked, POST_TYPE stays 0, which is the value used for
                 // public posts.
                 if (rbtPublic.Checked)
-                iPostType = 0;
+                iPostType = (int)BLogEnumerators.PostType.NORMAL;
                 else if (rbtSendToUser.Checked)
-                iPostType = 1;
+                iPostType = (int)BLogEnumerators.PostType.POST_TO_USER;
                 iRetVal = oTools.GetDate(ref sCreatedOn, ref sErr);
                
                 // This counts all attachment rows. For a new post no row can be marked 'D',
@@ -529,9 +529,9 @@ namespace MeltaVo
                 if (chkSendMail.Checked)
                     iSendMail = 1;
                 if (rbtPublic.Checked)
-                    iPostType = 0;
+                    iPostType = (int)BLogEnumerators.PostType.NORMAL;
                 else if (rbtSendToUser.Checked)
-                    iPostType = 1;
+                    iPostType = (int)BLogEnumerators.PostType.POST_TO_USER;
                 iRetVal = oTools.GetDate(ref sCreatedOn, ref sErr);
                 if (oDsAttachments != null && oDsAttachments.Tables.Count > 0 && oDsAttachments.Tables[0].Rows.Count > 0)
                 {
@@ -889,7 +889,7 @@ namespace MeltaVo
                         {
                             // Stored 0 means public. Any other value selects send-to-users, which
                             // raises CheckedChanged and rebinds the user lists.
-                            if (Convert.ToInt32(oDsPostDetails.Tables[0].Rows[0]["POST_TYPE"].ToString()) == 0)
+                            if (Convert.ToInt32(oDsPostDetails.Tables[0].Rows[0]["POST_TYPE"].ToString()) == (int)BLogEnumerators.PostType.NORMAL)
                             rbtPublic.Checked = true;
                            else
                             rbtSendToUser.Checked = true;
