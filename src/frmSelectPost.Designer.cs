@@ -31,7 +31,7 @@ namespace MeltaVo
 
         void FillPosts()
         {
-            int ex = -1;
+            int iReturn = -1;
             string sError = "";
             string[] sSQL = new string[2];
             System.Data.DataRow[] drRefered = null;
@@ -63,8 +63,8 @@ namespace MeltaVo
                 sSQL[1] = "*,SELECT REFERED_POST_ID,LOGIN_NAME FROM BLOG_POST_REFERENCE R INNER JOIN BLOG_POST_DETAILS P ON R.REFERED_POST_ID=P.POST_ID " +
                                 " LEFT JOIN BLOG_DISCUSSION_GROUP D ON (P.DISCUSSION_GROUP_ID=D.GROUP_ID) WHERE " +
                                 " R.POST_ID=" + iPostId+" AND REFER_TYPE=0";
-                ex = oTools.GetData(oTools.Native, sSQL, ref oDsCriteria, ref sError);
-                if (ex != 1)
+                iReturn = oTools.GetData(oTools.Native, sSQL, ref oDsCriteria, ref sError);
+                if (iReturn != 1)
                 {
                     MessageBox.Show(sError, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -173,12 +173,12 @@ namespace MeltaVo
             {
                 FillPosts();
 
-                Shared.CWEIManager iWei = null;
-                object ign = null;
-                iWei = new Shared.CWEIManager(ref oTools);
-                ign = this;
+                Shared.CWEIManager oManager = null;
+                object oForm = null;
+                oManager = new Shared.CWEIManager(ref oTools);
+                oForm = this;
                 string sRet = string.Empty;
-                int iResult = iWei.Initialise(System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name, this.Name, ref ign, ref sRet);
+                int iResult = oManager.Initialise(System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name, this.Name, ref oForm, ref sRet);
                 if (iResult != 1)
                 {
                 }
