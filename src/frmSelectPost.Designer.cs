@@ -9,7 +9,7 @@ namespace MeltaVo
         private System.ComponentModel.IContainer components = null;
 
         private Shared.Tools oTools = null;
-        System.Data.DataSet oDsCriteria = new System.Data.DataSet();
+        System.Data.DataSet oDsPosts = new System.Data.DataSet();
         int iPostId=-1;
         public System.Data.DataSet oDsSelectedPosts = new System.Data.DataSet();
         DevExpress.XtraTreeList.TreeList xtlPosts;
@@ -63,17 +63,17 @@ namespace MeltaVo
                 sSQL[1] = "*,SELECT REFERED_POST_ID,LOGIN_NAME FROM BLOG_POST_REFERENCE R INNER JOIN BLOG_POST_DETAILS P ON R.REFERED_POST_ID=P.POST_ID " +
                                 " LEFT JOIN BLOG_DISCUSSION_GROUP D ON (P.DISCUSSION_GROUP_ID=D.GROUP_ID) WHERE " +
                                 " R.POST_ID=" + iPostId+" AND REFER_TYPE=0";
-                iReturn = oTools.GetData(oTools.Native, sSQL, ref oDsCriteria, ref sError);
+                iReturn = oTools.GetData(oTools.Native, sSQL, ref oDsPosts, ref sError);
                 if (iReturn != 1)
                 {
                     MessageBox.Show(sError, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                if(oDsCriteria!=null && oDsCriteria.Tables.Count>1)
+                if(oDsPosts!=null && oDsPosts.Tables.Count>1)
                 {
-                    foreach (System.Data.DataRow dr in oDsCriteria.Tables[0].Rows)
+                    foreach (System.Data.DataRow dr in oDsPosts.Tables[0].Rows)
                     {                       
-                        drRefered = oDsCriteria.Tables[1].Select("REFERED_POST_ID=" + Convert.ToInt32(dr["POST_ID"].ToString()));
+                        drRefered = oDsPosts.Tables[1].Select("REFERED_POST_ID=" + Convert.ToInt32(dr["POST_ID"].ToString()));
                         if (drRefered.Length > 0)
                         {
                             dr["ICHK"] = 1;
@@ -84,7 +84,7 @@ namespace MeltaVo
                     
                 }
                 xtlPosts.KeyFieldName="POST_Id";
-                xtlPosts.DataSource = oDsCriteria.Tables[0];
+                xtlPosts.DataSource = oDsPosts.Tables[0];
                 Search.CommomSearch oDisplay = new Search.CommomSearch(ref oTools);
                 oDisplay.FillSearchCombo(tsmcbLookFor, Search.CommomSearch.SearhModule.POST_SEARCH);
               
@@ -138,8 +138,8 @@ namespace MeltaVo
         {
             try
             {
-                oDsCriteria.Tables[0].DefaultView.RowFilter = "ICHK=1";
-                System.Data.DataTable dt=oDsCriteria.Tables[0].DefaultView.ToTable();                
+                oDsPosts.Tables[0].DefaultView.RowFilter = "ICHK=1";
+                System.Data.DataTable dt=oDsPosts.Tables[0].DefaultView.ToTable();                
                 oDsSelectedPosts.Tables.Add(dt);
                 Close();
             }
@@ -157,7 +157,7 @@ namespace MeltaVo
             try
             {
                 xtlPosts.PostEditor();
-                oDsCriteria.AcceptChanges();
+                oDsPosts.AcceptChanges();
             }
             catch (Exception eX)
             {
@@ -198,9 +198,9 @@ namespace MeltaVo
                 if (xtlPosts.Selection.Count == 0)
                     return;
                 int iSelectedPostId = Convert.ToInt32(xtlPosts.Selection[0]["POST_ID"].ToString());
-                if (oDsCriteria != null && oDsCriteria.Tables.Count > 1)
+                if (oDsPosts != null && oDsPosts.Tables.Count > 1)
                 {
-                    System.Data.DataRow[] drOthers = oDsCriteria.Tables[1].Select("REFERED_POST_ID=" + iSelectedPostId +
+                    System.Data.DataRow[] drOthers = oDsPosts.Tables[1].Select("REFERED_POST_ID=" + iSelectedPostId +
                         " AND LOGIN_NAME<>'" + oTools.CompileSQL(oTools.LoginName) + "'");
                     if (drOthers.Length > 0)
                         tlcICHK.OptionsColumn.AllowEdit = false;
