@@ -171,10 +171,10 @@ namespace MeltaVo
         private int iDiscussionGroupId = -1;
         private DataSet oDsRating = new DataSet();
 
-        public frmPostRating(ref Tools roToos, int viPostId, int viDiscussionGroupId)
+        public frmPostRating(ref Tools roTools, int viPostId, int viDiscussionGroupId)
         {
             InitializeComponent();
-            oTools = roToos;
+            oTools = roTools;
             iPostId = viPostId;
             iDiscussionGroupId = viDiscussionGroupId;
         }
