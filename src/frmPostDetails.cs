@@ -813,7 +813,7 @@ namespace MeltaVo
             return iRetVal;
         }
 
-        private int FollowAllPostsOfaUser(string sPostCteatedUser, ref string sErr)
+        private int FollowAllPostsOfaUser(string sPostCreatedUser, ref string sErr)
         {
             string[] sSQL = new string[1];
             string[] sErrors = new string[1];
@@ -824,9 +824,9 @@ namespace MeltaVo
                 // Inserted only if this user is not already listed as following this author, so
                 // repeated clicks add no duplicates.
                 sSQL[0] = " IF NOT EXISTS (SELECT POST_RECIPIENT FROM BLOG_FOLLOWER_LIST WHERE POST_CREATED_USER ='" +
-                    oTools.CompileSQL(sPostCteatedUser) + "' AND POST_RECIPIENT ='" + oTools.CompileSQL(oTools.LoginName) + 
+                    oTools.CompileSQL(sPostCreatedUser) + "' AND POST_RECIPIENT ='" + oTools.CompileSQL(oTools.LoginName) + 
                     "') INSERT INTO BLOG_FOLLOWER_LIST (POST_RECIPIENT,POST_CREATED_USER) VALUES ('" + 
-                    oTools.CompileSQL(oTools.LoginName) + "','" + oTools.CompileSQL(sPostCteatedUser) + "')";
+                    oTools.CompileSQL(oTools.LoginName) + "','" + oTools.CompileSQL(sPostCreatedUser) + "')";
 
                 iRetVal = oTools.ExecuteSQL(oTools.Native, sSQL, ref sErrors, ref sErr);
             }
@@ -956,7 +956,7 @@ namespace MeltaVo
             }
         }
 
-        private int AcceptSubcribeRequest(int iPostID, string sRequestedBy, int iReqID, ref string sErr)
+        private int AcceptSubscribeRequest(int iPostID, string sRequestedBy, int iReqID, ref string sErr)
         {
             string[] sSQL = new string[2];
             string[] sErrors = new string[2];
@@ -985,7 +985,7 @@ namespace MeltaVo
             return iRetVal;
         }
 
-        private int RejectSubcribeRequest(int iReqID, ref string sErr)
+        private int RejectSubscribeRequest(int iReqID, ref string sErr)
         {
             string[] sSQL = new string[1];
             string[] sErrors = new string[1];
@@ -1067,7 +1067,7 @@ namespace MeltaVo
                     oDr[0] = ((DevExpress.XtraGrid.Views.Base.ColumnView)gdcRequests.FocusedView).GetDataRow(nSelectedRows[0]);
                     if (oDr[0]["REQUEST_ID"].ToString() != string.Empty)
                     {
-                        iRetVal = AcceptSubcribeRequest(iPostID, oDr[0]["REQUESTED_BY"].ToString(),System.Convert.ToInt32( oDr[0]["REQUEST_ID"].ToString()),ref sErr);
+                        iRetVal = AcceptSubscribeRequest(iPostID, oDr[0]["REQUESTED_BY"].ToString(),System.Convert.ToInt32( oDr[0]["REQUEST_ID"].ToString()),ref sErr);
                         if (iRetVal == -1)
                             MessageBox.Show(sErr, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         else
@@ -1117,7 +1117,7 @@ namespace MeltaVo
                     oDr[0] = ((DevExpress.XtraGrid.Views.Base.ColumnView)gdcRequests.FocusedView).GetDataRow(nSelectedRows[0]);
                     if (oDr[0]["REQUEST_ID"].ToString() != string.Empty)
                     {
-                        iRetVal = RejectSubcribeRequest(System.Convert.ToInt32(oDr[0]["REQUEST_ID"].ToString()), ref sErr);
+                        iRetVal = RejectSubscribeRequest(System.Convert.ToInt32(oDr[0]["REQUEST_ID"].ToString()), ref sErr);
                         if (iRetVal == -1)
                             MessageBox.Show(sErr, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         else
