@@ -1349,7 +1349,7 @@ namespace MeltaVo
                 Cursor.Current = Cursors.WaitCursor;
                 int iRetVal = -1;
                 int iAttach = -1;
-                int iFileID = -1;
+                int iSlNo = -1;
                 
                 string sMsg = string.Empty;
                  
@@ -1357,15 +1357,14 @@ namespace MeltaVo
                 if (lstAttachments.SelectedIndex == -1)
                     return;
 
-                // SelectedValue is SL_NO, the attachment serial number, not a file id. The name
-                // iFileID is misleading.
+                // SelectedValue is SL_NO, the attachment serial number, not a file id.
                 if (lstAttachments.SelectedValue.ToString() != string.Empty)
-                    iFileID = System.Convert.ToInt32(lstAttachments.SelectedValue.ToString());
+                    iSlNo = System.Convert.ToInt32(lstAttachments.SelectedValue.ToString());
 
-                if (iFileID != -1)
+                if (iSlNo != -1)
                 {
                     DataView oDvFiles = (DataView)lstAttachments.DataSource;
-                    DataRow[] oDr = oDvFiles.Table.Select("SL_NO=" + iFileID.ToString());
+                    DataRow[] oDr = oDvFiles.Table.Select("SL_NO=" + iSlNo.ToString());
                     if (oDr.Length > 0)
                     {
                         if (oDr[0]["ATTACH_TYPE"].ToString() != string.Empty)
@@ -1424,7 +1423,7 @@ namespace MeltaVo
                 Cursor.Current = Cursors.WaitCursor;
                 int iRetVal = -1;
                 int iAttach = -1;
-                int iFileID = -1;
+                int iSlNo = -1;
                 
                 string sMsg = string.Empty;
 
@@ -1432,13 +1431,13 @@ namespace MeltaVo
                     return;
 
                 if (lstAttachments.SelectedValue.ToString() != string.Empty)
-                    iFileID = System.Convert.ToInt32(lstAttachments.SelectedValue.ToString());
+                    iSlNo = System.Convert.ToInt32(lstAttachments.SelectedValue.ToString());
 
-                if (iFileID != -1)
+                if (iSlNo != -1)
                 {
                    
                     DataView oDvFiles = (DataView)lstAttachments.DataSource;
-                    DataRow[] oDr = oDvFiles.Table.Select("SL_NO=" + iFileID.ToString());
+                    DataRow[] oDr = oDvFiles.Table.Select("SL_NO=" + iSlNo.ToString());
                     if (oDr.Length > 0)
                     {
                         
