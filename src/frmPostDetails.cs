@@ -1152,11 +1152,11 @@ namespace MeltaVo
             
             try
             {
-                DevExpress.XtraGrid.Views.Base.ColumnView okView = (DevExpress.XtraGrid.Views.Base.ColumnView)this.gdcRequests.FocusedView;
+                DevExpress.XtraGrid.Views.Base.ColumnView oGridView = (DevExpress.XtraGrid.Views.Base.ColumnView)this.gdcRequests.FocusedView;
                 // The profile opens only for a double-click on the requester name column.
-                DevExpress.XtraGrid.Columns.GridColumn gridCell = okView.Columns["REQ_BY_USER"]; 
+                DevExpress.XtraGrid.Columns.GridColumn oGridColumn = oGridView.Columns["REQ_BY_USER"]; 
 
-                if (okView.FocusedColumn == gridCell)
+                if (oGridView.FocusedColumn == oGridColumn)
                 {
                     int[] nSelectedRows = ((DevExpress.XtraGrid.Views.Base.ColumnView)gdcRequests.FocusedView).GetSelectedRows();
                     if (nSelectedRows == null) return;
@@ -1195,13 +1195,13 @@ namespace MeltaVo
            
             try
             {
-                DevExpress.XtraGrid.Views.Base.ColumnView okView = (DevExpress.XtraGrid.Views.Base.ColumnView)gdcComments.FocusedView;
-                DevExpress.XtraGrid.Columns.GridColumn gridCell = okView.Columns["USER_NAME"];
+                DevExpress.XtraGrid.Views.Base.ColumnView oGridView = (DevExpress.XtraGrid.Views.Base.ColumnView)gdcComments.FocusedView;
+                DevExpress.XtraGrid.Columns.GridColumn oGridColumn = oGridView.Columns["USER_NAME"];
 
                 // Double-clicking the user name shows the author's profile. Double-clicking
                 // anywhere else opens the comment, and the list reloads afterwards since it may
                 // have been edited.
-                if (okView.FocusedColumn == gridCell)
+                if (oGridView.FocusedColumn == oGridColumn)
                 {
                     int[] nSelectedRows = ((DevExpress.XtraGrid.Views.Base.ColumnView)gdcComments.FocusedView).GetSelectedRows();
                     if (nSelectedRows == null) return;
