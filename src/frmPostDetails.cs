@@ -520,8 +520,8 @@ namespace MeltaVo
 
         private void btnPost_Click(object sender, EventArgs e)
         {
-            int iRetVal = 0;
-            int iErrPos = -1;
+            int iCommentID = 0;
+            int iRetVal = -1;
             string[] sSQL = new string[1];
             string[] sErr = new string[1];
             string sLocal = string.Empty;
@@ -553,21 +553,21 @@ namespace MeltaVo
                 {
                     // GetDate is called here with server and local swapped compared with the Load
                     // handler. sSvr becomes the CREATED_ON value.
-                    iErrPos = oTools.GetDate(ref sSvr, ref sLocal);
-                    iErrPos = oTools.GetNextID("COMMENT_ID", "BLOG_COUNTERS", ref iRetVal, ref sLocal);
+                    iRetVal = oTools.GetDate(ref sSvr, ref sLocal);
+                    iRetVal = oTools.GetNextID("COMMENT_ID", "BLOG_COUNTERS", ref iCommentID, ref sLocal);
                     // When no new id can be obtained, nothing is saved.
-                    if (iErrPos != 1 || iRetVal <= 0)
+                    if (iRetVal != 1 || iCommentID <= 0)
                     {
 
                         MessageBox.Show(WMsg.MsgManager.GetMessage("M_1352"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    else if (iErrPos == 1)
+                    else if (iRetVal == 1)
                     {
-                        if (iRetVal > 0)
+                        if (iCommentID > 0)
                         {
                             sSQL[0] = "INSERT INTO BLOG_POST_COMMENTS(COMMENT_ID,POST_ID,CREATED_BY,CREATED_ON,COMMENT_TITLE,COMMENT_DESCR) VALUES(" +
-                                iRetVal + "," + iPostID + ",'" + oTools.CompileSQL(oTools.LoginName) +
+                                iCommentID + "," + iPostID + ",'" + oTools.CompileSQL(oTools.LoginName) +
                                 "','" + sSvr + "','" + oTools.CompileSQL(txtCommentTitle.Text) +
                                 "','" + oTools.CompileSQL(txtCommentContent.Text) + "')";
                         }
@@ -577,9 +577,9 @@ namespace MeltaVo
 
                 // sLocal receives the error text that is logged on failure and then passed into
                 // the mail routine.
-                iErrPos = oTools.ExecuteSQL(oTools.Native, sSQL, ref sErr, ref sLocal);
+                iRetVal = oTools.ExecuteSQL(oTools.Native, sSQL, ref sErr, ref sLocal);
 
-                if (iErrPos != 1)
+                if (iRetVal != 1)
                 {
                     MessageBox.Show(WMsg.MsgManager.GetMessage("M_1465"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                    
@@ -590,7 +590,7 @@ namespace MeltaVo
                     catch { }
                    
                 }
-                else if (iErrPos == 1)
+                else if (iRetVal == 1)
                 {
                     MessageBox.Show(WMsg.MsgManager.GetMessage("M_593"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     
