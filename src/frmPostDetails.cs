@@ -54,7 +54,7 @@ namespace MeltaVo
             string sErr = string.Empty; 
             DataSet oDSPostRating = new DataSet();
             
-            double iSumRating = 0;
+            double dOverallRating = 0;
             
             try
             {
@@ -72,14 +72,12 @@ namespace MeltaVo
                         // is checked.
                         if (oDSPostRating.Tables[0].Rows[0]["RATING_SUM"].ToString() != string.Empty)
                         {
-                            object  o = oDSPostRating.Tables[0].Compute("SUM(RATING_SUM)", "");
-
                             // Overall value is the plain mean of the per-criterion averages,
                             // whatever the rater counts. Example: 4 and 3 give 3.5.
-                            iSumRating = System.Convert.ToDouble(o.ToString()) / System.Convert.ToDouble(oDSPostRating.Tables[0].Rows.Count);
+                            dOverallRating = System.Convert.ToDouble(oDSPostRating.Tables[0].Compute("SUM(RATING_SUM)", "").ToString()) / System.Convert.ToDouble(oDSPostRating.Tables[0].Rows.Count);
                             // Rounded to one decimal place. decimal.Round uses banker's rounding,
                             // so 2.25 becomes 2.2.
-                            tslOverAllRating.Text = "Overall Rating: " + decimal.Round(System.Convert.ToDecimal(iSumRating.ToString()), 1).ToString();
+                            tslOverAllRating.Text = "Overall Rating: " + decimal.Round(System.Convert.ToDecimal(dOverallRating.ToString()), 1).ToString();
                             tslOverAllRating.Visible = true;
                         }
                         else
