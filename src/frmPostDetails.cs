@@ -197,7 +197,8 @@ namespace MeltaVo
 
                         // ALLOW_COMMENTS = 0 or POST_STATUS = 0 turns posting off, as do the
                         // screens that the Load switch turns it off for.
-                        btnPost.Enabled = Array.IndexOf(new int[] { 0, 5, 8, 9 }, iOpensFrom) < 0;
+                        btnPost.Enabled = Array.IndexOf(new int[] { (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_HOME, (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_DASHBOARD_MY_INVITATIONS,
+                            (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_MODERATOR_MANAGE_PUBLIC_POST, (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_MODERATOR_MANAGE_GROUP_POST }, iOpensFrom) < 0;
                         if (oDSPostDetails.Tables[0].Rows[0]["ALLOW_COMMENTS"].ToString() != string.Empty && System.Convert.ToInt32(oDSPostDetails.Tables[0].Rows[0]["ALLOW_COMMENTS"].ToString())==0)
                             btnPost.Enabled = false;
 
@@ -453,36 +454,36 @@ namespace MeltaVo
                 // Any value not listed keeps the designer defaults.
                 switch (iOpensFrom)
                 {
-                    case 2:
-                    case 3:
+                    case (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_DASHBOARD_PUBLIC_POSTS:
+                    case (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_DASHBOARD_POSTS_TO_USER:
                         tslBack.Text = "Back to Overview";
                         nbgOtherOptions.Visible = true;
                         break;
 
-                    case 4:
+                    case (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_DASHBOARD_USER_POST:
                         tslBack.Text = "Back to Overview";
                         nbgOtherOptions.Visible = false;
                         break;
 
-                    case 0:
+                    case (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_HOME:
                         tslBack.Text = "Back to Home";
                         nbgOtherOptions.Visible = false;
                         btnPost.Enabled = false;
                         break;
 
-                    case 5:
+                    case (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_DASHBOARD_MY_INVITATIONS:
                         tslBack.Text = "Back to Overview";
                         nbgOtherOptions.Visible = false;
                         btnPost.Enabled = false;
                         break;
 
-                    case 8:
+                    case (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_MODERATOR_MANAGE_PUBLIC_POST:
                         tslBack.Text = "Back to Manage Post";
                         nbgOtherOptions.Visible = false;
                         btnPost.Enabled = false;
                         break;
 
-                    case 9:
+                    case (int)Shared.NucleusEnumerators.Nucleus_Blog_Operations.BLOG_MODERATOR_MANAGE_GROUP_POST:
                         tslBack.Text = "Back to Manage Post";
                         nbgOtherOptions.Visible = false;
                         btnPost.Enabled = false;
